@@ -1,0 +1,13 @@
+namespace welranix.s_center
+{
+    using Atcl;
+
+
+    public interface ICommandable
+    {
+        /// <summary>
+        /// Lets callers issue an AtCommand without knowing the concrete implementer.
+        /// </summary>
+        string Command(AtCommand command);
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace welranix.s_center
+{
+    // Utility functions
+    public class Utils
+    {
+        // Variables for auto-scroll to bottom of textbox upon change
+        // https://stackoverflow.com/questions/174349/turning-off-automatic-scroll-in-rich-textbox/177003#177003
+        private const int WM_VSCROLL = 277;
+        private const int SB_BOTTOM = 7;
+        [DllImport("user32.dll")]
+        static extern int SendMessage(IntPtr hWnd, int wMsg, IntPtr wParam, IntPtr lParam);
+
+        // Auto-scroll to bottom of rich text box
+        public static void ScrollToBottom(RichTextBox rtb)
+        {
+            // Sends WM_VSCROLL with SB_BOTTOM to move the vertical scroll to the end. Reading
+            // Handle creates the window if it does not exist yet.
+            SendMessage(rtb.Handle, WM_VSCROLL, (IntPtr)SB_BOTTOM, IntPtr.Zero);
+        }
+    }
+}
