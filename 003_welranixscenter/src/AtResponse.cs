@@ -1,5 +1,4 @@
 using System;
-using AtCommands;
 
 namespace welranix.s_center {
     public class AtResponse {

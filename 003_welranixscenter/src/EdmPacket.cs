@@ -3,7 +3,6 @@ using System;
 namespace welranix.s_center
 {
     using System.Text;
-    using AtCommands;
 
     /// <summary>
     /// The EDM packet. Used to construct an EDM packet, or parse

@@ -5,7 +5,6 @@ using System.IO.Compression;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
-using welranix_examples;
 
 namespace welranix.s_center
 {

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using welranix.IO.Protocols;
 
 namespace welranix.s_center
 {

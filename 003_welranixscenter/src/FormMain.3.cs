@@ -992,7 +992,7 @@ namespace welranix.s_center
         private void ReadWiFiStationStats()
         {
             var response = CommandAndResponse(AtCommand.Raw("AT+UWSSTAT\r"));
-            if (response.Type != AtResponseType.Ok)
+            if (response.Type != AtResponse.ResponseType.Ok)
             {
                 return;
             }
@@ -1070,7 +1070,7 @@ namespace welranix.s_center
         {
             var rssi = "-";
             var response = CommandAndResponse(AtCommand.Raw("AT+UBTRSS=" + peer.RemoteAddress + "\r"));
-            if (response.Type == AtResponseType.Ok)
+            if (response.Type == AtResponse.ResponseType.Ok)
             {
                 rssi = response.Values[0][0];
             }
@@ -1080,7 +1080,7 @@ namespace welranix.s_center
             if (!"sps".Equals(peer.Scheme, StringComparison.InvariantCultureIgnoreCase))
             {
                 response = CommandAndResponse(AtCommand.Raw("AT+UBTLQ=" + peer.RemoteAddress + "\r"));
-                if (response.Type == AtResponseType.Ok)
+                if (response.Type == AtResponse.ResponseType.Ok)
                 {
                     // Scales a 0..255 reading to percent: 204 gives 80, and 128 gives 50.196...,
                     // printed unrounded by the default double format.
@@ -1146,7 +1146,7 @@ namespace welranix.s_center
                         String.Format(time.Day - 1 > 1 ? "{0} days {1:00}:{2:00}:{3:00}" : "{0} day {1:00}:{2:00}:{3:00}", time.Day - 1, time.Hour, time.Minute,
                                      time.Second);
 
-                    SetStatus("Uptime: " + uptime, (int)StatusPanel.BD_ADDRESS);
+                    SetStatus("Uptime: " + uptime, (int)StatusPanel.UP_TIME);
                 }
                 ConsoleActivate();
             }

@@ -6,7 +6,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Threading;
 using System.Diagnostics;
-using  FW_Flasher;
 using System.Net.Sockets;
 using System.Net;
 using System.Management;

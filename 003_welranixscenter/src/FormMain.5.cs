@@ -958,7 +958,7 @@ namespace welranix.s_center
 
             try
             {
-                string driversOverridePath = Path.Combine(this.Info.ExecutablePath, "en.stsw-link009.zip");
+                string driversOverridePath = Path.Combine(Info.ExecutablePath, "en.stsw-link009.zip");
                 string driverFolder = Path.Combine(Path.GetTempPath(), "welranix", "s-center", "en.stsw-link009");
                 string stLinkInstall = Path.Combine(driverFolder, "stlink_winusb_install.bat");
 

@@ -8,9 +8,8 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using welranix.IO.Protocols;
 using FlashTool;
-using welranix.Blox;
-using welranix.s_center.Forms.BasicSecurity;
 
 namespace welranix.s_center
 {
@@ -409,7 +408,7 @@ namespace welranix.s_center
             var lineEnding = Spa.CommandTerminator.ToString();
             var encoding = Spa.ResponseFormatter.ToString();
             var response = AtResponse.From(Command(AtCommand.Raw("AT+UDLP?\r")), lineEnding, encoding);
-            if (!response.Type.Equals(AtResponse.Types.Values))
+            if (!response.Type.Equals(AtResponse.ResponseType.Ok))
             {
                 return;
             }
@@ -518,7 +517,7 @@ namespace welranix.s_center
         private void buttonBasicPanList_Click(object sender, EventArgs e)
         {
             var response = CommandAndResponse(AtCommand.Raw("AT+UBTPANLIST?\r"));
-            if (!(response.Type == AtResponse.Types.Values))
+            if (!(response.Type == AtResponse.ResponseType.Ok))
             {
                 return;
             }
@@ -652,7 +651,7 @@ namespace welranix.s_center
         private DevicePeer ConnectPeer(Url url)
         {
             var response = CommandAndResponse(AtCommand.ConnectPeer(url.ToString()));
-            if (!(response.Type == AtResponse.Types.Values))
+            if (!(response.Type == AtResponse.ResponseType.Ok))
             {
                 // Something went wrong.
                 return null;
@@ -674,7 +673,7 @@ namespace welranix.s_center
         private bool DisconnectPeer(string handle)
         {
             var response = CommandAndResponse(AtCommand.DisconnectPeer(handle));
-            if (!response.Type.Equals(AtResponse.Types.Ok))
+            if (!response.Type.Equals(AtResponse.ResponseType.Ok))
             {
                 return false;
             }
@@ -866,7 +865,7 @@ namespace welranix.s_center
             // The local value is updated only after the module answers OK. Any other reply leaves
             // the displayed value unchanged.
             var response = AtResponse.From(Command(AtCommand.Raw(string.Format("AT+UWCFG={0},{1}\r", e.Parameter, e.Value))), "\r", "\n");
-            if (!response.Type.Equals(AtResponse.Types.Ok))
+            if (!response.Type.Equals(AtResponse.ResponseType.Ok))
             {
                 return;
             }
@@ -890,7 +889,7 @@ namespace welranix.s_center
         private void lowEnergyConfiguration_Set(object sender, SetParameterEventArgs e)
         {
             var response = AtResponse.From(Command(AtCommand.Raw(string.Format("AT+UBTLECFG={0},{1}\r", e.Parameter, e.Value))), "\r", "\n");
-            if (!response.Type.Equals(AtResponse.Types.Ok))
+            if (!response.Type.Equals(AtResponse.ResponseType.Ok))
             {
                 return;
             }
@@ -914,7 +913,7 @@ namespace welranix.s_center
         private void bluetoothConfiguration_Set(object sender, SetParameterEventArgs e)
         {
             var response = AtResponse.From(Command(AtCommand.Raw(string.Format("AT+UBTCFG={0},{1}\r", e.Parameter, e.Value))), "\r", "\n");
-            if (!response.Type.Equals(AtResponse.Types.Ok))
+            if (!response.Type.Equals(AtResponse.ResponseType.Ok))
             {
                 return;
             }
@@ -938,7 +937,7 @@ namespace welranix.s_center
         private void registryFormConfiguration_Set(object sender, SetParameterEventArgs e)
         {
             var response = CommandAndResponse(AtCommand.Raw("AT+UDCFG=" + e.Parameter + "," + e.Value + "\r"));
-            if (!(response.Type == AtResponse.Types.Ok))
+            if (!(response.Type == AtResponse.ResponseType.Ok))
             {
                 return;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using welranix.IO.Protocols;
 using Microsoft.Win32;
 using System.IO;
 using System.IO.Ports;

@@ -6,7 +6,6 @@ using System.IO.Ports;
 using System.Management;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using welranix.FlashTool;
 
 namespace welranix.s_center
 {
@@ -117,7 +116,7 @@ namespace welranix.s_center
             }
 
             AtResponse response = CommandAndResponse(AtCommand.Raw("AT+UBTLEDIS\r"));
-            if (response.Type != AtResponseType.Ok)
+            if (response.Type != AtResponse.ResponseType.Ok)
             {
                 return;
             }
@@ -235,7 +234,7 @@ namespace welranix.s_center
 
             AtResponse response = CommandAndResponse(AtCommand.Raw(string.Format("AT+UWVSIE={0},1\r", id)));
 
-            if (response.Type != AtResponseType.Ok)
+            if (response.Type != AtResponse.ResponseType.Ok)
             {
                 return;
             }
@@ -293,7 +292,7 @@ namespace welranix.s_center
 
             // The cache is updated only on Ok. The refresh below runs either way, so after a
             // failure the text boxes fall back to the last cached values.
-            if (response.Type == AtResponseType.Ok)
+            if (response.Type == AtResponse.ResponseType.Ok)
             {
                 VendorSpecificInformationElement vsie = GetVsie();
                 vsie.VendorOrganizationUniqueId = voui;
@@ -329,7 +328,7 @@ namespace welranix.s_center
 
             AtResponse response = CommandAndResponse(AtCommand.Raw(command));
 
-            if (response.Type != AtResponseType.Ok)
+            if (response.Type != AtResponse.ResponseType.Ok)
             {
                 return;
             }
@@ -387,7 +386,7 @@ namespace welranix.s_center
 
             AtResponse response = CommandAndResponse(AtCommand.Raw("AT+UMST=0\r"));
 
-            if (response.Type != AtResponseType.Ok)
+            if (response.Type != AtResponse.ResponseType.Ok)
             {
                 return;
             }
@@ -399,7 +398,7 @@ namespace welranix.s_center
             moduleTime.CurrentTime = ParseIntOr(StripQuotes(response.Values[0][0]), 0, NumberStyles.HexNumber);
 
             response = CommandAndResponse(AtCommand.Raw("AT+UNNT?\r"));
-            if (response.Type == AtResponseType.Ok)
+            if (response.Type == AtResponse.ResponseType.Ok)
             {
                 // Field 0 equal to 0 means the client is disabled. Otherwise field 1 equal to 1
                 // means listening, and anything else means polling. WriteTimeSettings sends mode 1
@@ -639,7 +638,7 @@ namespace welranix.s_center
 
             AtResponse response = CommandAndResponse(AtCommand.Raw("AT+UNACDT?\r"));
 
-            if (response.Type != AtResponseType.Ok)
+            if (response.Type != AtResponse.ResponseType.Ok)
             {
                 return;
             }
@@ -781,7 +780,7 @@ namespace welranix.s_center
         private void GetAngleConfiguration()
         {
             AtResponse response = CommandAndResponse(AtCommand.Raw("AT+UDFCFG?\r"));
-            if (response.Type != AtResponseType.Ok)
+            if (response.Type != AtResponse.ResponseType.Ok)
             {
                 return;
             }

@@ -1,14 +1,83 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO.Ports;
 using System.Management;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace welranix.s_center
 {
     public partial class FormMain : Form, ICommandable
     {
+        /// <summary>
+        /// Positions of the panels in statusBarMain, in the order the designer adds them.
+        /// </summary>
+        private enum StatusPanel
+        {
+            STATUS = 0,
+            COM_OPTIONS = 0,
+            BD_ADDRESS = 2,
+            UP_TIME = 5
+        }
+
+        /// <summary>
+        /// Read timeout of the link in milliseconds, and the pause around port changes.
+        /// </summary>
+        private const int SerialReadTimeout = 100;
+
+        private ToolboxInitFile initFile;
+        private SerialPortDetector serialPortDetector;
+        private ProductSelection productSelection;
+        private ProductSelection.Product selectedProduct;
+        private SerialSettings serialSettings;
+        private Settings settings;
+        private Performance performance;
+        private Paint paint;
+        private Flash flash;
+        private string productTitle;
+        private string bS;
+
+        private SerialPort serialPort;
+        private TcpClient serialTcp;
+        private TcpListener serialTcpListener;
+        private NetworkStream serialNetworkStream;
+        private SerialTypes serialType;
+        private bool reconnect;
+
+        private Thread threadConsole;
+        private volatile bool readThreadRunning;
+        private volatile bool consoleActive;
+        private volatile bool consoleReading;
+        private OnReadCompleteDelegate readCompleteInvoke;
+        private AddDataDelegate DebugDelegate;
+        private string previousString;
+        private Encoding strictUtf8;
+        private byte[] bufUtf8;
+        private int nBytesBufUtf8;
+
+        private Device module;
+        private RemotePeer[] remotePeer;
+        private WifiPeer wifiPeer;
+        private BindingList<DevicePeer> currentPeers;
+        private BindingManager bindingManager;
+        private List<LocalAddress> localAddresses;
+        private int selectedLocalAddress;
+        private string[] wlanLinkKey;
+        private ComboBox comboBoxWlanChannelBackup;
+        private ComboBox comboBoxWlanDataRateBackup;
+        private ComboBox comboBoxWlanAuthenticationBackup;
+        private List<WiFiStationConfiguration> wifiStations;
+        private WiFiAccessPointConfiguration accessPoint;
+        private BridgeConfiguration[] bridgeConfigurations;
+        private List<GpioPin> gpioPins;
+        private List<ServerConfiguration> serverConfigurations;
+        private bool productionEnabled;
+        private bool hearRateExample;
+        private int heatRate;
+
         /// <summary>
         /// Write a command to the device and return the response
         /// </summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
+using welranix.IO.Protocols;
 
 namespace welranix.s_center
 {

@@ -1,6 +1,5 @@
 namespace welranix.s_center
 {
-    using Atcl;
 
 
     public interface ICommandable

@@ -1,0 +1,29 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace welranix.Tests
+{
+    public class ReflectorTests
+    {
+        [Fact]
+        public void TcpClientGetsItsBytesBack()
+        {
+            int port = Programs.FreePort();
+            using (var reflector = Programs.Start("ReflectorNG.exe", "-p " + port))
+            using (var client = Programs.ConnectTcp(port))
+            {
+                var stream = client.GetStream();
+                byte[] sent = Encoding.ASCII.GetBytes("hello reflector\r\n");
+                stream.Write(sent, 0, sent.Length);
+
+                Assert.Equal(sent, Programs.ReadExactly(stream, sent.Length));
+            }
+        }
+    }
+}
