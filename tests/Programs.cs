@@ -5,6 +5,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace welranix.Tests
 {
     /// <summary>

@@ -17,7 +17,7 @@ namespace ModuleStandIn
         /// Commands whose entries are told apart by their first values: how many values form the
         /// key. Any other command holds one entry.
         /// </summary>
-        private static readonly Dictionary<string, int> KeyLengths = new Dictionary<string, int>
+        public static readonly Dictionary<string, int> KeyLengths = new Dictionary<string, int>
         {
             { "+UDDRP", 1 }, { "+UDSC", 1 }, { "+UDCFG", 1 }, { "+UBTCFG", 1 }, { "+UBTLECFG", 1 },
             { "+UWSC", 2 }, { "+UWAPC", 2 }, { "+UBRGC", 2 }, { "+UETHC", 1 }, { "+UMGP", 1 }
@@ -36,7 +36,9 @@ namespace ModuleStandIn
                 .ToDictionary(line => line.Substring(0, line.IndexOf('=')), line => line.Substring(line.IndexOf('=') + 1));
 
             RegisterBasic();
-            RegisterBluetooth();
+            RegisterPeers();
+            RegisterBluetoothSettings();
+            RegisterBluetoothPeers();
             RegisterWifi();
             RegisterData();
             RegisterProduction();
@@ -59,7 +61,9 @@ namespace ModuleStandIn
             get { return store; }
         }
 
-        partial void RegisterBluetooth();
+        partial void RegisterBluetoothSettings();
+
+        partial void RegisterBluetoothPeers();
 
         partial void RegisterWifi();
 

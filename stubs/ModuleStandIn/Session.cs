@@ -37,6 +37,7 @@ namespace ModuleStandIn
             this.module = module;
             this.write = write;
             Echo = true;
+            Peers = new List<Peer>();
         }
 
         public Module Module
@@ -50,6 +51,16 @@ namespace ModuleStandIn
         /// Null while in command mode.
         /// </summary>
         public IMode Mode { get; set; }
+
+        /// <summary>
+        /// The peers connected through this link; what they send comes to PeerData.
+        /// </summary>
+        public List<Peer> Peers { get; private set; }
+
+        /// <summary>
+        /// Handles data from a peer; a mode sets it, and in command mode the data is dropped.
+        /// </summary>
+        public Action<Peer, byte[]> PeerData { get; set; }
 
         /// <summary>
         /// Set by a handler that writes its own reply, so that no OK or ERROR follows.
@@ -181,6 +192,19 @@ namespace ModuleStandIn
                 {
                 }
             }
+        }
+
+        public void Attach(Peer peer)
+        {
+            Peers.Add(peer);
+            peer.Received = (p, data) =>
+            {
+                var handler = PeerData;
+                if (handler != null)
+                {
+                    handler(p, data);
+                }
+            };
         }
 
         /// <summary>

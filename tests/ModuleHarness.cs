@@ -1,0 +1,108 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using welranix.s_center;
+
+namespace welranix.Tests
+{
+    /// <summary>
+    /// The module stand-in on a free loopback port and s-center's FormMain joined to it, as a user
+    /// joins them through the start-up dialog.
+    /// </summary>
+    internal sealed class ModuleHarness : IDisposable
+    {
+        private readonly RunningProgram standIn;
+
+        public ModuleHarness(string model = "NINA-W15", string link = "TCP")
+        {
+            Port = Programs.FreePort();
+            standIn = Programs.Start("ModuleStandIn.exe", "--port " + Port + " --model " + model);
+            Programs.ConnectTcp(Port).Close();
+
+            InitFile = new ToolboxInitFile();
+            Form = new FormMain(InitFile, false);
+            InitFile.showProduct = "false";
+            Form.Show();
+            Connect(link);
+        }
+
+        public int Port { get; private set; }
+
+        public ToolboxInitFile InitFile { get; private set; }
+
+        public FormMain Form { get; private set; }
+
+        /// <summary>
+        /// Clicks "Open Port" and answers the start-up dialog with the link to the stand-in.
+        /// </summary>
+        public void Connect(string link)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<SerialSettings>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                Field<ComboBox>(dialog, "comboBoxLinkType").SelectedItem = link;
+                Field<TextBox>(dialog, "textBoxIpAddress").Text = "127.0.0.1";
+                Field<TextBox>(dialog, "textBoxIpPort").Text = Port.ToString();
+                Field<Button>(dialog, "buttonOk").PerformClick();
+            };
+            timer.Start();
+            Field<Button>(Form, "buttonConnect").PerformClick();
+            timer.Dispose();
+            WaitFor(() => Field<object>(Form, "serial") != null || link == "UDP CLIENT");
+        }
+
+        /// <summary>
+        /// Pumps the form's messages until the condition holds, for at most ten seconds.
+        /// </summary>
+        public static bool WaitFor(Func<bool> condition, int seconds = 10)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        public T Control<T>(string name)
+        {
+            return Field<T>(Form, name);
+        }
+
+        public void Click(string button)
+        {
+            Control<Button>(button).PerformClick();
+            Application.DoEvents();
+        }
+
+        public object Call(string method, params object[] arguments)
+        {
+            return typeof(FormMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, arguments);
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+            standIn.Dispose();
+        }
+    }
+}

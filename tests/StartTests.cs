@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace welranix.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void TcpLinkReadsTheModuleAndTheConsoleAnswersAt()
+        {
+            using (var harness = new ModuleHarness("NINA-W15", "TCP"))
+            {
+                Assert.Equal("TCP", harness.InitFile.serial);
+                Assert.Equal(harness.Port.ToString(), harness.InitFile.ipPort);
+
+                harness.Click("buttonAtMode");
+                var statusBar = harness.Control<StatusBar>("statusBarMain");
+                Assert.Equal("NINA-W15", statusBar.Panels[4].Text);
+                Assert.Contains("3.1.0-017", statusBar.Panels[6].Text);
+
+                var console = harness.Control<TextBox>("textBoxConsole");
+                console.Clear();
+                foreach (char c in "AT\r")
+                {
+                    harness.Call("textBoxConsole_KeyPress", console, new KeyPressEventArgs(c));
+                }
+                Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains("OK")), console.Text);
+            }
+        }
+
+        [Fact]
+        public void UdpLinkAnswersCommands()
+        {
+            using (var harness = new ModuleHarness("NINA-B3", "UDP CLIENT"))
+            {
+                harness.Click("buttonAtMode");
+                Assert.Equal("NINA-B3", harness.Control<StatusBar>("statusBarMain").Panels[4].Text);
+            }
+        }
+
+        [Fact]
+        public void UserDefinedCommandsRunAndSurviveSaveAndLoad()
+        {
+            using (var harness = new ModuleHarness())
+            {
+                var first = harness.Control<TextBox>("textBoxAtCmd1");
+                var last = harness.Control<TextBox>("textBoxAtCmd16");
+                first.Text = "AT+UBTLN=\"stand-in\"";
+                last.Text = "AT+UBTLN?";
+                var console = harness.Control<TextBox>("textBoxConsole");
+
+                harness.Click("buttonAtCmd1");
+                harness.Click("buttonAtCmd16");
+                Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains("+UBTLN:\"stand-in\"")), console.Text);
+
+                string path = Path.GetTempFileName();
+                harness.Call("ExportUserDefined", path);
+                first.Text = "";
+                last.Text = "";
+                harness.Call("ImportUserDefined", path);
+                File.Delete(path);
+
+                Assert.Equal("AT+UBTLN=\"stand-in\"", first.Text);
+                Assert.Equal("AT+UBTLN?", last.Text);
+                Assert.Equal("AT+UBTLN?", harness.InitFile.userDefinedAtCmd16);
+            }
+        }
+    }
+}
