@@ -1,0 +1,170 @@
+// Stand-in for the radio module (a device): settings whose replies are not plain stored lines.
+using System;
+using System.Linq;
+using System.Text;
+
+namespace ModuleStandIn
+{
+    internal partial class Module
+    {
+        private static readonly string[] CertificateTypes = { "CA", "CC", "PK" };
+
+        /// <summary>
+        /// DTR and DSR behaviour, time, GPIO, certificates and the defaults the module answers
+        /// before anything is set.
+        /// </summary>
+        partial void RegisterConfiguration()
+        {
+            KeyLengths["+UDWS"] = 1;
+            KeyLengths["+UNACDT"] = 1;
+            KeyLengths["+UPWRMNG"] = 1;
+            KeyLengths["+UDURL"] = 1;
+            KeyLengths["+UNNTS"] = 1;
+            KeyLengths["+UGPIOC"] = 1;
+            KeyLengths["+USECMNG"] = 2;
+
+            // AT&D0 to AT&D4 and AT&S0 to AT&S2 store the digit; AT&D? and AT&S? answer it.
+            for (int value = 0; value <= 4; value++)
+            {
+                string digit = value.ToString();
+                Handle("&D" + digit, (s, c) => { Store("&D", digit); return true; });
+                if (value <= 2)
+                {
+                    Handle("&S" + digit, (s, c) => { Store("&S", digit); return true; });
+                }
+            }
+
+            // Address conflict detection: six parameters, each with its default until set.
+            string[] acdDefaults = { "1000", "3", "1000", "2000", "2", "2000" };
+            Handle("+UNACDT", (s, c) =>
+            {
+                if (!c.IsQuery)
+                {
+                    return Settings(s, c);
+                }
+                for (int i = 0; i < acdDefaults.Length; i++)
+                {
+                    string[] stored = Stored("+UNACDT").FirstOrDefault(v => v[0] == i.ToString() && v.Length > 1);
+                    s.Info("+UNACDT:" + i + "," + (stored != null ? stored[1] : acdDefaults[i]));
+                }
+                return true;
+            });
+
+            // Time: AT+UMSTS sets the clock in hex seconds, AT+UMST=0 answers it.
+            Handle("+UMST", (s, c) =>
+            {
+                string[] set = Stored("+UMSTS").LastOrDefault();
+                s.Info("+UMST:" + (set != null ? set[0] : ((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds).ToString("X")));
+                return true;
+            });
+            Handle("+UNNT", (s, c) =>
+            {
+                if (c.IsQuery && Stored("+UNNT").Count == 0)
+                {
+                    s.Info("+UNNT:0,0");
+                    return true;
+                }
+                return Settings(s, c);
+            });
+            Handle("+UNNTS", (s, c) =>
+            {
+                if (!c.IsQuery)
+                {
+                    return Settings(s, c);
+                }
+                foreach (string[] server in Stored("+UNNTS").Where(v => v.Length >= 2))
+                {
+                    s.Info("+UNNTS:" + server[0] + "," + server[1] + ",\"0.0.0.0\",2");
+                }
+                return true;
+            });
+
+            // GPIO: a pin reads low unless written high; the radio signal routing is off.
+            Handle("+UGPIOR", (s, c) =>
+            {
+                string[] written = Stored("+UGPIOW").LastOrDefault(v => c.Values.Length > 0 && v[0] == c.Values[0]);
+                s.Info("+UGPIOR:" + (c.Values.Length > 0 ? c.Values[0] : "0") + "," + (written != null && written.Length > 1 ? written[1] : "0"));
+                return true;
+            });
+            Handle("+UMRSIG", (s, c) =>
+            {
+                if (c.IsQuery && Stored("+UMRSIG").Count == 0)
+                {
+                    s.Info("+UMRSIG:0");
+                    return true;
+                }
+                return Settings(s, c);
+            });
+
+            Handle("+USECMNG", Certificates);
+        }
+
+        /// <summary>
+        /// AT+USECMNG=0,type,name,size answers '>' and takes that many bytes; =2,type,name erases;
+        /// =3 lists "CA,"name"" lines.
+        /// </summary>
+        private bool Certificates(Session session, Command command)
+        {
+            string operation = command.Values.Length > 0 ? command.Values[0] : "";
+            int type = command.Values.Length > 1 ? ParseType(command.Values[1]) : -1;
+            string name = command.Values.Length > 2 ? command.Values[2].Trim('"') : "";
+
+            if (operation == "3")
+            {
+                foreach (string[] certificate in Stored("+USECMNG"))
+                {
+                    session.Info(CertificateTypes[int.Parse(certificate[0])] + ",\"" + certificate[1] + "\"");
+                }
+                return true;
+            }
+            if (operation == "2" && type >= 0)
+            {
+                Remove("+USECMNG", v => v[0] == type.ToString() && v[1] == name);
+                return true;
+            }
+            int size;
+            if (operation != "0" || type < 0 || name.Length == 0 || command.Values.Length < 4 || !int.TryParse(command.Values[3], out size))
+            {
+                return false;
+            }
+
+            session.SkipStatus = true;
+            session.Info(">");
+            session.Mode = new Upload(size, () => Store("+USECMNG", type.ToString(), name));
+            return true;
+        }
+
+        private static int ParseType(string value)
+        {
+            int type;
+            return int.TryParse(value, out type) && type >= 0 && type < CertificateTypes.Length ? type : -1;
+        }
+
+        /// <summary>
+        /// Takes the announced number of bytes, then answers OK and returns to command mode.
+        /// </summary>
+        private class Upload : IMode
+        {
+            private readonly Action done;
+            private int left;
+
+            public Upload(int size, Action done)
+            {
+                left = size;
+                this.done = done;
+            }
+
+            public void Receive(Session session, byte[] data, int count)
+            {
+                left -= count;
+                if (left > 0)
+                {
+                    return;
+                }
+                session.Mode = null;
+                done();
+                session.Send(Encoding.ASCII.GetBytes("\r\nOK\r\n"));
+            }
+        }
+    }
+}
