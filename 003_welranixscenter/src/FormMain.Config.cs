@@ -13,12 +13,12 @@ namespace welranix.s_center
 
         /// <summary>
         /// The queries whose replies make up the module's configuration, each with the start of the
-        /// command that writes one reply line back: "+UMRS:115200,1,8,1,1,1" becomes
-        /// "AT+UMRS=115200,1,8,1,1,1".
+        /// command that writes one reply line back, and how many of its values that command takes
+        /// where the reply holds more: "+UDDRP:0,"spp://0012F3112233",2" becomes
+        /// "AT+UDDRP=0,"spp://0012F3112233",2". Serial settings come last, as they may change the link.
         /// </summary>
         private static readonly string[][] ConfigurationQueries =
         {
-            new[] { "AT+UMRS?", "AT+UMRS=" },
             new[] { "ATS2?", "ATS2=" },
             new[] { "ATS3?", "ATS3=" },
             new[] { "ATS4?", "ATS4=" },
@@ -46,7 +46,8 @@ namespace welranix.s_center
             new[] { "AT+UWCFG?", "AT+UWCFG=" },
             new[] { "AT+UWAPC?", "AT+UWAPC=" },
             new[] { "AT+UNNT?", "AT+UNNT=" },
-            new[] { "AT+UNNTS?", "AT+UNNTS=" }
+            new[] { "AT+UNNTS?", "AT+UNNTS=", "2" },
+            new[] { "AT+UMRS?", "AT+UMRS=" }
         };
 
         /// <summary>
@@ -254,7 +255,8 @@ namespace welranix.s_center
             {
                 foreach (string[] query in ConfigurationQueries)
                 {
-                    commands.AddRange(ConfigurationCommands(Command(AtCommand.Raw(query[0] + "\r")), query[1]));
+                    int count = query.Length > 2 ? int.Parse(query[2]) : int.MaxValue;
+                    commands.AddRange(ConfigurationCommands(Command(AtCommand.Raw(query[0] + "\r")), query[1], count));
                 }
             });
             File.WriteAllLines(path, commands);
@@ -285,10 +287,11 @@ namespace welranix.s_center
         }
 
         /// <summary>
-        /// Each value line of an OK reply as the command that writes it, e.g. "+UDDRP:0,"spp://0012F3112233",2"
-        /// with "AT+UDDRP=" gives "AT+UDDRP=0,"spp://0012F3112233",2". A reply that is not OK gives none.
+        /// Each value line of an OK reply as the command that writes its first count values, e.g.
+        /// "+UNNTS:0,"pool.ntp.org","0.0.0.0",2" with "AT+UNNTS=" and 2 gives
+        /// "AT+UNNTS=0,"pool.ntp.org"". A reply that is not OK gives none.
         /// </summary>
-        private static IEnumerable<string> ConfigurationCommands(string reply, string set)
+        private static IEnumerable<string> ConfigurationCommands(string reply, string set, int count)
         {
             AtResponse response = AtResponse.From(reply, "\r", "\n");
             if (response.Type != AtResponse.ResponseType.Ok)
@@ -296,7 +299,7 @@ namespace welranix.s_center
                 return new string[0];
             }
 
-            return response.Values.Select(values => set + string.Join(",", values));
+            return response.Values.Select(values => set + string.Join(",", values.Take(count)));
         }
 
         /// <summary>
@@ -864,7 +867,6 @@ namespace welranix.s_center
         private void ClearClient()
         {
             ClearRemotePeers();
-            comboBoxClientPeerId.Text = "0";
             textBoxClientBdAddr.Text = "";
             checkBoxClientAlwaysConnected.Checked = false;
             checkBoxClientExternalConnect.Checked = false;

@@ -1,0 +1,196 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using welranix.s_center;
+using Xunit;
+
+namespace welranix.Tests
+{
+    /// <summary>
+    /// The Settings tab, the connection setup and the whole configuration against the stand-in.
+    /// </summary>
+    public class ConfigTests
+    {
+        private static readonly ServerConfiguration Udp = new ServerConfiguration(ServerConfiguration.Type.Udp, ServerConfiguration.Flags.AtOverAir, "5005", "1");
+
+        [Fact]
+        public void SerialSettingsAreReadBackAfterClear()
+        {
+            using (var h = new ModuleHarness())
+            {
+                h.Click("buttonAtMode");
+                h.Control<CheckBox>("checkBoxSerialChangeNow").Checked = false;
+                h.Control<ComboBox>("comboBoxSerialBaudRate").Text = "921600";
+                h.Control<ComboBox>("comboBoxSerialFlowCtrl").Text = "None";
+                h.Control<ComboBox>("comboBoxSerialParity").Text = "Even";
+                h.Control<TextBox>("textBoxSerialEscapeChar").Text = "43";
+                h.Click("buttonSerialWrite");
+                h.Click("buttonSerialClear");
+                h.Click("buttonSerialRead");
+
+                Assert.Equal("921600", h.Control<ComboBox>("comboBoxSerialBaudRate").Text);
+                Assert.Equal("None", h.Control<ComboBox>("comboBoxSerialFlowCtrl").Text);
+                Assert.Equal("Even", h.Control<ComboBox>("comboBoxSerialParity").Text);
+                Assert.Equal("43", h.Control<TextBox>("textBoxSerialEscapeChar").Text);
+            }
+        }
+
+        [Fact]
+        public void DataModeAndMiscellaneousAreReadBackAfterClear()
+        {
+            using (var h = new ModuleHarness())
+            {
+                h.Click("buttonAtMode");
+                h.Control<RadioButton>("radioButtonStartModeExtended").Checked = true;
+                h.Control<RadioButton>("radioButtonDtrPeers").Checked = true;
+                h.Control<TextBox>("textBoxWdInactivityTimeout").Text = "500";
+                h.Control<ComboBox>("comboBoxMaxCpu").SelectedItem = "160";
+                h.Control<ComboBox>("comboBoxMinCpu").SelectedItem = "40";
+                h.Control<ComboBox>("comboBoxUrlValueId").SelectedIndex = 3;
+                h.Control<TextBox>("textBoxUrlValue").Text = "stand-in";
+                h.Click("buttonMiscWrite");
+                h.Click("buttonOptWrite");
+                h.Click("buttonMiscClear");
+                h.Click("buttonOptClear");
+                h.Click("buttonMiscRead");
+                h.Click("buttonOptRead");
+
+                Assert.True(h.Control<RadioButton>("radioButtonStartModeExtended").Checked);
+                Assert.True(h.Control<RadioButton>("radioButtonDtrPeers").Checked);
+                Assert.Equal("500", h.Control<TextBox>("textBoxWdInactivityTimeout").Text);
+                Assert.Equal("40", h.Control<ComboBox>("comboBoxMinCpu").Text);
+                Assert.Equal("stand-in", h.Control<TextBox>("textBoxUrlValue").Text);
+            }
+        }
+
+        [Fact]
+        public void ConnectionSetupIsReadBackAfterClear()
+        {
+            using (var h = new ModuleHarness())
+            {
+                h.Click("buttonAtMode");
+                h.Control<ComboBox>("comboBoxClientPeerId").Text = "2";
+                h.Control<TextBox>("textBoxClientBdAddr").Text = "tcp://127.0.0.1:5003";
+                h.Control<ServerConfigurationControl>("serverConfigurationControl").Configurations = Servers(Udp);
+                h.Click("buttonClientWrite");
+                h.Click("buttonClientClear");
+                h.Click("buttonClientRead");
+
+                Assert.Equal("2 - \"tcp://127.0.0.1:5003\", 2", h.Control<ListBox>("listBoxDefaultRemotePeer").Items[2]);
+                Assert.Equal("tcp://127.0.0.1:5003", h.Control<TextBox>("textBoxClientBdAddr").Text);
+                Assert.Equal(Udp, h.Control<ServerConfigurationControl>("serverConfigurationControl").Configurations[1]);
+                Assert.Equal(Udp, h.Control<ServerConfigurationControl>("serverConfigurationControlBasic").Configurations[1]);
+            }
+        }
+
+        [Fact]
+        public void SetAllThenGetAllKeepsThePages()
+        {
+            // A model without Bluetooth and Wi-Fi pages: Set All and Get All cover the rest.
+            using (var h = new ModuleHarness("NINA-B4-DF"))
+            {
+                h.Click("buttonAtMode");
+                h.Control<CheckBox>("checkBoxSerialChangeNow").Checked = false;
+                h.Control<ComboBox>("comboBoxSerialStopBits").Text = "2";
+                h.Control<RadioButton>("radioButtonStartModeData").Checked = true;
+                h.Control<TextBox>("textBoxClientBdAddr").Text = "sps://0012F3112233";
+                h.Click("buttonWriteAll");
+                h.Click("buttonSerialClear");
+                h.Click("buttonMiscClear");
+                h.Click("buttonClientClear");
+                h.Click("buttonReadAll");
+
+                Assert.Equal("2", h.Control<ComboBox>("comboBoxSerialStopBits").Text);
+                Assert.True(h.Control<RadioButton>("radioButtonStartModeData").Checked);
+                Assert.Equal("sps://0012F3112233", h.Control<TextBox>("textBoxClientBdAddr").Text);
+            }
+        }
+
+        [Fact]
+        public void SavedConfigurationRestoresTheModuleAfterFactoryReset()
+        {
+            using (var h = new ModuleHarness())
+            {
+                h.Click("buttonAtMode");
+                h.Control<ServerConfigurationControl>("serverConfigurationControlBasic").Configurations = Servers(Udp);
+                h.Click("buttonBasicServer");
+                string path = Path.GetTempFileName();
+                h.Call("SaveConfiguration", path);
+                h.Form.Command(AtCommand.Raw("AT+UFACTORY"));
+                h.Click("buttonBasicServerList");
+                Assert.Equal(ServerConfiguration.Disabled, h.Control<ServerConfigurationControl>("serverConfigurationControlBasic").Configurations[1]);
+
+                Assert.Equal(0, h.Call("LoadConfiguration", path));
+                Assert.Contains("AT+UDSC=1,2,5005,1,1", File.ReadAllLines(path));
+                File.Delete(path);
+                h.Click("buttonBasicServerList");
+                Assert.Equal(Udp, h.Control<ServerConfigurationControl>("serverConfigurationControlBasic").Configurations[1]);
+            }
+        }
+
+        [Fact]
+        public void TimeGpioAndRegistryPagesReadTheStandIn()
+        {
+            using (var h = new ModuleHarness())
+            {
+                h.Click("buttonAtMode");
+                h.Click("buttonTimeGet");
+                h.Click("buttonGpioGet");
+                h.Call("registryFormConfiguration_Set", null, new SetParameterEventArgs("7", "1"));
+                h.Control<RegistryForm>("registryFormConfiguration").Clear();
+                h.Call("registryFormConfiguration_Get", null, new GetParameterEventArgs(null));
+
+                Assert.Contains(h.Control<RegistryForm>("registryFormConfiguration").Values, v => v[0] == "7" && v[1] == "1");
+            }
+        }
+
+        [Fact]
+        public void SerialReplyOutOfRangeOrNotOkFillsNothing()
+        {
+            Assert.Equal(new[] { "115200", "None", "8", "2", "Odd" }, Serial("\r\n+UMRS:115200,2,8,2,2,1\r\n\r\nOK\r\n"));
+            Assert.Null(Serial("\r\n+UMRS:115200,3,8,1,1,1\r\n\r\nOK\r\n"));
+            Assert.Null(Serial("\r\n+UMRS:115200,1,8,1,4,1\r\n\r\nOK\r\n"));
+            Assert.Null(Serial("\r\nERROR\r\n"));
+        }
+
+        [Fact]
+        public void ServerLinesReadBackWhatIsWritten()
+        {
+            var url = new ServerConfiguration("tcp://0.0.0.0:5003", ServerConfiguration.Flags.DataOverAt);
+            foreach (var server in new[] { Udp, url, ServerConfiguration.Disabled })
+            {
+                string command = Static<string>("ServerConfigurationCommand", 4, server);
+                string[] values = AtResponse.From("\r\n+UDSC:" + command.Substring(8).TrimEnd('\r') + "\r\n\r\nOK\r\n", '\r', '\n').Values[0];
+                Assert.Equal(server, Static<ServerConfiguration>("ServerConfigurationFrom", new object[] { values }));
+            }
+            Assert.Null(Static<ServerConfiguration>("ServerConfigurationFrom", new object[] { new[] { "0", "7", "0" } }));
+        }
+
+        [Fact]
+        public void OnlyWellFormedPeerLinesFillASlot()
+        {
+            Assert.Equal(6, Static<int>("DefaultRemotePeerId", new[] { "6", "\"spp://0012F3112233\"", "2" }, 7));
+            Assert.Equal(-1, Static<int>("DefaultRemotePeerId", new[] { "7", "\"spp://0012F3112233\"", "2" }, 7));
+            Assert.Equal(-1, Static<int>("DefaultRemotePeerId", new[] { "1", "\"spp://0012F3112233\"" }, 7));
+        }
+
+        private static List<ServerConfiguration> Servers(ServerConfiguration second)
+        {
+            var servers = Enumerable.Repeat(ServerConfiguration.Disabled, 7).ToList();
+            servers[1] = second;
+            return servers;
+        }
+
+        private static string[] Serial(string reply)
+        {
+            return Static<string[]>("SerialSettingsFrom", AtResponse.From(reply, '\r', '\n'));
+        }
+
+        private static T Static<T>(string method, params object[] arguments)
+        {
+            return (T)typeof(FormMain).GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, arguments);
+        }
+    }
+}
