@@ -1029,7 +1029,7 @@ namespace welranix.s_center
             httpForm.Message = string.Format("Waiting for {0}", request.Uri);
             HttpResponse response = PerformHttpRequest(request, overAt);
 
-            while (!httpForm.IgnoreRedirects && (response.StatusCode > 300 && response.StatusCode/300 == 3 && !string.IsNullOrEmpty(response["Location"])))
+            while (!httpForm.IgnoreRedirects && (response.StatusCode > 300 && response.StatusCode/100 == 3 && !string.IsNullOrEmpty(response["Location"])))
             {
                 request.Uri = SimpleHttpProtocol.CleanUrl(response["Location"]);
                 // For a 303 response the body and its headers are cleared, so the next request

@@ -29,7 +29,7 @@ namespace welranix.s_center
 
             if (response.Content != null)
             {
-                // A missing Content-Type header gives null here, and the content is then treated
+                // A missing Content-Type header gives "" here, and the content is then treated
                 // as not text.
                 string contentType = response["Content-Type"];
                 // StartsWith is case-sensitive, so "Text/html" would not match and would show the
