@@ -21,6 +21,7 @@ namespace welranix.Tests
             using (var h = new ModuleHarness())
             {
                 h.Click("buttonAtMode");
+                Show(h, "tabPageSerial");
                 h.Control<CheckBox>("checkBoxSerialChangeNow").Checked = false;
                 h.Control<ComboBox>("comboBoxSerialBaudRate").Text = "921600";
                 h.Control<ComboBox>("comboBoxSerialFlowCtrl").Text = "None";
@@ -28,6 +29,7 @@ namespace welranix.Tests
                 h.Control<TextBox>("textBoxSerialEscapeChar").Text = "43";
                 h.Click("buttonSerialWrite");
                 h.Click("buttonSerialClear");
+                Assert.Equal("", h.Control<ComboBox>("comboBoxSerialBaudRate").Text);
                 h.Click("buttonSerialRead");
 
                 Assert.Equal("921600", h.Control<ComboBox>("comboBoxSerialBaudRate").Text);
@@ -50,11 +52,15 @@ namespace welranix.Tests
                 h.Control<ComboBox>("comboBoxMinCpu").SelectedItem = "40";
                 h.Control<ComboBox>("comboBoxUrlValueId").SelectedIndex = 3;
                 h.Control<TextBox>("textBoxUrlValue").Text = "stand-in";
+                Show(h, "tabPageMisc");
                 h.Click("buttonMiscWrite");
-                h.Click("buttonOptWrite");
                 h.Click("buttonMiscClear");
-                h.Click("buttonOptClear");
+                Assert.False(h.Control<RadioButton>("radioButtonStartModeExtended").Checked);
                 h.Click("buttonMiscRead");
+                Show(h, "tabPageOptimization");
+                h.Click("buttonOptWrite");
+                h.Click("buttonOptClear");
+                Assert.Equal("", h.Control<TextBox>("textBoxUrlValue").Text);
                 h.Click("buttonOptRead");
 
                 Assert.True(h.Control<RadioButton>("radioButtonStartModeExtended").Checked);
@@ -71,15 +77,19 @@ namespace welranix.Tests
             using (var h = new ModuleHarness())
             {
                 h.Click("buttonAtMode");
+                Show(h, "tabPageClient");
                 h.Control<ComboBox>("comboBoxClientPeerId").Text = "2";
-                h.Control<TextBox>("textBoxClientBdAddr").Text = "tcp://127.0.0.1:5003";
+                h.Control<TextBox>("textBoxClientBdAddr").Text = "0012F3112234";
+                h.Control<ComboBox>("comboBoxPeerProtocol").SelectedItem = "sps";
+                h.Control<CheckBox>("checkBoxClientExternalConnect").Checked = true;
                 h.Control<ServerConfigurationControl>("serverConfigurationControl").Configurations = Servers(Udp);
                 h.Click("buttonClientWrite");
                 h.Click("buttonClientClear");
+                Assert.Equal("2 -", h.Control<ListBox>("listBoxDefaultRemotePeer").Items[2]);
                 h.Click("buttonClientRead");
 
-                Assert.Equal("2 - \"tcp://127.0.0.1:5003\", 2", h.Control<ListBox>("listBoxDefaultRemotePeer").Items[2]);
-                Assert.Equal("tcp://127.0.0.1:5003", h.Control<TextBox>("textBoxClientBdAddr").Text);
+                Assert.Equal("2 - \"sps://0012F3112234\", 4", h.Control<ListBox>("listBoxDefaultRemotePeer").Items[2]);
+                Assert.Equal("sps://0012F3112234", h.Control<TextBox>("textBoxClientBdAddr").Text);
                 Assert.Equal(Udp, h.Control<ServerConfigurationControl>("serverConfigurationControl").Configurations[1]);
                 Assert.Equal(Udp, h.Control<ServerConfigurationControl>("serverConfigurationControlBasic").Configurations[1]);
             }
@@ -97,9 +107,10 @@ namespace welranix.Tests
                 h.Control<RadioButton>("radioButtonStartModeData").Checked = true;
                 h.Control<TextBox>("textBoxClientBdAddr").Text = "sps://0012F3112233";
                 h.Click("buttonWriteAll");
-                h.Click("buttonSerialClear");
-                h.Click("buttonMiscClear");
-                h.Click("buttonClientClear");
+                h.Call("ClearSerial");
+                h.Call("ClearMisc");
+                h.Call("ClearClient");
+                Assert.Equal("", h.Control<TextBox>("textBoxClientBdAddr").Text);
                 h.Click("buttonReadAll");
 
                 Assert.Equal("2", h.Control<ComboBox>("comboBoxSerialStopBits").Text);
@@ -114,6 +125,7 @@ namespace welranix.Tests
             using (var h = new ModuleHarness())
             {
                 h.Click("buttonAtMode");
+                Show(h, "groupBoxBasicServer");
                 h.Control<ServerConfigurationControl>("serverConfigurationControlBasic").Configurations = Servers(Udp);
                 h.Click("buttonBasicServer");
                 string path = Path.GetTempFileName();
@@ -136,7 +148,9 @@ namespace welranix.Tests
             using (var h = new ModuleHarness())
             {
                 h.Click("buttonAtMode");
+                Show(h, "tabPageTime");
                 h.Click("buttonTimeGet");
+                Show(h, "tabPageGPIO");
                 h.Click("buttonGpioGet");
                 h.Call("registryFormConfiguration_Set", null, new SetParameterEventArgs("7", "1"));
                 h.Control<RegistryForm>("registryFormConfiguration").Clear();
@@ -174,6 +188,22 @@ namespace welranix.Tests
             Assert.Equal(6, Static<int>("DefaultRemotePeerId", new[] { "6", "\"spp://0012F3112233\"", "2" }, 7));
             Assert.Equal(-1, Static<int>("DefaultRemotePeerId", new[] { "7", "\"spp://0012F3112233\"", "2" }, 7));
             Assert.Equal(-1, Static<int>("DefaultRemotePeerId", new[] { "1", "\"spp://0012F3112233\"" }, 7));
+        }
+
+        /// <summary>
+        /// Selects the tabs that hold the control, as a user does before clicking on it.
+        /// </summary>
+        private static void Show(ModuleHarness h, string control)
+        {
+            for (Control c = h.Control<Control>(control); c.Parent != null; c = c.Parent)
+            {
+                var tabs = c.Parent as TabControl;
+                if (tabs != null)
+                {
+                    tabs.SelectedTab = (TabPage)c;
+                }
+            }
+            Application.DoEvents();
         }
 
         private static List<ServerConfiguration> Servers(ServerConfiguration second)
