@@ -710,7 +710,8 @@ namespace welranix.s_center
 
         private void WriteOptimization()
         {
-            if (groupBoxServerDeviceId.Enabled && (radioButtonDeviceIdTypeBt.Checked || radioButtonDeviceIdTypeUsb.Checked))
+            if (groupBoxServerDeviceId.Enabled && (radioButtonDeviceIdTypeBt.Checked || radioButtonDeviceIdTypeUsb.Checked)
+                && new[] { textBoxDeviceIdVendor, textBoxDeviceIdProduct, textBoxDeviceIdVersion }.All(t => t.Text.Trim().Length > 0))
             {
                 Command(AtCommand.Raw(string.Format("AT+UBTDIR={0},{1},{2},{3}\r", radioButtonDeviceIdTypeBt.Checked ? 1 : 2,
                     textBoxDeviceIdVendor.Text.Trim(), textBoxDeviceIdProduct.Text.Trim(), textBoxDeviceIdVersion.Text.Trim())));

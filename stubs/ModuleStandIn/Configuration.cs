@@ -1,5 +1,6 @@
 // Stand-in for the radio module (a device): settings whose replies are not plain stored lines.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
@@ -8,6 +9,41 @@ namespace ModuleStandIn
     internal partial class Module
     {
         private static readonly string[] CertificateTypes = { "CA", "CC", "PK" };
+
+        private static readonly string[] GpioPins = { "18", "23", "24", "25" };
+
+        /// <summary>
+        /// A query answers each default line, or the stored entry with its key in its place, then
+        /// the other stored entries; "=key" answers those with that key; anything else goes to
+        /// the settings store.
+        /// </summary>
+        private void Defaults(string name, params string[] lines)
+        {
+            Handle(name, (s, c) =>
+            {
+                int keyLength;
+                KeyLengths.TryGetValue(name, out keyLength);
+                bool readOne = c.IsSet && c.Values.Length <= keyLength;
+                if (!c.IsQuery && !readOne)
+                {
+                    return Settings(s, c);
+                }
+                List<string[]> stored = Stored(name);
+                var answer = new List<string[]>();
+                foreach (string[] line in lines.Select(l => l.Split(',')))
+                {
+                    string[] set = stored.FirstOrDefault(v => v.Take(keyLength).SequenceEqual(line.Take(keyLength)));
+                    stored.Remove(set);
+                    answer.Add(set ?? line);
+                }
+                answer.AddRange(stored);
+                foreach (string[] line in answer.Where(v => !readOne || v.Take(c.Values.Length).SequenceEqual(c.Values)))
+                {
+                    s.Info(name + ":" + string.Join(",", line));
+                }
+                return true;
+            });
+        }
 
         /// <summary>
         /// DTR and DSR behaviour, time, GPIO, certificates and the defaults the module answers
@@ -34,21 +70,10 @@ namespace ModuleStandIn
                 }
             }
 
-            // Address conflict detection: six parameters, each with its default until set.
-            string[] acdDefaults = { "1000", "3", "1000", "2000", "2", "2000" };
-            Handle("+UNACDT", (s, c) =>
-            {
-                if (!c.IsQuery)
-                {
-                    return Settings(s, c);
-                }
-                for (int i = 0; i < acdDefaults.Length; i++)
-                {
-                    string[] stored = Stored("+UNACDT").FirstOrDefault(v => v[0] == i.ToString() && v.Length > 1);
-                    s.Info("+UNACDT:" + i + "," + (stored != null ? stored[1] : acdDefaults[i]));
-                }
-                return true;
-            });
+            // Address conflict detection and the configuration registry: keyed values, each with
+            // its default until set.
+            Defaults("+UNACDT", "0,1000", "1,3", "2,1000", "3,2000", "4,2", "5,2000");
+            Defaults("+UDCFG", "0,0", "1,0", "2,0", "4,0", "7,0");
 
             // Time: AT+UMSTS sets the clock in hex seconds, AT+UMST=0 answers it.
             Handle("+UMST", (s, c) =>
@@ -57,15 +82,7 @@ namespace ModuleStandIn
                 s.Info("+UMST:" + (set != null ? set[0] : ((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds).ToString("X")));
                 return true;
             });
-            Handle("+UNNT", (s, c) =>
-            {
-                if (c.IsQuery && Stored("+UNNT").Count == 0)
-                {
-                    s.Info("+UNNT:0,0");
-                    return true;
-                }
-                return Settings(s, c);
-            });
+            Defaults("+UNNT", "0,0");
             Handle("+UNNTS", (s, c) =>
             {
                 if (!c.IsQuery)
@@ -79,22 +96,26 @@ namespace ModuleStandIn
                 return true;
             });
 
-            // GPIO: a pin reads low unless written high; the radio signal routing is off.
-            Handle("+UGPIOR", (s, c) =>
+            // GPIO: a few pins, off (255) until configured; a pin reads low unless it is an output
+            // set or written high. The radio signal routing is off.
+            Defaults("+UGPIOC", GpioPins.Select(pin => pin + ",255").ToArray());
+            Handle("+UGPIOW", (s, c) =>
             {
-                string[] written = Stored("+UGPIOW").LastOrDefault(v => c.Values.Length > 0 && v[0] == c.Values[0]);
-                s.Info("+UGPIOR:" + (c.Values.Length > 0 ? c.Values[0] : "0") + "," + (written != null && written.Length > 1 ? written[1] : "0"));
+                if (c.Values.Length < 2 || !Stored("+UGPIOC").Any(v => v[0] == c.Values[0] && v.Length > 1 && v[1] == "0"))
+                {
+                    return false;
+                }
+                Store("+UGPIOC", c.Values[0], "0", c.Values[1]);
                 return true;
             });
-            Handle("+UMRSIG", (s, c) =>
+            Handle("+UGPIOR", (s, c) =>
             {
-                if (c.IsQuery && Stored("+UMRSIG").Count == 0)
-                {
-                    s.Info("+UMRSIG:0");
-                    return true;
-                }
-                return Settings(s, c);
+                string pin = c.Values.Length > 0 ? c.Values[0] : "0";
+                string[] output = Stored("+UGPIOC").FirstOrDefault(v => v[0] == pin && v.Length > 2 && v[1] == "0");
+                s.Info("+UGPIOR:" + pin + "," + (output != null ? output[2] : "0"));
+                return true;
             });
+            Defaults("+UMRSIG", "0");
 
             Handle("+USECMNG", Certificates);
         }
