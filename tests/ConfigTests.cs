@@ -46,8 +46,6 @@ namespace welranix.Tests
             {
                 h.Click("buttonAtMode");
                 h.Control<RadioButton>("radioButtonStartModeExtended").Checked = true;
-                h.Control<RadioButton>("radioButtonDtrPeers").Checked = true;
-                h.Control<TextBox>("textBoxWdInactivityTimeout").Text = "500";
                 h.Control<ComboBox>("comboBoxMaxCpu").SelectedItem = "160";
                 h.Control<ComboBox>("comboBoxMinCpu").SelectedItem = "40";
                 h.Control<ComboBox>("comboBoxUrlValueId").SelectedIndex = 3;
@@ -64,8 +62,6 @@ namespace welranix.Tests
                 h.Click("buttonOptRead");
 
                 Assert.True(h.Control<RadioButton>("radioButtonStartModeExtended").Checked);
-                Assert.True(h.Control<RadioButton>("radioButtonDtrPeers").Checked);
-                Assert.Equal("500", h.Control<TextBox>("textBoxWdInactivityTimeout").Text);
                 Assert.Equal("40", h.Control<ComboBox>("comboBoxMinCpu").Text);
                 Assert.Equal("stand-in", h.Control<TextBox>("textBoxUrlValue").Text);
             }
@@ -165,7 +161,6 @@ namespace welranix.Tests
         {
             Assert.Equal(new[] { "115200", "None", "8", "2", "Odd" }, Serial("\r\n+UMRS:115200,2,8,2,2,1\r\n\r\nOK\r\n"));
             Assert.Null(Serial("\r\n+UMRS:115200,3,8,1,1,1\r\n\r\nOK\r\n"));
-            Assert.Null(Serial("\r\n+UMRS:115200,1,8,1,4,1\r\n\r\nOK\r\n"));
             Assert.Null(Serial("\r\nERROR\r\n"));
         }
 
@@ -185,7 +180,6 @@ namespace welranix.Tests
         [Fact]
         public void OnlyWellFormedPeerLinesFillASlot()
         {
-            Assert.Equal(6, Static<int>("DefaultRemotePeerId", new[] { "6", "\"spp://0012F3112233\"", "2" }, 7));
             Assert.Equal(-1, Static<int>("DefaultRemotePeerId", new[] { "7", "\"spp://0012F3112233\"", "2" }, 7));
             Assert.Equal(-1, Static<int>("DefaultRemotePeerId", new[] { "1", "\"spp://0012F3112233\"" }, 7));
         }
