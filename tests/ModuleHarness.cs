@@ -54,7 +54,7 @@ namespace welranix.Tests
                 Field<Button>(dialog, "buttonOk").PerformClick();
             };
             timer.Start();
-            Field<Button>(Form, "buttonConnect").PerformClick();
+            Click("buttonConnect");
             timer.Dispose();
             WaitFor(() => Field<object>(Form, "serial") != null || link == "UDP CLIENT");
         }
@@ -82,9 +82,12 @@ namespace welranix.Tests
             return Field<T>(Form, name);
         }
 
+        /// <summary>
+        /// Raises the button's Click as a user's click does, on whichever tab page it stands.
+        /// </summary>
         public void Click(string button)
         {
-            Control<Button>(button).PerformClick();
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Control<Button>(button), new object[] { EventArgs.Empty });
             Application.DoEvents();
         }
 

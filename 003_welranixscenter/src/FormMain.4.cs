@@ -245,10 +245,10 @@ namespace welranix.s_center
                         this.Spa = new Spa(true);
                         this.Spa.OnRead += new Spa.OnReadHandler(this.OnRead);
 
-                        // Convert.ToInt16 caps the port at 32767; a value such as "50000"
-                        // overflows outside the inner try and is handled by the outer catch, which
-                        // shows the error and reopens the settings dialog.
-                        int port = System.Convert.ToInt16(this.initFile.ipPort);
+                        // A port that is not a number from 0 to 65535 throws outside the inner try
+                        // and is handled by the outer catch, which shows the error and reopens the
+                        // settings dialog.
+                        int port = System.Convert.ToUInt16(this.initFile.ipPort);
                         try
                         {
                             this.Spa.UdpClient = new UdpClient(this.initFile.ipAddr, port);
