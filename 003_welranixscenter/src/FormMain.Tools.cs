@@ -257,7 +257,7 @@ namespace welranix.s_center
                 return;
             }
 
-            string path = Path.Combine(Info.ExecutablePath, "ReflectorNG.exe");
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReflectorNG.exe");
             int port = ParseIntOr(textBoxWifiPeerPort.Text, 5003);
             try
             {

@@ -1,0 +1,147 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using welranix.s_center;
+using Xunit;
+
+namespace welranix.Tests
+{
+    public class ToolsTests
+    {
+        /// <summary>
+        /// Enters what is typed into the command box, as the Enter key does.
+        /// </summary>
+        private static void Type(ModuleHarness harness, string text)
+        {
+            var box = harness.Control<ComboBox>("comboBoxAtCommands");
+            box.Text = text;
+            harness.Call("comboBoxAtCommand_KeyPress", box, new KeyPressEventArgs('\r'));
+        }
+
+        [Fact]
+        public void DataModeReflectsAndTheEscapeBringsBackOk()
+        {
+            using (var harness = new ModuleHarness("NINA-W15"))
+            {
+                var console = harness.Control<TextBox>("textBoxConsole");
+                harness.Click("buttonDataMode");
+                console.Clear();
+
+                Type(harness, "round trip");
+                Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains("round trip")), console.Text);
+
+                Thread.Sleep(1200);
+                Type(harness, "+++");
+                Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains("OK")), console.Text);
+                var reply = (AtResponse)harness.Call("CommandAndResponse", AtCommand.Raw("AT+GMM\r"));
+                Assert.Equal("NINA-W15", reply.Values[0][0]);
+            }
+        }
+
+        [Fact]
+        public void EdmAnswersAtAndReturnsDataOnItsChannel()
+        {
+            using (var harness = new ModuleHarness("NINA-W15"))
+            {
+                harness.Call("CommandAndResponse", AtCommand.Raw("AT+UDCP=\"spp://0012F3000001p\"\r"));
+                harness.Click("buttonEDM");
+                var channels = harness.Control<ComboBox>("comboBoxChannelEdm");
+                Assert.True(ModuleHarness.WaitFor(() => channels.Items.Count == 1));
+                Assert.True(channels.Visible);
+
+                var reply = (AtResponse)harness.Call("CommandAndResponse", AtCommand.Raw("AT+GMM\r"));
+                Assert.Equal("NINA-W15", reply.Values[0][0]);
+
+                harness.Call("ConsoleDeactivate");
+                var spa = ModuleHarness.Field<Spa>(harness.Form, "Spa");
+                var serial = ModuleHarness.Field<Stream>(harness.Form, "serial");
+                byte channel = (byte)channels.Items[0];
+                spa.Write(serial, Encoding.ASCII.GetBytes("on a channel"), channel);
+
+                var buffer = new byte[256];
+                byte gotChannel = 0;
+                int got = 0;
+                DateTime end = DateTime.Now.AddSeconds(5);
+                while (got == 0 && DateTime.Now < end)
+                {
+                    var done = new ManualResetEvent(false);
+                    spa.ReadDataAsync(serial, buffer, (c, n) => { gotChannel = c; got = n; done.Set(); });
+                    done.WaitOne(2000);
+                }
+                Assert.Equal("on a channel", Encoding.ASCII.GetString(buffer, 0, got));
+                Assert.Equal(channel, gotChannel);
+            }
+        }
+
+        [Fact]
+        public void ReflectorMenuStartsReflectorThatAnswersOnThePeerPort()
+        {
+            using (var harness = new ModuleHarness("NINA-W15"))
+            {
+                int port = Programs.FreePort();
+                harness.Control<TextBox>("textBoxWifiPeerPort").Text = port.ToString();
+                harness.Call("menuItemReflector_Click", null, EventArgs.Empty);
+                var reflector = ModuleHarness.Field<Process>(harness.Form, "reflector");
+                try
+                {
+                    using (var client = Programs.ConnectTcp(port))
+                    {
+                        byte[] sent = Encoding.ASCII.GetBytes("reflected");
+                        client.GetStream().Write(sent, 0, sent.Length);
+                        Assert.Equal(sent, Programs.ReadExactly(client.GetStream(), sent.Length));
+                    }
+                }
+                finally
+                {
+                    reflector.Kill();
+                }
+            }
+        }
+
+        [Fact]
+        public void SentFileArrivesWholeAtThePeer()
+        {
+            string path = Path.GetTempFileName();
+            string content = string.Concat(Enumerable.Range(0, 300).Select(i => i.ToString("D4") + "abcdef"));
+            File.WriteAllText(path, content);
+            try
+            {
+                using (var harness = new ModuleHarness("NINA-W15"))
+                {
+                    var console = harness.Control<TextBox>("textBoxConsole");
+                    harness.Click("buttonDataMode");
+                    console.Clear();
+                    harness.Call("SendFile", path);
+                    Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains(content)), console.Text.Length.ToString());
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void EdmDataLongerThanTheFrameSizeGoesOutInFrames()
+        {
+            var spa = new Spa();
+            spa.ExtendedDataMode = true;
+            spa.FrameSizes[3] = 1000;
+            var stream = new MemoryStream();
+            byte[] data = Enumerable.Range(0, 2500).Select(i => (byte)i).ToArray();
+
+            spa.Write(stream, data, 3);
+
+            byte[] raw = stream.ToArray();
+            Assert.Equal(2 * 1007 + 507, raw.Length);
+            var last = EdmPacket.Parse(raw, 2 * 1007);
+            Assert.Equal(EdmPacket.DataIdentifier, last.Identifier);
+            Assert.Equal(3, last.Payload[0]);
+            Assert.Equal(data.Skip(2000), last.Payload.Skip(1));
+        }
+    }
+}
