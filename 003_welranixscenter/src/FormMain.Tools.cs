@@ -90,6 +90,9 @@ namespace welranix.s_center
         /// </summary>
         private void ShowEdmControls(bool show)
         {
+            // A hidden control may miss the anchoring of the page's resizes, so it takes the
+            // command box's line.
+            comboBoxChannelEdm.Top = comboBoxAtCommands.Top;
             comboBoxChannelEdm.Visible = show;
             int left = show ? comboBoxChannelEdm.Right + comboBoxAtCommands.Margin.Left : comboBoxChannelEdm.Left;
             comboBoxAtCommands.Width += comboBoxAtCommands.Left - left;
@@ -97,19 +100,33 @@ namespace welranix.s_center
         }
 
         /// <summary>
-        /// Silence, the escape sequence and the module's OK, which it sends after its own silence.
+        /// Silence, the escape sequence and the module's OK, which it sends after its own silence;
+        /// then AT until OK, as a read that the data pump left waiting on the link takes one reply.
         /// </summary>
-        private bool EscapeToCommandMode()
+        private void EscapeToCommandMode()
         {
             Thread.Sleep(initFile.EscapePreTime);
+            string response;
             try
             {
-                string response;
-                return Spa.Write(serial, initFile.EscapeSequence, out response) && response.Contains("OK");
+                Spa.Write(serial, initFile.EscapeSequence, out response);
             }
             catch (Exception)
             {
-                return false;
+            }
+
+            for (int i = 0; i < 2; i++)
+            {
+                try
+                {
+                    if (Spa.Write(serial, "AT\r", out response) && response.Contains("OK"))
+                    {
+                        return;
+                    }
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
@@ -146,7 +163,7 @@ namespace welranix.s_center
                 }
                 else
                 {
-                    Transaction(() => EscapeToCommandMode());
+                    Transaction(EscapeToCommandMode);
                 }
             }
         }

@@ -12,9 +12,19 @@ namespace ModuleStandIn
     {
         /// <summary>
         /// ATO1 and ATO3 enter data mode (PPP passes its bytes the same way here), ATO2 enters EDM.
+        /// The start-up mode (AT+UMSM) that leaving EDM reads is command mode until one is set.
         /// </summary>
         partial void RegisterData()
         {
+            Handle("+UMSM", (s, c) =>
+            {
+                if (c.IsQuery && Stored("+UMSM").Count == 0)
+                {
+                    s.Info("+UMSM:0");
+                    return true;
+                }
+                return Settings(s, c);
+            });
             Handle("O1", (s, c) => { s.Mode = new DataMode(s, this); return true; });
             Handle("O3", (s, c) => { s.Mode = new DataMode(s, this); return true; });
             Handle("O2", (s, c) =>
