@@ -801,6 +801,7 @@ namespace welranix.s_center
                 Spa.Write(serial, "AT+UMSM=0\r", out response);
                 Spa.Write(serial, "AT&W\r", out response);
                 Spa.Write(serial, "AT+CPWROFF\r", out response);
+                Spa.ExtendedDataMode = false;
                 ConsoleActivate();
                 Thread.Sleep(2000); // Give the module some time
                 ConsoleDeactivate();
