@@ -32,6 +32,7 @@ namespace welranix.s_center
             DebugDelegate = new AddDataDelegate(AddDataMethod);
             productTitle = Text;
             LoadUserDefinedAtCommands();
+            ShowReflectorTools();
 
             if (initFile.showProduct.Contains("true"))
             {

@@ -264,8 +264,25 @@ namespace welranix.s_center
         }
 
         /// <summary>
-        /// Starts ReflectorNG, which the build puts beside s-center, on the port of the TCP/UDP
-        /// peer; one runs at a time.
+        /// ReflectorNG.exe, which the build puts beside s-center.
+        /// </summary>
+        private static string ReflectorPath
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReflectorNG.exe"); }
+        }
+
+        /// <summary>
+        /// The reflector's menu item and button show where ReflectorNG stands beside s-center.
+        /// </summary>
+        private void ShowReflectorTools()
+        {
+            bool found = File.Exists(ReflectorPath);
+            menuItemReflector.Visible = found;
+            buttonTCPReflector.Visible = found;
+        }
+
+        /// <summary>
+        /// Starts ReflectorNG on the port of the TCP/UDP peer; one runs at a time.
         /// </summary>
         private void StartReflector()
         {
@@ -274,7 +291,7 @@ namespace welranix.s_center
                 return;
             }
 
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReflectorNG.exe");
+            string path = ReflectorPath;
             int port = ParseIntOr(textBoxWifiPeerPort.Text, 5003);
             try
             {
