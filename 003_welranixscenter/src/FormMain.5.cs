@@ -105,6 +105,9 @@ namespace welranix.s_center
         /// </summary>
         private void listBoxClassOfDeviceMajor_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.listBoxClassOfDeviceMajor.SelectedIndex < 0)
+                return;
+
             if (String.IsNullOrWhiteSpace(this.listBoxClassOfDeviceMajor.Items[this.listBoxClassOfDeviceMajor.SelectedIndex].ToString()))
                 return;
 

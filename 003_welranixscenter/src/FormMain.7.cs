@@ -501,7 +501,7 @@ namespace welranix.s_center
         private void buttonPanClear_Click(object sender, EventArgs e)
         {
             comboBoxBluetoothPanLocal.SelectedIndex = 0;
-            comboBoxBluetoothPanLocal.SelectedIndex = 1;
+            comboBoxBluetoothPanRemote.SelectedIndex = 1;
             ClearMultilineTextBox(textBoxPanList);
             networkPan.Clear();
             checkBoxBasicPanStartup.Checked = false;
