@@ -12,6 +12,7 @@ namespace welranix.Tests
             using (var h = new ModuleHarness("NINA-W15"))
             {
                 h.Click("buttonAtMode");
+                Show(h, "tabPageBluetooth", "tabPageBasicSettings");
                 h.Control<TextBox>("textBoxBluetoothName").Text = "stand-in";
                 h.Control<RadioButton>("radioButtonBasicSettingsLeCentral").Checked = true;
                 h.Control<RadioButton>("radioButtonLimitedDiscoverability").Checked = true;
@@ -43,6 +44,7 @@ namespace welranix.Tests
         {
             using (var h = new ModuleHarness("NINA-W15"))
             {
+                Show(h, "tabPageBluetooth", "tabPageBasicSettings");
                 var cod = h.Control<TextBox>("textBoxClassOfDevice");
                 var services = h.Control<CheckedListBox>("checkedListBoxClassOfDeviceServiceClass");
                 var major = h.Control<ListBox>("listBoxClassOfDeviceMajor");
@@ -87,6 +89,7 @@ namespace welranix.Tests
             using (var h = new ModuleHarness("NINA-W15"))
             {
                 h.Click("buttonAtMode");
+                Show(h, "tabPageBluetooth", "tabPageSecurity");
                 var mode = h.Control<RadioButton>("radioButtonSecurityDisplayYesNo");
                 var pin = h.Control<TextBox>("textBoxPinCode");
                 mode.Checked = true;
@@ -129,6 +132,7 @@ namespace welranix.Tests
             using (var h = new ModuleHarness("NINA-W15"))
             {
                 h.Click("buttonAtMode");
+                Show(h, "tabPageBluetooth", "tabPageBLE");
                 var advertise = h.Control<TextBox>("textBoxLEAdvertiseData");
                 var scan = h.Control<TextBox>("textBoxLEScanData");
                 var errors = h.Control<ErrorProvider>("errorProvider");
@@ -161,6 +165,7 @@ namespace welranix.Tests
                 Assert.NotEqual("", errors.GetError(advertise));
                 Assert.Equal("", errors.GetError(scan));
 
+                Show(h, "tabPageCommon", "tabPageOptimization");
                 h.Control<TextBox>("textBoxBluetoothMasterSlaveRole").Text = "0012F3000001";
                 h.Click("buttonBluetoothMasterSlaveRole");
                 Assert.Equal("Role: Master", h.Control<Label>("labelBluetoothMasterSlaveRole").Text);
@@ -173,6 +178,7 @@ namespace welranix.Tests
             using (var h = new ModuleHarness("NINA-W15"))
             {
                 h.Click("buttonAtMode");
+                Show(h, "tabPageBluetooth", "tabPageSreg");
                 var registry = h.Control<RegistryForm>("lowEnergyConfiguration");
                 h.Call("lowEnergyConfiguration_Set", registry, new SetParameterEventArgs("1", "24"));
                 h.Call("lowEnergyConfiguration_Set", registry, new SetParameterEventArgs("2", "40"));
@@ -180,12 +186,26 @@ namespace welranix.Tests
                 ModuleHarness.Field<Button>(registry, "getAll").PerformClick();
                 Assert.Equal(new[] { new[] { "1", "24" }, new[] { "2", "40" } }, registry.Values);
 
+                Show(h, "tabPageGATTServer");
                 h.Click("buttonGattServerExample");
                 h.Control<CheckBox>("checkBoxGattServerTimer").Checked = false;
                 var services = h.Control<ListBox>("listBoxGattActiveServices");
                 var characteristics = h.Control<ListBox>("listBoxGattActiveCharacteristic");
                 Assert.StartsWith("180D, ", (string)services.Items[services.Items.Count - 1]);
                 Assert.Matches(@"^2A37, \d+,\d+$", (string)characteristics.Items[characteristics.Items.Count - 1]);
+            }
+        }
+
+        /// <summary>
+        /// Brings each page to the front of its tab control, as a user picks the tabs; a hidden
+        /// button does not click.
+        /// </summary>
+        private static void Show(ModuleHarness h, params string[] pages)
+        {
+            foreach (string page in pages)
+            {
+                var tabPage = h.Control<TabPage>(page);
+                ((TabControl)tabPage.Parent).SelectedTab = tabPage;
             }
         }
     }

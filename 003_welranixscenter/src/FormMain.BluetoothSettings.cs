@@ -65,6 +65,17 @@ namespace welranix.s_center
             CheckClassOfDevice();
         }
 
+        /// <summary>
+        /// The controls of the Bluetooth Connection page that Get, Set and Check mark.
+        /// </summary>
+        private Control[] BasicSettingsMarked
+        {
+            get
+            {
+                return new Control[] { comboBoxBluetoothMode, groupBoxBasicSettingsLe, textBoxClassOfDevice, textBoxBluetoothName, groupBoxBasicSettingsConnectable, groupBoxBasicSettingsDiscoverable, groupBoxBasicSettingsPairable, groupBoxMSPolicy };
+            }
+        }
+
         private RadioButton[] LowEnergyRadios
         {
             get
@@ -104,7 +115,7 @@ namespace welranix.s_center
 
         private void ReadBasicSettings()
         {
-            ClearErrors(tabPageBasicSettings);
+            ClearErrorMarks(BasicSettingsMarked);
             if (comboBoxBluetoothMode.Enabled)
             {
                 SelectIndex(comboBoxBluetoothMode, ReadBluetoothValue("AT+UBTMODE?"));
@@ -134,7 +145,7 @@ namespace welranix.s_center
         /// </summary>
         private void WriteBasicSettings()
         {
-            ClearErrors(tabPageBasicSettings);
+            ClearErrorMarks(BasicSettingsMarked);
             if (comboBoxBluetoothMode.Enabled && comboBoxBluetoothMode.SelectedIndex >= 0)
             {
                 WriteBluetoothValue("AT+UBTMODE=" + comboBoxBluetoothMode.SelectedIndex, comboBoxBluetoothMode, "Could not set the Bluetooth mode");
@@ -184,7 +195,7 @@ namespace welranix.s_center
             CheckRadio(DiscoverableRadios, null);
             CheckRadio(PairableRadios, null);
             CheckRadio(MasterSlavePolicyRadios, null);
-            ClearErrors(tabPageBasicSettings);
+            ClearErrorMarks(BasicSettingsMarked);
         }
 
         /// <summary>
@@ -373,6 +384,17 @@ namespace welranix.s_center
             }
         }
 
+        /// <summary>
+        /// The controls of the Bluetooth Security page that its handlers mark.
+        /// </summary>
+        private Control[] SecurityMarked
+        {
+            get
+            {
+                return new Control[] { groupBox8, textBoxPinCode, comboBoxBtSecurityType, buttonBluetoothPairing, textBoxBond, textBoxUnbond, comboBoxBluetoothSecurityReadBondedDevices };
+            }
+        }
+
         private void buttonSecurityRead_Click(object sender, EventArgs e)
         {
             Transaction(ReadSecurity);
@@ -401,7 +423,7 @@ namespace welranix.s_center
         /// </summary>
         private void ReadSecurity()
         {
-            ClearErrors(tabPageSecurity);
+            ClearErrorMarks(SecurityMarked);
             AtResponse response = CommandAndResponse(AtCommand.Raw("AT+UBTSM?\r"));
             if (response.Type == AtResponse.ResponseType.Ok && response.Values.Length > 0)
             {
@@ -418,7 +440,7 @@ namespace welranix.s_center
 
         private void WriteSecurity()
         {
-            ClearErrors(tabPageSecurity);
+            ClearErrorMarks(SecurityMarked);
             int mode = CheckedRadio(SecurityModeRadios);
             if (mode > 0)
             {
@@ -451,7 +473,7 @@ namespace welranix.s_center
             labelBluetoothPairingMode.Text = "";
             textBoxUnbond.Text = "";
             toolTipToolbox.SetToolTip(textBoxUnbond, "");
-            ClearErrors(tabPageSecurity);
+            ClearErrorMarks(SecurityMarked);
         }
 
         /// <summary>
@@ -575,7 +597,7 @@ namespace welranix.s_center
         {
             Transaction(() =>
             {
-                ClearErrors(tabPageBLE);
+                ClearErrorMarks(textBoxLEAdvertiseData, textBoxLEScanData);
                 string advertise = ReadBluetoothValue("AT+UBTAD?");
                 if (advertise != null)
                 {
@@ -596,7 +618,7 @@ namespace welranix.s_center
         {
             Transaction(() =>
             {
-                ClearErrors(tabPageBLE);
+                ClearErrorMarks(textBoxLEAdvertiseData, textBoxLEScanData);
                 WriteBluetoothValue("AT+UBTAD=" + textBoxLEAdvertiseData.Text.Trim(), textBoxLEAdvertiseData, "Could not set the advertise data");
                 WriteBluetoothValue("AT+UBTSD=" + textBoxLEScanData.Text.Trim(), textBoxLEScanData, "Could not set the scan data");
             });
@@ -614,7 +636,7 @@ namespace welranix.s_center
         {
             textBoxLEAdvertiseData.Text = "";
             textBoxLEScanData.Text = "";
-            ClearErrors(tabPageBLE);
+            ClearErrorMarks(textBoxLEAdvertiseData, textBoxLEScanData);
         }
 
         private void buttonBluetoothLowEnergyAdvertiseData_Click(object sender, EventArgs e)
@@ -789,6 +811,18 @@ namespace welranix.s_center
         private static int CheckedRadio(RadioButton[] radios)
         {
             return Array.FindIndex(radios, radio => radio != null && radio.Checked);
+        }
+
+        /// <summary>
+        /// Clears the error marks of the controls. Only the controls that the handlers mark are
+        /// cleared: under Mono each control given a mark gets a window added to its parent.
+        /// </summary>
+        private void ClearErrorMarks(params Control[] controls)
+        {
+            foreach (Control control in controls)
+            {
+                errorProvider.SetError(control, "");
+            }
         }
 
         /// <summary>
