@@ -685,7 +685,8 @@ namespace welranix.s_center
             }
 
             this.errorProvider.SetError(control, string.Empty);
-            foreach (Control control2 in control.Controls)
+            // A copy of the list: under Mono a control's first mark adds a window to its parent.
+            foreach (Control control2 in new System.Collections.ArrayList(control.Controls))
             {
                 this.ClearErrors(control2);
             }

@@ -159,7 +159,7 @@ namespace welranix.s_center
                 return;
             }
 
-            foreach (Control control in tabPageNFC.Controls)
+            foreach (Control control in new System.Collections.ArrayList(tabPageNFC.Controls))
             {
                 ClearErrors(control);
             }
@@ -240,7 +240,7 @@ namespace welranix.s_center
             radioButtonNfcDisabled.Checked = false;
             radioButtonNfcOOB.Checked = false;
             radioButtonNfcUri.Checked = false;
-            foreach (Control control in tabPageNFC.Controls)
+            foreach (Control control in new System.Collections.ArrayList(tabPageNFC.Controls))
             {
                 ClearErrors(control);
             }
