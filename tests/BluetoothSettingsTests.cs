@@ -173,9 +173,9 @@ namespace welranix.Tests
         }
 
         [Fact]
-        public void LowEnergyConfigurationAndHeartRateServerReachTheModule()
+        public void LowEnergyConfigurationHeartRateServerAndNfcReachTheModule()
         {
-            using (var h = new ModuleHarness("NINA-W15"))
+            using (var h = new ModuleHarness("NINA-B1"))
             {
                 h.Click("buttonAtMode");
                 Show(h, "tabPageBluetooth", "tabPageSreg");
@@ -193,6 +193,13 @@ namespace welranix.Tests
                 var characteristics = h.Control<ListBox>("listBoxGattActiveCharacteristic");
                 Assert.StartsWith("180D, ", (string)services.Items[services.Items.Count - 1]);
                 Assert.Matches(@"^2A37, \d+,\d+$", (string)characteristics.Items[characteristics.Items.Count - 1]);
+
+                Show(h, "tabPageAdvancedConnections", "tabPageNFC");
+                h.Control<RadioButton>("radioButtonNfcOOB").Checked = true;
+                h.Click("buttonNFGSet");
+                h.Click("buttonNFCClear");
+                h.Click("buttonNFCGet");
+                Assert.True(h.Control<RadioButton>("radioButtonNfcOOB").Checked);
             }
         }
 
