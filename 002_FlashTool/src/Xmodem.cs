@@ -72,6 +72,8 @@ namespace FlashTool
                 // resent.
                 if (!retry)
                 {
+                    // Cleared first, so a short final read is padded with zeros.
+                    Array.Clear(data, 0, MAX_DATA_LEN);
                     read = bufferedStream.Read(data, 0, MAX_DATA_LEN);
                     if (progress != null)
                     {
@@ -80,7 +82,21 @@ namespace FlashTool
                     blockCount++;
                 }
 
-                // After a short final read, bytes past read still hold the previous block's data.
+                // An empty read sends no block: EOT follows the last full block directly.
+                if (read == 0)
+                {
+                    try
+                    {
+                        stream.Write(new byte[] { EOT }, 0, 1);
+                        success = stream.ReadByte() == ACK;
+                    }
+                    catch (TimeoutException)
+                    {
+                        success = false;
+                    }
+                    break;
+                }
+
                 block = this.buildBlock(data, blockCount);
 
                 try
