@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using FlashTool;
+using Xunit;
+
+namespace welranix.Tests
+{
+    public class XmodemTests
+    {
+        /// <summary>
+        /// Sends data with Xmodem.transfer to a BootLoader's ReceiveImage over a loopback
+        /// connection; returns transfer's result.
+        /// </summary>
+        private static bool Transfer(byte[] data, BootLoader[] receiver, Func<int, byte> reply = null)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            using (var sender = new TcpClient())
+            {
+                sender.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                using (var far = listener.AcceptTcpClient())
+                {
+                    listener.Stop();
+                    far.ReceiveTimeout = sender.ReceiveTimeout = 10000;
+                    receiver[0] = new BootLoader(far.GetStream());
+                    receiver[0].Reply = reply ?? receiver[0].Reply;
+                    var received = Task.Run(() => receiver[0].ReceiveImage());
+                    bool result = new Xmodem().transfer(sender.GetStream(), new MemoryStream(data), null);
+                    received.Wait(10000);
+                    return result;
+                }
+            }
+        }
+
+        [Fact]
+        public void CrcIsCrc16Xmodem()
+        {
+            Assert.Equal(0x31C3, new Xmodem().calCrc(Encoding.ASCII.GetBytes("123456789"), 0, 9));
+        }
+
+        [Fact]
+        public void BlocksAreNumberedFromOneAndWrapWithComplementCrcAndZeroPadding()
+        {
+            var data = new byte[256 * 128 + 44];
+            new Random(1).NextBytes(data);
+            var receiver = new BootLoader[1];
+
+            Assert.True(Transfer(data, receiver));
+
+            var blocks = receiver[0].Blocks;
+            Assert.Equal(257, blocks.Count);
+            for (int i = 0; i < blocks.Count; i++)
+            {
+                Assert.Equal(Xmodem.SOH, blocks[i][0]);
+                Assert.Equal((byte)(i + 1), blocks[i][1]);
+                Assert.Equal((byte)~(i + 1), blocks[i][2]);
+                ushort crc = new Xmodem().calCrc(blocks[i], 3, 128);
+                Assert.Equal(crc, blocks[i][131] << 8 | blocks[i][132]);
+            }
+            var payload = blocks.SelectMany(b => b.Skip(3).Take(128)).ToArray();
+            Assert.Equal(data.Concat(new byte[84]), payload);
+            Assert.Equal(1, receiver[0].Eots);
+        }
+
+        [Fact]
+        public void NakResendsTheSameBlock()
+        {
+            var data = Enumerable.Range(0, 200).Select(i => (byte)i).ToArray();
+            var receiver = new BootLoader[1];
+
+            Assert.True(Transfer(data, receiver, n => n == 1 ? (byte)Xmodem.NAK : (byte)Xmodem.ACK));
+
+            Assert.Equal(3, receiver[0].Blocks.Count);
+            Assert.Equal(receiver[0].Blocks[0], receiver[0].Blocks[1]);
+            Assert.Equal(2, receiver[0].Blocks[2][1]);
+        }
+
+        [Fact]
+        public void EotFollowsALastFullBlock()
+        {
+            var receiver = new BootLoader[1];
+
+            Assert.True(Transfer(new byte[256], receiver));
+
+            Assert.Equal(2, receiver[0].Blocks.Count);
+            Assert.Equal(1, receiver[0].Eots);
+        }
+    }
+}
