@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using FlashTool;
 
 namespace welranix.Tests
@@ -23,14 +22,8 @@ namespace welranix.Tests
         public readonly Dictionary<string, byte[]> Images = new Dictionary<string, byte[]>();
         public Func<int, byte> Reply = n => Xmodem.ACK;
         public int Eots;
-        private readonly Stream stream;
 
-        public BootLoader(Stream stream)
-        {
-            this.stream = stream;
-        }
-
-        public void Serve()
+        public void Serve(Stream stream)
         {
             var line = new StringBuilder();
             int b;
@@ -51,7 +44,7 @@ namespace welranix.Tests
                 else if (command.StartsWith("x "))
                 {
                     stream.WriteByte((byte)'C');
-                    var image = ReceiveImage();
+                    var image = ReceiveImage(stream);
                     if (image == null)
                     {
                         return;
@@ -65,7 +58,7 @@ namespace welranix.Tests
             }
         }
 
-        public byte[] ReceiveImage()
+        public byte[] ReceiveImage(Stream stream)
         {
             var image = new MemoryStream();
             while (true)

@@ -12,13 +12,11 @@ namespace welranix.Tests
         /// <summary>
         /// Runs FlashTool on a pseudo-terminal served by a BootLoader; returns the lines it wrote.
         /// </summary>
-        private static string[] Flash(string file, BootLoader[] bootLoader, Func<int, byte> reply = null)
+        private static string[] Flash(string file, BootLoader bootLoader)
         {
             using (var tty = new PseudoTerminal())
             {
-                bootLoader[0] = new BootLoader(tty.Stream);
-                bootLoader[0].Reply = reply ?? bootLoader[0].Reply;
-                var served = Task.Run(() => bootLoader[0].Serve());
+                var served = Task.Run(() => bootLoader.Serve(tty.Stream));
                 var output = new StringWriter();
                 new FlashTool.FlashTool(output).Run(new[] { "--port=" + tty.PortName, "--baud=115200", file });
                 served.Wait(10000);
@@ -39,23 +37,23 @@ namespace welranix.Tests
         {
             var data = new byte[2000];
             new Random(2).NextBytes(data);
-            var bootLoader = new BootLoader[1];
+            var bootLoader = new BootLoader();
 
             var lines = Flash(TempFile("module.bin", data), bootLoader);
 
             Assert.Equal("Successfully flashed device", lines.Last());
             Assert.Contains("2/2 KB", lines);
-            Assert.Equal(new[] { "AT+UFWUPD=0,115200", "x 8010000", "q" }, bootLoader[0].Commands);
-            Assert.Equal(16, bootLoader[0].Blocks.Count);
-            Assert.Equal(data, bootLoader[0].Images["8010000"].Take(data.Length));
+            Assert.Equal(new[] { "AT+UFWUPD=0,115200", "x 8010000", "q" }, bootLoader.Commands);
+            Assert.Equal(16, bootLoader.Blocks.Count);
+            Assert.Equal(data, bootLoader.Images["8010000"].Take(data.Length));
         }
 
         [Fact]
         public void CancelReportsFailure()
         {
-            var bootLoader = new BootLoader[1];
+            var bootLoader = new BootLoader { Reply = n => n == 2 ? (byte)Xmodem.CAN : (byte)Xmodem.ACK };
 
-            var lines = Flash(TempFile("module.bin", new byte[1000]), bootLoader, n => n == 2 ? (byte)Xmodem.CAN : (byte)Xmodem.ACK);
+            var lines = Flash(TempFile("module.bin", new byte[1000]), bootLoader);
 
             Assert.StartsWith("Error when flashing device", lines.Last());
         }
@@ -71,13 +69,13 @@ namespace welranix.Tests
                 "{\"Files\":[{\"Label\":\"app\",\"File\":\"app.bin\",\"Address\":\"10000\"},{\"Label\":\"fs\",\"File\":\"fs.bin\",\"Address\":\"200000\"}]}"));
             File.WriteAllBytes(Path.Combine(Path.GetDirectoryName(package), "app.bin"), first);
             File.WriteAllBytes(Path.Combine(Path.GetDirectoryName(package), "fs.bin"), second);
-            var bootLoader = new BootLoader[1];
+            var bootLoader = new BootLoader();
 
             var lines = Flash(package, bootLoader);
 
             Assert.Equal("Successfully flashed device", lines.Last());
-            Assert.Equal(first, bootLoader[0].Images["10000"].Take(300));
-            Assert.Equal(second, bootLoader[0].Images["200000"].Take(500));
+            Assert.Equal(first, bootLoader.Images["10000"].Take(300));
+            Assert.Equal(second, bootLoader.Images["200000"].Take(500));
         }
     }
 }

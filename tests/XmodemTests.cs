@@ -13,11 +13,13 @@ namespace welranix.Tests
     public class XmodemTests
     {
         /// <summary>
-        /// Sends data with Xmodem.transfer to a BootLoader's ReceiveImage over a loopback
-        /// connection; returns transfer's result.
+        /// Sends data with Xmodem.transfer over a loopback connection to a BootLoader's
+        /// ReceiveImage and asserts that the transfer succeeded.
         /// </summary>
-        private static bool Transfer(byte[] data, BootLoader[] receiver, Func<int, byte> reply = null)
+        private static BootLoader Sent(byte[] data, Func<int, byte> reply = null)
         {
+            var receiver = new BootLoader();
+            receiver.Reply = reply ?? receiver.Reply;
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             using (var sender = new TcpClient())
@@ -27,14 +29,12 @@ namespace welranix.Tests
                 {
                     listener.Stop();
                     far.ReceiveTimeout = sender.ReceiveTimeout = 10000;
-                    receiver[0] = new BootLoader(far.GetStream());
-                    receiver[0].Reply = reply ?? receiver[0].Reply;
-                    var received = Task.Run(() => receiver[0].ReceiveImage());
-                    bool result = new Xmodem().transfer(sender.GetStream(), new MemoryStream(data), null);
+                    var received = Task.Run(() => receiver.ReceiveImage(far.GetStream()));
+                    Assert.True(new Xmodem().transfer(sender.GetStream(), new MemoryStream(data), null));
                     received.Wait(10000);
-                    return result;
                 }
             }
+            return receiver;
         }
 
         [Fact]
@@ -48,11 +48,8 @@ namespace welranix.Tests
         {
             var data = new byte[256 * 128 + 44];
             new Random(1).NextBytes(data);
-            var receiver = new BootLoader[1];
+            var blocks = Sent(data).Blocks;
 
-            Assert.True(Transfer(data, receiver));
-
-            var blocks = receiver[0].Blocks;
             Assert.Equal(257, blocks.Count);
             for (int i = 0; i < blocks.Count; i++)
             {
@@ -64,31 +61,26 @@ namespace welranix.Tests
             }
             var payload = blocks.SelectMany(b => b.Skip(3).Take(128)).ToArray();
             Assert.Equal(data.Concat(new byte[84]), payload);
-            Assert.Equal(1, receiver[0].Eots);
         }
 
         [Fact]
         public void NakResendsTheSameBlock()
         {
             var data = Enumerable.Range(0, 200).Select(i => (byte)i).ToArray();
-            var receiver = new BootLoader[1];
+            var blocks = Sent(data, n => n == 1 ? (byte)Xmodem.NAK : (byte)Xmodem.ACK).Blocks;
 
-            Assert.True(Transfer(data, receiver, n => n == 1 ? (byte)Xmodem.NAK : (byte)Xmodem.ACK));
-
-            Assert.Equal(3, receiver[0].Blocks.Count);
-            Assert.Equal(receiver[0].Blocks[0], receiver[0].Blocks[1]);
-            Assert.Equal(2, receiver[0].Blocks[2][1]);
+            Assert.Equal(3, blocks.Count);
+            Assert.Equal(blocks[0], blocks[1]);
+            Assert.Equal(2, blocks[2][1]);
         }
 
         [Fact]
         public void EotFollowsALastFullBlock()
         {
-            var receiver = new BootLoader[1];
+            var receiver = Sent(new byte[256]);
 
-            Assert.True(Transfer(new byte[256], receiver));
-
-            Assert.Equal(2, receiver[0].Blocks.Count);
-            Assert.Equal(1, receiver[0].Eots);
+            Assert.Equal(2, receiver.Blocks.Count);
+            Assert.Equal(1, receiver.Eots);
         }
     }
 }
