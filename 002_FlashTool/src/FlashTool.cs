@@ -54,9 +54,11 @@ namespace FlashTool
                         options[arg.Substring(2, equals - 2)] = arg.Substring(equals + 1);
                 }
                 var images = ReadImages(args[args.Length - 1]);
+                flashedBytes = 0;
+                totalBytes = 0;
+                reportedKb = -1;
                 foreach (var image in images)
                     totalBytes += new FileInfo(image.File).Length;
-                reportedKb = -1;
 
                 using (var port = new SerialPort(options["port"], AtBaudRate))
                 {
