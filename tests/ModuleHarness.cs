@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -14,12 +16,20 @@ namespace welranix.Tests
     internal sealed class ModuleHarness : IDisposable
     {
         private readonly RunningProgram standIn;
+        private readonly Process socat;
 
         public ModuleHarness(string model = "NINA-W15", string link = "TCP")
         {
             Port = Programs.FreePort();
             standIn = Programs.Start("ModuleStandIn.exe", "--port " + Port + " --model " + model);
             Programs.ConnectTcp(Port).Close();
+            if (link == "COM")
+            {
+                // A pseudo-terminal joined to the stand-in is the COM link's serial port.
+                ComPort = Path.Combine(Path.GetTempPath(), "tty" + Guid.NewGuid().ToString("N"));
+                socat = Process.Start("socat", "pty,link=" + ComPort + ",raw,echo=0 tcp:127.0.0.1:" + Port);
+                WaitFor(() => File.Exists(ComPort));
+            }
 
             InitFile = new ToolboxInitFile();
             Form = new FormMain(InitFile, false);
@@ -29,6 +39,8 @@ namespace welranix.Tests
         }
 
         public int Port { get; private set; }
+
+        public string ComPort { get; private set; }
 
         public ToolboxInitFile InitFile { get; private set; }
 
@@ -51,6 +63,10 @@ namespace welranix.Tests
                 Field<ComboBox>(dialog, "comboBoxLinkType").SelectedItem = link;
                 Field<TextBox>(dialog, "textBoxIpAddress").Text = "127.0.0.1";
                 Field<TextBox>(dialog, "textBoxIpPort").Text = Port.ToString();
+                if (ComPort != null)
+                {
+                    Field<ComboBox>(dialog, "comboBoxComPort").Text = ComPort;
+                }
                 Field<Button>(dialog, "buttonOk").PerformClick();
             };
             timer.Start();
@@ -105,6 +121,10 @@ namespace welranix.Tests
         {
             Form.Close();
             Form.Dispose();
+            if (socat != null && !socat.HasExited)
+            {
+                socat.Kill();
+            }
             standIn.Dispose();
         }
     }

@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using welranix.s_center;
+using Xunit;
+
+namespace welranix.Tests
+{
+    public class UpdateTests
+    {
+        /// <summary>
+        /// Software Update on the open COM link flashes a .bin into the stand-in's boot loader,
+        /// and opens the link again afterwards.
+        /// </summary>
+        [Fact]
+        public void SoftwareUpdateFlashesBinOverComLink()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "NINA-W15.bin");
+            var data = new byte[3000];
+            new Random(5).NextBytes(data);
+            File.WriteAllBytes(file, data);
+            string received = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "received-8010000.bin");
+            File.Delete(received);
+
+            using (var h = new ModuleHarness("NINA-W15", "COM"))
+            {
+                h.InitFile.FlashPath = file;
+                var flash = ModuleHarness.Field<Flash>(h.Form, "flash");
+                string status = null;
+                string port = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    if (!flash.Visible)
+                    {
+                        return;
+                    }
+                    timer.Stop();
+                    port = ModuleHarness.Field<ComboBox>(flash, "comboBoxComPort").Text;
+                    Press(flash, "buttonUpdate");
+                    status = ModuleHarness.Field<ToolStripStatusLabel>(flash, "toolStripStatusLabel").Text;
+                    Press(flash, "buttonClose");
+                };
+                timer.Start();
+                h.Click("buttonFlashDevice");
+                timer.Dispose();
+
+                Assert.Equal(h.ComPort, port);
+                Assert.Equal("Successfully flashed device", status);
+                Assert.Equal(data, File.ReadAllBytes(received).Take(data.Length));
+                Assert.Equal("Close Port", h.Control<Button>("buttonConnect").Text);
+            }
+        }
+
+        /// <summary>
+        /// The history's items fill the init file's slots in order; loading skips blank slots and
+        /// restores the last path.
+        /// </summary>
+        [Fact]
+        public void FileHistoryKeepsOrderAndSkipsBlankSlots()
+        {
+            var initFile = new ToolboxInitFile();
+            var saving = new Flash(initFile, new SerialPortDetector());
+            var history = ModuleHarness.Field<ComboBox>(saving, "comboBoxFlashFile");
+            history.Items.AddRange(new object[] { "/fw/a.bin", "/fw/b.json" });
+            history.Text = "/fw/b.json";
+            Invoke(saving, "SaveSettings");
+            Assert.Equal(new[] { "/fw/a.bin", "/fw/b.json", "" }, new[] { initFile.FlashPathHistory0, initFile.FlashPathHistory1, initFile.FlashPathHistory2 });
+
+            initFile.FlashPathHistory0 = "";
+            initFile.FlashPathHistory3 = "/fw/c.bin";
+            var loading = new Flash(initFile, new SerialPortDetector());
+            Invoke(loading, "LoadSettings");
+            var loaded = ModuleHarness.Field<ComboBox>(loading, "comboBoxFlashFile");
+            Assert.Equal(new object[] { "/fw/b.json", "/fw/c.bin" }, loaded.Items.Cast<object>());
+            Assert.Equal("/fw/b.json", loaded.Text);
+        }
+
+        /// <summary>
+        /// FlashTool's "sent/total KB" lines move the progress bar; its other lines are shown as
+        /// they are.
+        /// </summary>
+        [Fact]
+        public void FlashToolLinesGiveProgressOrStatus()
+        {
+            var flash = new Flash(new ToolboxInitFile(), new SerialPortDetector());
+            var output = ModuleHarness.Field<TextBox>(flash, "textBoxOutput");
+
+            flash.UpdateProgress("2/3 KB");
+            Assert.Equal(66, ModuleHarness.Field<ProgressBar>(flash, "progressBarDownload").Value);
+            Assert.Equal("", output.Text);
+
+            flash.UpdateProgress("Sending NINA-W15.bin to 8010000");
+            Assert.Equal("Sending NINA-W15.bin to 8010000\r\n", output.Text);
+        }
+
+        private static void Invoke(Flash flash, string method)
+        {
+            typeof(Flash).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(flash, null);
+        }
+
+        private static void Press(Form form, string button)
+        {
+            ModuleHarness.Field<Button>(form, button).PerformClick();
+        }
+    }
+}
