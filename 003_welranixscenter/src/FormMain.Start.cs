@@ -39,7 +39,8 @@ namespace welranix.s_center
             }
             selectedProduct = productSelection.Selected;
 
-            // Only the settings accepted in the start-up dialog connect at once.
+            // Only the settings accepted in the start-up dialog connect at once; its Software Update
+            // opens the update dialog instead.
             if (serialSettings.SettingsOk == 1)
             {
                 Connect(false);
@@ -48,6 +49,10 @@ namespace welranix.s_center
                 {
                     CheckOrForceAtMode();
                 }
+            }
+            else if (serialSettings.SettingsOk == 2)
+            {
+                buttonFlashDevice_Click(this, EventArgs.Empty);
             }
         }
 
