@@ -11,7 +11,7 @@ namespace welranix.Tests
     public class UpdateTests
     {
         /// <summary>
-        /// Software Update on the open COM link flashes a .bin into the stand-in's boot loader,
+        /// Software Update on the open COM link flashes a .bin into the stand-in's boot loader
         /// and opens the link again afterwards.
         /// </summary>
         [Fact]
