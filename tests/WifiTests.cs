@@ -1,0 +1,133 @@
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using welranix.s_center;
+using Xunit;
+
+namespace welranix.Tests
+{
+    /// <summary>
+    /// Wi-Fi station, scan, Ethernet and TCP peers through FormMain against the module stand-in.
+    /// </summary>
+    public class WifiTests
+    {
+        private static ModuleHarness Start()
+        {
+            var harness = new ModuleHarness("NINA-W15");
+            harness.Click("buttonAtMode");
+            return harness;
+        }
+
+        [Fact]
+        public void StationSettingsSurviveSetClearGet()
+        {
+            using (var h = Start())
+            {
+                h.Control<TextBox>("textBoxWlanSsid").Text = "stand-in office";
+                h.Control<ComboBox>("comboBoxWlanAuthentication").SelectedIndex = 1;
+                h.Control<CheckBox>("checkBoxWiFiActiveStartup").Checked = true;
+                h.Control<TextBox>("textBoxListenInterval").Text = "3";
+                h.Click("buttonWlanLinkWrite");
+                h.Click("buttonWlanLinkClear");
+                Assert.Equal("", h.Control<TextBox>("textBoxWlanSsid").Text);
+
+                h.Click("buttonWlanLinkRead");
+
+                Assert.Equal("stand-in office", h.Control<TextBox>("textBoxWlanSsid").Text);
+                Assert.Equal(1, h.Control<ComboBox>("comboBoxWlanAuthentication").SelectedIndex);
+                Assert.True(h.Control<CheckBox>("checkBoxWiFiActiveStartup").Checked);
+                Assert.Equal("3", h.Control<TextBox>("textBoxListenInterval").Text);
+            }
+        }
+
+        [Fact]
+        public void ScanListsNetworksAndChoosingOneFillsTheSsid()
+        {
+            using (var h = Start())
+            {
+                h.Click("buttonSimpleFindWiFi");
+                var list = h.Control<ComboBox>("comboBoxSimpleFindWifi");
+                Assert.Equal(new[] { "LORRORAWifi", "stand-in office", "guest, open" }, list.Items.Cast<WifiScanResult>().Select(n => n.Ssid));
+
+                list.SelectedIndex = 2;
+
+                Assert.Equal("guest, open", h.Control<TextBox>("textBoxSimpleWiFissid").Text);
+            }
+        }
+
+        [Fact]
+        public void ActivatedStationShowsItsLink()
+        {
+            using (var h = Start())
+            {
+                h.Control<TextBox>("textBoxSimpleWiFissid").Text = "stand-in office";
+                h.Click("buttonSimpleConnectWiFi");
+
+                Assert.Equal("Wi-Fi Connected", h.Control<Label>("labelSimpleWiFiState").Text);
+                Assert.Equal("stand-in office", h.Control<Label>("labelWiFiSSID").Text);
+                Assert.Equal("-62 dBm (Very Good)", h.Control<Label>("labelBasicWiFiRssi").Text);
+            }
+        }
+
+        [Fact]
+        public void TcpPeerToReflectorConnectsAndIsListed()
+        {
+            int port = Programs.FreePort();
+            using (Programs.Start("ReflectorNG.exe", "-p " + port))
+            using (var h = Start())
+            {
+                Programs.ConnectTcp(port).Close();
+                h.Control<ComboBox>("comboBoxSimpleWiFiProtocol").SelectedItem = "tcp";
+                h.Control<TextBox>("textBoxSimpleWiFiUrl").Text = "127.0.0.1";
+                h.Control<TextBox>("textBoxWifiPeerPort").Text = port.ToString();
+                h.Click("buttonSimpleConnectPeerWiFi");
+                var peers = h.Control<BindingList<DevicePeer>>("currentPeers");
+                peers.Clear();
+
+                h.Click("buttonBasicListPeers");
+
+                Assert.Equal("127.0.0.1:" + port, peers.Single().RemoteAddress);
+                Assert.True(ModuleHarness.WaitFor(() => h.Control<TextBox>("textBoxConsole").Text.Contains("+UUDPC:")));
+            }
+        }
+
+        [Fact]
+        public void EthernetSettingsSurviveSetClearGet()
+        {
+            using (var h = Start())
+            {
+                h.Control<RadioButton>("radioButtonEthernetStatic").Checked = true;
+                h.Control<IpAddressList>("networkEthernet").Address = "127.0.0.9";
+                h.Control<ComboBox>("comboBoxBasicEthernetSpeed").SelectedIndex = 1;
+                h.Click("buttonBasicEthernetSet");
+                h.Click("buttonEthernetClear");
+
+                h.Click("buttonEthernetGet");
+
+                Assert.Equal("127.0.0.9", h.Control<IpAddressList>("networkEthernet").Address);
+                Assert.Equal(1, h.Control<ComboBox>("comboBoxBasicEthernetSpeed").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void ScanLineKeepsAQuotedSsidWithACommaWhole()
+        {
+            var network = new WifiScanResult("D4CA6E1000C3,1,\"guest, open\",1,-78,0,0,0,0,\"SE\",0\r\n");
+
+            Assert.Equal("D4CA6E1000C3", network.Bssid);
+            Assert.Equal("guest, open", network.Ssid);
+            Assert.Equal(1, network.Channel);
+            Assert.Equal(-78, network.Rssi);
+            Assert.Equal("SE", network.CountryCode);
+        }
+
+        [Fact]
+        public void StationReplyRowsCarryIdParameterAndQuotedValue()
+        {
+            var response = AtResponse.From("AT+UWSC=0\r\r\n+UWSC:0,2,\"a,b\"\r\n\r\n+UWSC:0,5,2\r\n\r\nOK\r\n", '\r', '\n');
+
+            Assert.Equal(new[] { "0", "2", "\"a,b\"" }, response.Values[0]);
+            Assert.Equal(new[] { "0", "5", "2" }, response.Values[1]);
+        }
+    }
+}
