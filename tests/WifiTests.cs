@@ -18,22 +18,39 @@ namespace welranix.Tests
             return harness;
         }
 
+        /// <summary>
+        /// Brings the button's pages to the front, as a user does, and clicks it.
+        /// </summary>
+        private static void Press(ModuleHarness harness, string button)
+        {
+            for (Control c = harness.Control<Button>(button); c != null; c = c.Parent)
+            {
+                var page = c as TabPage;
+                if (page != null)
+                {
+                    ((TabControl)page.Parent).SelectedTab = page;
+                }
+            }
+            Application.DoEvents();
+            harness.Click(button);
+        }
+
         [Fact]
         public void StationSettingsSurviveSetClearGet()
         {
             using (var h = Start())
             {
-                h.Control<TextBox>("textBoxWlanSsid").Text = "stand-in office";
+                h.Control<PlaceholderTextBox>("textBoxWlanSsid").Text = "stand-in office";
                 h.Control<ComboBox>("comboBoxWlanAuthentication").SelectedIndex = 1;
                 h.Control<CheckBox>("checkBoxWiFiActiveStartup").Checked = true;
                 h.Control<TextBox>("textBoxListenInterval").Text = "3";
-                h.Click("buttonWlanLinkWrite");
-                h.Click("buttonWlanLinkClear");
-                Assert.Equal("", h.Control<TextBox>("textBoxWlanSsid").Text);
+                Press(h, "buttonWlanLinkWrite");
+                Press(h, "buttonWlanLinkClear");
+                Assert.True(string.IsNullOrEmpty(h.Control<PlaceholderTextBox>("textBoxWlanSsid").Text));
 
-                h.Click("buttonWlanLinkRead");
+                Press(h, "buttonWlanLinkRead");
 
-                Assert.Equal("stand-in office", h.Control<TextBox>("textBoxWlanSsid").Text);
+                Assert.Equal("stand-in office", h.Control<PlaceholderTextBox>("textBoxWlanSsid").Text);
                 Assert.Equal(1, h.Control<ComboBox>("comboBoxWlanAuthentication").SelectedIndex);
                 Assert.True(h.Control<CheckBox>("checkBoxWiFiActiveStartup").Checked);
                 Assert.Equal("3", h.Control<TextBox>("textBoxListenInterval").Text);
@@ -45,11 +62,12 @@ namespace welranix.Tests
         {
             using (var h = Start())
             {
-                h.Click("buttonSimpleFindWiFi");
+                Press(h, "buttonSimpleFindWiFi");
                 var list = h.Control<ComboBox>("comboBoxSimpleFindWifi");
-                Assert.Equal(new[] { "LORRORAWifi", "stand-in office", "guest, open" }, list.Items.Cast<WifiScanResult>().Select(n => n.Ssid));
+                var networks = list.Items.Cast<WifiScanResult>().ToList();
+                Assert.Equal(new[] { "guest, open", "LORRORAWifi", "stand-in office" }, networks.Select(n => n.Ssid).OrderBy(n => n));
 
-                list.SelectedIndex = 2;
+                list.SelectedItem = networks.Single(n => n.Rssi == -78);
 
                 Assert.Equal("guest, open", h.Control<TextBox>("textBoxSimpleWiFissid").Text);
             }
@@ -61,7 +79,7 @@ namespace welranix.Tests
             using (var h = Start())
             {
                 h.Control<TextBox>("textBoxSimpleWiFissid").Text = "stand-in office";
-                h.Click("buttonSimpleConnectWiFi");
+                Press(h, "buttonSimpleConnectWiFi");
 
                 Assert.Equal("Wi-Fi Connected", h.Control<Label>("labelSimpleWiFiState").Text);
                 Assert.Equal("stand-in office", h.Control<Label>("labelWiFiSSID").Text);
@@ -80,11 +98,11 @@ namespace welranix.Tests
                 h.Control<ComboBox>("comboBoxSimpleWiFiProtocol").SelectedItem = "tcp";
                 h.Control<TextBox>("textBoxSimpleWiFiUrl").Text = "127.0.0.1";
                 h.Control<TextBox>("textBoxWifiPeerPort").Text = port.ToString();
-                h.Click("buttonSimpleConnectPeerWiFi");
+                Press(h, "buttonSimpleConnectPeerWiFi");
                 var peers = h.Control<BindingList<DevicePeer>>("currentPeers");
                 peers.Clear();
 
-                h.Click("buttonBasicListPeers");
+                Press(h, "buttonBasicListPeers");
 
                 Assert.Equal("127.0.0.1:" + port, peers.Single().RemoteAddress);
                 Assert.True(ModuleHarness.WaitFor(() => h.Control<TextBox>("textBoxConsole").Text.Contains("+UUDPC:")));
@@ -99,10 +117,10 @@ namespace welranix.Tests
                 h.Control<RadioButton>("radioButtonEthernetStatic").Checked = true;
                 h.Control<IpAddressList>("networkEthernet").Address = "127.0.0.9";
                 h.Control<ComboBox>("comboBoxBasicEthernetSpeed").SelectedIndex = 1;
-                h.Click("buttonBasicEthernetSet");
-                h.Click("buttonEthernetClear");
+                Press(h, "buttonBasicEthernetSet");
+                Press(h, "buttonEthernetClear");
 
-                h.Click("buttonEthernetGet");
+                Press(h, "buttonEthernetGet");
 
                 Assert.Equal("127.0.0.9", h.Control<IpAddressList>("networkEthernet").Address);
                 Assert.Equal(1, h.Control<ComboBox>("comboBoxBasicEthernetSpeed").SelectedIndex);

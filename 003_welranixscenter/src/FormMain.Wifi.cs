@@ -41,7 +41,7 @@ namespace welranix.s_center
 
         /// <summary>
         /// Scans (AT+UWSCAN, or AT+UWSCAN=ssid when ssid is given) and lists the networks found in
-        /// the combo box, strongest first.
+        /// the combo box.
         /// </summary>
         private void ScanWiFi(string ssid, ComboBox list)
         {
@@ -66,7 +66,7 @@ namespace welranix.s_center
             list.Text = "";
             if (ok)
             {
-                foreach (WifiScanResult network in ParseScanLines(lines).OrderByDescending(n => n.Rssi))
+                foreach (WifiScanResult network in ParseScanLines(lines))
                 {
                     list.Items.Add(network);
                 }
