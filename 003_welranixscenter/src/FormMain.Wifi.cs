@@ -670,7 +670,7 @@ namespace welranix.s_center
                     int activeKey = Math.Max(comboBoxWlanActiveKey.SelectedIndex, 0);
                     if (write(7, activeKey.ToString()))
                     { configuration.ActiveWepKey = activeKey; }
-                    string[] keys = { textBoxWlanKey1.Text, textBoxWlanKey2.Text, textBoxWlanKey3.Text, textBoxWlanKey4.Text };
+                    string[] keys = new[] { textBoxWlanKey1.Text, textBoxWlanKey2.Text, textBoxWlanKey3.Text, textBoxWlanKey4.Text }.Select(k => k ?? "").ToArray();
                     if (keys.Any(k => k.Length > 0) && (write(6, string.Join(",", keys.Select(Quote)))))
                     { keys.CopyTo(wlanLinkKey, 0); }
                     break;
@@ -680,7 +680,7 @@ namespace welranix.s_center
                     { configuration.UserName = textBoxWiFiUserName.Text; }
                     if (write(11, Quote(textBoxWiFiDomain.Text)))
                     { configuration.DomainName = textBoxWiFiDomain.Text; }
-                    if (textBoxWiFiEAPPassword.Text.Length > 0)
+                    if (!string.IsNullOrEmpty(textBoxWiFiEAPPassword.Text))
                     { write(9, Quote(textBoxWiFiEAPPassword.Text)); }
                     break;
                 case WiFiAuthentication.EapTls:
@@ -695,7 +695,7 @@ namespace welranix.s_center
                     break;
                 default:
                     // WPA kinds: the passphrase or PSK.
-                    if (textBoxWlanPassphrase.Text.Length > 0)
+                    if (!string.IsNullOrEmpty(textBoxWlanPassphrase.Text))
                     { write(8, Quote(textBoxWlanPassphrase.Text)); }
                     break;
             }
@@ -993,7 +993,7 @@ namespace welranix.s_center
                 accessPoint.AuthenticationMethod = method;
                 accessPoint.SecurityMode = psk;
             }
-            if (psk && textBoxWiFiAPPassword.Text.Length > 0)
+            if (psk && !string.IsNullOrEmpty(textBoxWiFiAPPassword.Text))
             { write(8, Quote(textBoxWiFiAPPassword.Text)); }
             int pmf = FirstNumber(comboBoxPmf.Text, accessPoint.ProtectedManagementFrames);
             if (write(9, pmf.ToString()))
@@ -1009,7 +1009,7 @@ namespace welranix.s_center
             { accessPoint.SupportedRates = rates; }
             if (write(13, checkBoxWiFiApHidden.Checked ? "1" : "0"))
             { accessPoint.HiddenSsid = checkBoxWiFiApHidden.Checked; }
-            string list = textBoxApMacList.Text.Trim();
+            string list = (textBoxApMacList.Text ?? "").Trim();
             if (list.Length > 0 && (write(radioButtonApBlock.Checked ? 15 : 14, list)))
             {
                 accessPoint.AllowList = radioButtonApBlock.Checked ? accessPoint.AllowList : list;
