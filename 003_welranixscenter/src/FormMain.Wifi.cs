@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -538,7 +537,7 @@ namespace welranix.s_center
             ApplyStationParameters(configuration, response.Values);
             foreach (string[] values in response.Values.Where(v => v.Length > 2 && v[1] == "6"))
             {
-                TextBox[] keys = { textBoxWlanKey1, textBoxWlanKey2, textBoxWlanKey3, textBoxWlanKey4 };
+                PlaceholderTextBox[] keys = { textBoxWlanKey1, textBoxWlanKey2, textBoxWlanKey3, textBoxWlanKey4 };
                 for (int i = 0; i < keys.Length; i++)
                 {
                     wlanLinkKey[i] = values.Length > i + 2 ? StripQuotes(values[i + 2]) : "";
@@ -715,7 +714,7 @@ namespace welranix.s_center
         #region Wi-Fi Settings / Additional Wi-Fi Settings
 
         /// <summary>
-        /// Clears the IP settings, the host name and the channel list of the page.
+        /// Clears the IP settings and the host name of the page.
         /// </summary>
         private void ClearWlanNetwork()
         {
