@@ -235,7 +235,7 @@ namespace welranix.s_center
                 var set = new SetStatusCallback(SetStatus);
                 // Unlike AsyncInvoke, this waits until the panel is updated. A bad index is
                 // swallowed below.
-                Invoke(set, text, index);
+                statusBarMain.Invoke(set, text, index);
             }
             else
             {
