@@ -13,11 +13,12 @@ namespace welranix.Tests
             {
                 h.Click("buttonAtMode");
                 Show(h, "tabPageBluetooth", "tabPageBasicSettings");
+                string[] radios = { "radioButtonBasicSettingsLeCentral", "radioButtonLimitedDiscoverability", "radioButtonNotConnectable", "radioButtonMasterSlavePolicyMaster" };
+                foreach (string radio in radios)
+                {
+                    h.Control<RadioButton>(radio).Checked = true;
+                }
                 h.Control<TextBox>("textBoxBluetoothName").Text = "stand-in";
-                h.Control<RadioButton>("radioButtonBasicSettingsLeCentral").Checked = true;
-                h.Control<RadioButton>("radioButtonLimitedDiscoverability").Checked = true;
-                h.Control<RadioButton>("radioButtonNotConnectable").Checked = true;
-                h.Control<RadioButton>("radioButtonMasterSlavePolicyMaster").Checked = true;
                 var cod = h.Control<TextBox>("textBoxClassOfDevice");
                 cod.Text = "042101";
 
@@ -27,10 +28,7 @@ namespace welranix.Tests
                 h.Click("buttonReadBasicSettings");
 
                 Assert.Equal("stand-in", h.Control<TextBox>("textBoxBluetoothName").Text);
-                Assert.True(h.Control<RadioButton>("radioButtonBasicSettingsLeCentral").Checked);
-                Assert.True(h.Control<RadioButton>("radioButtonLimitedDiscoverability").Checked);
-                Assert.True(h.Control<RadioButton>("radioButtonNotConnectable").Checked);
-                Assert.True(h.Control<RadioButton>("radioButtonMasterSlavePolicyMaster").Checked);
+                Assert.All(radios, radio => Assert.True(h.Control<RadioButton>(radio).Checked, radio));
                 // 0x012104: Positioning, Computer, Desktop workstation.
                 Assert.Equal("042101", cod.Text);
                 Assert.True(h.Control<CheckedListBox>("checkedListBoxClassOfDeviceServiceClass").GetItemChecked(1));
