@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -106,21 +108,28 @@ namespace welranix.Tests
         public void SentFileArrivesWholeAtThePeer()
         {
             string path = Path.GetTempFileName();
-            string content = string.Concat(Enumerable.Range(0, 300).Select(i => i.ToString("D4") + "abcdef"));
-            File.WriteAllText(path, content);
+            byte[] content = Enumerable.Range(0, 20000).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(path, content);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
             try
             {
                 using (var harness = new ModuleHarness("NINA-W15"))
                 {
-                    var console = harness.Control<TextBox>("textBoxConsole");
-                    harness.Click("buttonDataMode");
-                    console.Clear();
-                    harness.Call("SendFile", path);
-                    Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains(content)), console.Text.Length.ToString());
+                    int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                    harness.Call("CommandAndResponse", AtCommand.Raw("AT+UDCP=\"tcp://127.0.0.1:" + port + "/\"\r"));
+                    using (TcpClient peer = listener.AcceptTcpClient())
+                    {
+                        peer.ReceiveTimeout = 5000;
+                        harness.Click("buttonDataMode");
+                        harness.Call("SendFile", path);
+                        Assert.Equal(content, Programs.ReadExactly(peer.GetStream(), content.Length));
+                    }
                 }
             }
             finally
             {
+                listener.Stop();
                 File.Delete(path);
             }
         }
