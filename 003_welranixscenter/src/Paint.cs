@@ -39,9 +39,21 @@ namespace welranix.s_center
         private TcpClient tcpClient;
         private int txIndex;
 
+        /// <summary>
+        /// Mono's SerialPort never raises DataReceived, so there the port is polled instead.
+        /// </summary>
+        private readonly System.Windows.Forms.Timer pollTimer = new System.Windows.Forms.Timer { Interval = 50 };
+
         public Paint()
         {
             InitializeComponent();
+            pollTimer.Tick += (sender, e) =>
+            {
+                if (serialPortPaint != null && serialPortPaint.IsOpen && serialPortPaint.BytesToRead > 0)
+                {
+                    serialPortDebug_DataReceived(serialPortPaint, null);
+                }
+            };
 
             buttonCloseDebug.Enabled = false;
 
@@ -282,6 +294,7 @@ Event: Window Shown
             if (serialPortPaint != null)
             {
                 serialPortPaint.DataReceived += serialPortDebug_DataReceived;
+                pollTimer.Enabled = Type.GetType("Mono.Runtime") != null;
             }
             timer1.Enabled = false;
         }
@@ -290,6 +303,7 @@ Event: Window Shown
         {
             // Unhooked so no data event reaches the form once it is closing.
             serialPortPaint.DataReceived -= serialPortDebug_DataReceived;
+            pollTimer.Enabled = false;
 
             if (log != null)
             {
