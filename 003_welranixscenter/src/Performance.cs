@@ -973,7 +973,11 @@ namespace welranix.s_center
                 // Discard data
                 serialPort.DiscardInBuffer();
                 serialPort.DiscardOutBuffer();
-                serialPort.ReadExisting();
+                // Mono's ReadExisting waits for a byte and throws when none comes.
+                if (serialPort.BytesToRead > 0)
+                {
+                    serialPort.ReadExisting();
+                }
 
                 // De-assign handler
                 serialPort.PinChanged -= ChangedPin;
