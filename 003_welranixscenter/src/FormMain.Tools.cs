@@ -261,6 +261,14 @@ namespace welranix.s_center
             }
             ((RadioButton)performance.Controls.Find("radioButtonPing", true)[0]).Checked = true;
             ShowPerformance(address);
+
+            // The Data Pump leaves a read waiting on the link. While the console rests, the reply
+            // to an AT goes to that read rather than to the user's next command.
+            Transaction(() =>
+            {
+                Spa.Write(serial, "AT\r", 0);
+                Thread.Sleep(500);
+            });
         }
 
         /// <summary>
