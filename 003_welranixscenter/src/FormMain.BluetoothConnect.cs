@@ -336,8 +336,8 @@ namespace welranix.s_center
         }
 
         /// <summary>
-        /// Bonds with the peer over Bluetooth classic (AT+UBTB=address,0) and waits for the result
-        /// event "+UUBTB:address,status", where status 0 is success.
+        /// Starts bonding with the peer over Bluetooth classic (AT+UBTB=address,0); the module
+        /// reports the result as an event in the console.
         /// </summary>
         private void buttonSimpleBond_Click(object sender, EventArgs e)
         {
@@ -347,16 +347,8 @@ namespace welranix.s_center
                 return;
             }
 
-            UnsolicitedResponse result = null;
-            Transaction(() =>
-            {
-                if (CommandAndResponse(AtCommand.Raw("AT+UBTB=" + address + ",0\r")).Type == AtResponse.ResponseType.Ok)
-                {
-                    result = AwaitUnsolicitedResponse();
-                }
-            });
-            bool bonded = result != null && result.ResponseLine == "+UUBTB" && result.Values.Length > 1 && result.Values[1].Trim() == "0";
-            textBoxBluetoothInfo.Text = (bonded ? "Bonded with " : "Could not bond with ") + address;
+            bool started = CommandAndResponse(AtCommand.Raw("AT+UBTB=" + address + ",0\r")).Type == AtResponse.ResponseType.Ok;
+            textBoxBluetoothInfo.Text = (started ? "Bonding with " : "Could not bond with ") + address;
         }
 
         /// <summary>
