@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
@@ -106,12 +107,12 @@ namespace welranix.Tests
         }
 
         [Fact]
-        public void DeviceReportedTwiceIsOneEntryWithTheNameOfTheScanResponse()
+        public void DeviceReportedTwiceIsOneEntryThatKeepsItsName()
         {
-            var lines = new[] { "CCF957000B01p,-60,\"\"\r\n\r\n", "CCF957000B01p,-55,\"Sensor, outdoor\"\r\n" };
-            var devices = (System.Collections.Generic.List<string[]>)Static("ParseFoundDevices", "+UBTD", lines, 2);
+            var lines = new[] { "CCF957000B01p,-55,\"Sensor, outdoor\"\r\n\r\n", "CCF957000B01p,-60,\"\"\r\n" };
+            var devices = (List<string[]>)Static("ParseFoundDevices", "+UBTD", lines, 2);
 
-            Assert.Equal(new[] { "CCF957000B01p", "-55", "Sensor, outdoor" }, devices.Single());
+            Assert.Equal(new[] { "CCF957000B01p", "-60", "Sensor, outdoor" }, devices.Single());
         }
 
         [Fact]
