@@ -2,7 +2,6 @@
 // GATT server of its own that the GATT client reaches over any link, and binds of peers.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 
@@ -41,19 +40,16 @@ namespace ModuleStandIn
         private int lastAclHandle;
 
         /// <summary>
-        /// The lines of nearby.txt whose key is given, e.g. "bt-device", as their values.
+        /// The lines of nearby.txt whose key is given, e.g. "bt-device", split in their fields.
         /// </summary>
-        private List<string[]> Nearby(string key)
+        private List<string[]> NearbyDevices(string key)
         {
-            return File.ReadAllLines(Path.Combine(Folder, "nearby.txt"))
-                .Where(line => line.StartsWith(key + "=", StringComparison.Ordinal))
-                .Select(line => new Command("AT+X=" + line.Substring(key.Length + 1)).Values)
-                .ToList();
+            return Nearby(key + "=").Select(line => new Command("AT+X=" + line).Values).ToList();
         }
 
         private bool IsNearby(string address)
         {
-            return Nearby("bt-device").Concat(Nearby("le-device")).Any(device => device[0] == address);
+            return NearbyDevices("bt-device").Concat(NearbyDevices("le-device")).Any(device => device[0] == address);
         }
 
         private static int Number(Command command, int index)
@@ -84,7 +80,7 @@ namespace ModuleStandIn
             // device by its advertisement and then by its scan response, which carries the name.
             Handle("+UBTI", (s, c) =>
             {
-                foreach (string[] device in Nearby("bt-device"))
+                foreach (string[] device in NearbyDevices("bt-device"))
                 {
                     s.Info(string.Format("+UBTI:{0},{1},{2}", device[0], device[1], device[2]));
                 }
@@ -93,7 +89,7 @@ namespace ModuleStandIn
             Handle("+UBTD", (s, c) =>
             {
                 bool passive = c.Values.Length > 1 && c.Values[1] == "2";
-                foreach (string[] device in Nearby("le-device"))
+                foreach (string[] device in NearbyDevices("le-device"))
                 {
                     s.Info(string.Format("+UBTD:{0},{1},\"\"", device[0], device[1]));
                     if (!passive)
@@ -105,7 +101,7 @@ namespace ModuleStandIn
             });
             Handle("+UBTND", (s, c) =>
             {
-                string[] device = Nearby("bt-device").FirstOrDefault(d => c.IsSet && d[0] == c.Values[0]);
+                string[] device = NearbyDevices("bt-device").FirstOrDefault(d => c.IsSet && d[0] == c.Values[0]);
                 if (device == null)
                 {
                     return false;
@@ -120,7 +116,7 @@ namespace ModuleStandIn
                 {
                     return false;
                 }
-                foreach (string[] service in Nearby("bt-service").Where(v => v[0] == c.Values[0] && (type == 0 || v[1] == type.ToString())))
+                foreach (string[] service in NearbyDevices("bt-service").Where(v => v[0] == c.Values[0] && (type == 0 || v[1] == type.ToString())))
                 {
                     s.Info("+UBTSS:" + string.Join(",", service));
                 }
@@ -163,7 +159,7 @@ namespace ModuleStandIn
             // ACL links to nearby Low Energy devices, with their events and status.
             Handle("+UBTACLC", (s, c) =>
             {
-                if (!c.IsSet || !Nearby("le-device").Any(d => d[0] == c.Values[0]))
+                if (!c.IsSet || !NearbyDevices("le-device").Any(d => d[0] == c.Values[0]))
                 {
                     return false;
                 }
