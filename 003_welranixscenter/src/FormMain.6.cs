@@ -159,7 +159,7 @@ namespace welranix.s_center
                 return;
             }
 
-            foreach (Control control in tabPageNFC.Controls)
+            foreach (Control control in new System.Collections.ArrayList(tabPageNFC.Controls))
             {
                 ClearErrors(control);
             }
@@ -240,7 +240,7 @@ namespace welranix.s_center
             radioButtonNfcDisabled.Checked = false;
             radioButtonNfcOOB.Checked = false;
             radioButtonNfcUri.Checked = false;
-            foreach (Control control in tabPageNFC.Controls)
+            foreach (Control control in new System.Collections.ArrayList(tabPageNFC.Controls))
             {
                 ClearErrors(control);
             }
@@ -801,6 +801,7 @@ namespace welranix.s_center
                 Spa.Write(serial, "AT+UMSM=0\r", out response);
                 Spa.Write(serial, "AT&W\r", out response);
                 Spa.Write(serial, "AT+CPWROFF\r", out response);
+                Spa.ExtendedDataMode = false;
                 ConsoleActivate();
                 Thread.Sleep(2000); // Give the module some time
                 ConsoleDeactivate();
