@@ -21,7 +21,6 @@ namespace welranix.Tests
             using (var h = new ModuleHarness())
             {
                 h.Click("buttonAtMode");
-                Show(h, "tabPageSerial");
                 h.Control<CheckBox>("checkBoxSerialChangeNow").Checked = false;
                 h.Control<ComboBox>("comboBoxSerialBaudRate").Text = "921600";
                 h.Control<ComboBox>("comboBoxSerialFlowCtrl").Text = "None";
@@ -50,12 +49,10 @@ namespace welranix.Tests
                 h.Control<ComboBox>("comboBoxMinCpu").SelectedItem = "40";
                 h.Control<ComboBox>("comboBoxUrlValueId").SelectedIndex = 3;
                 h.Control<TextBox>("textBoxUrlValue").Text = "stand-in";
-                Show(h, "tabPageMisc");
                 h.Click("buttonMiscWrite");
                 h.Click("buttonMiscClear");
                 Assert.False(h.Control<RadioButton>("radioButtonStartModeExtended").Checked);
                 h.Click("buttonMiscRead");
-                Show(h, "tabPageOptimization");
                 h.Click("buttonOptWrite");
                 h.Click("buttonOptClear");
                 Assert.Equal("", h.Control<TextBox>("textBoxUrlValue").Text);
@@ -73,7 +70,6 @@ namespace welranix.Tests
             using (var h = new ModuleHarness())
             {
                 h.Click("buttonAtMode");
-                Show(h, "tabPageClient");
                 h.Control<ComboBox>("comboBoxClientPeerId").Text = "2";
                 h.Control<TextBox>("textBoxClientBdAddr").Text = "0012F3112234";
                 h.Control<ComboBox>("comboBoxPeerProtocol").SelectedItem = "sps";
@@ -121,7 +117,6 @@ namespace welranix.Tests
             using (var h = new ModuleHarness())
             {
                 h.Click("buttonAtMode");
-                Show(h, "groupBoxBasicServer");
                 h.Control<ServerConfigurationControl>("serverConfigurationControlBasic").Configurations = Servers(Udp);
                 h.Click("buttonBasicServer");
                 string path = Path.GetTempFileName();
@@ -144,9 +139,7 @@ namespace welranix.Tests
             using (var h = new ModuleHarness())
             {
                 h.Click("buttonAtMode");
-                Show(h, "tabPageTime");
                 h.Click("buttonTimeGet");
-                Show(h, "tabPageGPIO");
                 h.Click("buttonGpioGet");
                 h.Call("registryFormConfiguration_Set", null, new SetParameterEventArgs("7", "1"));
                 h.Control<RegistryForm>("registryFormConfiguration").Clear();
@@ -182,22 +175,6 @@ namespace welranix.Tests
         {
             Assert.Equal(-1, Static<int>("DefaultRemotePeerId", new[] { "7", "\"spp://0012F3112233\"", "2" }, 7));
             Assert.Equal(-1, Static<int>("DefaultRemotePeerId", new[] { "1", "\"spp://0012F3112233\"" }, 7));
-        }
-
-        /// <summary>
-        /// Selects the tabs that hold the control, as a user does before clicking on it.
-        /// </summary>
-        private static void Show(ModuleHarness h, string control)
-        {
-            for (Control c = h.Control<Control>(control); c.Parent != null; c = c.Parent)
-            {
-                var tabs = c.Parent as TabControl;
-                if (tabs != null)
-                {
-                    tabs.SelectedTab = (TabPage)c;
-                }
-            }
-            Application.DoEvents();
         }
 
         private static List<ServerConfiguration> Servers(ServerConfiguration second)
