@@ -53,7 +53,7 @@ namespace DataTxTest
 
             SerialPort serialPort = new SerialPort(link, BAUD_RATE);
             serialPort.Open();
-            return serialPort.BaseStream;
+            return new DuplexStream(serialPort.BaseStream);
         }
     }
 }
