@@ -66,13 +66,15 @@ namespace DataTxTest
         }
 
         /// <summary>
-        /// Sends to every connected peer in turn; without one, says so.
+        /// Sends to every connected peer in turn; without one, says so. Start stays off while
+        /// sending, as a second start would interleave a second chain of writes.
         /// </summary>
         private void buttonStart_Click(object sender, EventArgs e)
         {
             try
             {
                 edmThroughput.startTx(false, MAX_DATA_LEN, false);
+                buttonStart.Enabled = false;
             }
             catch (Exception ex)
             {
@@ -83,6 +85,7 @@ namespace DataTxTest
         private void buttonStop_Click(object sender, EventArgs e)
         {
             edmThroughput.stopTx();
+            buttonStart.Enabled = true;
         }
 
         private void buttonClear_Click(object sender, EventArgs e)
