@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Windows.Forms;
 
 [assembly: InternalsVisibleTo("Tests")]
@@ -39,21 +40,30 @@ namespace DataTxTest
 
         /// <summary>
         /// A name that ends in a colon and a port number is a TCP host; any other name is a serial
-        /// port. Returns the stream that EdmThroughput reads and writes.
+        /// port. Returns the stream that EdmThroughput reads and writes, with the module asked into
+        /// Extended Data Mode: a module in command mode enters it (ATO2), one already in it drops
+        /// this unframed text.
         /// </summary>
         internal static Stream openLink(String link)
         {
+            Stream stream;
             int colon = link.LastIndexOf(':');
             int port;
 
             if ((colon > 0) && int.TryParse(link.Substring(colon + 1), out port))
             {
-                return new TcpClient(link.Substring(0, colon), port).GetStream();
+                stream = new TcpClient(link.Substring(0, colon), port).GetStream();
+            }
+            else
+            {
+                SerialPort serialPort = new SerialPort(link, BAUD_RATE);
+                serialPort.Open();
+                stream = new DuplexStream(serialPort.BaseStream);
             }
 
-            SerialPort serialPort = new SerialPort(link, BAUD_RATE);
-            serialPort.Open();
-            return new DuplexStream(serialPort.BaseStream);
+            byte[] edmMode = Encoding.ASCII.GetBytes("ATO2\r");
+            stream.Write(edmMode, 0, edmMode.Length);
+            return stream;
         }
     }
 }
