@@ -13,7 +13,8 @@ using Xunit;
 namespace welranix.Tests
 {
     /// <summary>
-    /// The IoT tab's HTTP page against a web server on loopback, through the module stand-in.
+    /// The IoT tab's HTTP page against a web server on loopback, through the module stand-in. Over
+    /// AT, a path over 30 characters or content over 450 bytes goes by AT+UDHTTPE.
     /// </summary>
     public class HttpJobTests
     {
@@ -33,16 +34,16 @@ namespace welranix.Tests
                     }
                 }
                 string file = Path.GetTempFileName();
-                File.WriteAllText(file, "from file");
+                File.WriteAllText(file, new string('f', 500));
 
                 Send(page, 0, server.Url("/moved"), "", null, false);
                 Assert.Equal("", page.Message);
                 Send(page, 1, server.Url("/echo"), "hi", null, false);
                 Send(page, 1, server.Url("/echo"), "", file, false);
-                Send(page, 0, server.Url("/moved"), "", null, true);
+                Send(page, 0, server.Url("/moved?longer=than-thirty-characters"), "", null, true);
                 File.Delete(file);
 
-                Assert.Equal(new[] { "GET /moved ", "GET /echo ", "POST /echo hi", "POST /echo from file", "GET /moved " }, server.Requests);
+                Assert.Equal(new[] { "GET /moved ", "GET /echo ", "POST /echo hi", "POST /echo " + new string('f', 500), "GET /moved?longer=than-thirty-characters " }, server.Requests);
                 Assert.Equal("302", page.Message);
                 var viewer = Application.OpenForms.OfType<HttpResponseViewer>().Single();
                 viewer.Close();
@@ -105,7 +106,7 @@ namespace welranix.Tests
                         }
                         Requests.Add(line[0] + " " + line[1] + " " + new string(body));
                         string content = line[0] + " " + new string(body);
-                        string reply = line[1] == "/moved"
+                        string reply = line[1].StartsWith("/moved")
                             ? "HTTP/1.1 302 Found\r\nLocation: " + Url("/echo") + "\r\nContent-Length: 0\r\n"
                             : "HTTP/1.1 200 OK\r\nContent-Type: text/plain\r\nContent-Length: " + content.Length + "\r\n";
                         byte[] bytes = Encoding.ASCII.GetBytes(reply + "Connection: close\r\n\r\n" + content);

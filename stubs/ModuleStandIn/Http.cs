@@ -23,34 +23,67 @@ namespace ModuleStandIn
         /// request goes to the peer's address and the reply comes as
         /// "+UUDHTTP:peer,status,length,name,content", the length field empty without content.
         /// A redirect gives the name "Location" and its address as the content.
+        /// AT+UDHTTPE=peer,method,path[,content type,length] answers "&gt;" and OK, takes that
+        /// many bytes of content, and then answers OK and the same reply.
         /// </summary>
         partial void RegisterHttp()
         {
             Handle("+UDHTTP", (s, c) =>
             {
-                int handle;
-                Peer peer = c.Values.Length >= 3 && int.TryParse(c.Values[0], out handle) ? Peers.FirstOrDefault(p => p.Handle == handle) : null;
-                if (peer == null || peer.Scheme != "http-tcp" || !HttpMethods.ContainsKey(c.Values[1]))
+                Peer peer = HttpPeer(c);
+                if (peer == null)
                 {
                     return false;
                 }
-                string contentType = c.Values.Length > 4 ? c.Values[3] : null;
                 string content = c.Values.Length > 4 ? string.Join(",", c.Values.Skip(4)) : null;
-                s.AfterReply(session => session.Send(HttpReply(peer, HttpMethods[c.Values[1]], c.Values[2], contentType, content)));
+                byte[] body = content == null ? null : Encoding.UTF8.GetBytes(content);
+                s.AfterReply(session => session.Send(HttpReply(peer, c, body)));
+                return true;
+            });
+            Handle("+UDHTTPE", (s, c) =>
+            {
+                Peer peer = HttpPeer(c);
+                if (peer == null)
+                {
+                    return false;
+                }
+                Action<Session, byte[]> send = (session, body) => session.Send(Encoding.UTF8.GetBytes("\r\nOK\r\n").Concat(HttpReply(peer, c, body)).ToArray());
+                s.Info(">");
+                if (c.Values.Length > 4)
+                {
+                    s.Mode = new HttpContent(int.Parse(c.Values[4]), send);
+                }
+                else
+                {
+                    s.AfterReply(session => send(session, null));
+                }
                 return true;
             });
         }
 
-        private static byte[] HttpReply(Peer peer, string method, string path, string contentType, string content)
+        /// <summary>
+        /// The http-tcp peer that the command's first value names, if its method is known.
+        /// </summary>
+        private Peer HttpPeer(Command command)
         {
+            int handle;
+            if (command.Values.Length < 3 || !HttpMethods.ContainsKey(command.Values[1]) || !int.TryParse(command.Values[0], out handle))
+            {
+                return null;
+            }
+            return Peers.FirstOrDefault(p => p.Handle == handle && p.Scheme == "http-tcp");
+        }
+
+        private static byte[] HttpReply(Peer peer, Command command, byte[] body)
+        {
+            string path = command.Values[2];
             var request = (HttpWebRequest)WebRequest.Create("http://" + peer.Address + path);
-            request.Method = method;
+            request.Method = HttpMethods[command.Values[1]];
             request.AllowAutoRedirect = false;
             request.Proxy = null;
-            if (content != null)
+            if (body != null)
             {
-                request.ContentType = contentType;
-                byte[] body = Encoding.UTF8.GetBytes(content);
+                request.ContentType = command.Values[3];
                 using (Stream stream = request.GetRequestStream())
                 {
                     stream.Write(body, 0, body.Length);
@@ -90,6 +123,32 @@ namespace ModuleStandIn
             reply.AddRange(data);
             reply.AddRange(Encoding.UTF8.GetBytes("\r\n"));
             return reply.ToArray();
+        }
+    }
+
+    /// <summary>
+    /// Takes the content that AT+UDHTTPE announced, then goes back to command mode.
+    /// </summary>
+    internal class HttpContent : IMode
+    {
+        private readonly List<byte> content = new List<byte>();
+        private readonly int length;
+        private readonly Action<Session, byte[]> done;
+
+        public HttpContent(int length, Action<Session, byte[]> done)
+        {
+            this.length = length;
+            this.done = done;
+        }
+
+        public void Receive(Session session, byte[] data, int count)
+        {
+            content.AddRange(data.Take(count));
+            if (content.Count >= length)
+            {
+                session.Mode = null;
+                done(session, content.ToArray());
+            }
         }
     }
 }
