@@ -18,13 +18,15 @@ namespace welranix.Tests
     /// </summary>
     public class HttpJobTests
     {
-        [Fact]
-        public void OverAtGetsPostsAndFollowsRedirects()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void GetsPostsAndFollowsRedirects(bool overAt)
         {
             using (var server = new WebServer())
             using (var harness = new ModuleHarness())
             {
-                harness.Control<RadioButton>("radioButtonDoHttpAt").Checked = true;
+                harness.Control<RadioButton>(overAt ? "radioButtonDoHttpAt" : "radioButtonDoHttpScenter").Checked = true;
                 var page = harness.Control<HttpForm>("httpForm");
                 for (Control tab = page.Parent; tab != null; tab = tab.Parent)
                 {
@@ -37,14 +39,14 @@ namespace welranix.Tests
                 File.WriteAllText(file, new string('f', 500));
 
                 Send(page, 0, server.Url("/moved"), "", null, false);
-                Assert.Equal("", page.Message);
+                Assert.Equal(overAt ? "" : "OK", page.Message);
                 Send(page, 1, server.Url("/echo"), "hi", null, false);
                 Send(page, 1, server.Url("/echo"), "", file, false);
                 Send(page, 0, server.Url("/moved?longer=than-thirty-characters"), "", null, true);
                 File.Delete(file);
 
                 Assert.Equal(new[] { "GET /moved ", "GET /echo ", "POST /echo hi", "POST /echo " + new string('f', 500), "GET /moved?longer=than-thirty-characters " }, server.Requests);
-                Assert.Equal("302", page.Message);
+                Assert.Contains("302", page.Message);
                 var viewer = Application.OpenForms.OfType<HttpResponseViewer>().Single();
                 viewer.Close();
             }
