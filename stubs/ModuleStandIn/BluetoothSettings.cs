@@ -23,7 +23,7 @@ namespace ModuleStandIn
             KeyLengths["+UBTPANC"] = 1;
             foreach (string name in new[] { "+UBTCFG", "+UBTLECFG", "+UBTLEDIS", "+UBTPANC" })
             {
-                Handle(name, Registry);
+                Handle(name, Configuration);
             }
 
             Handle("+UBTB", (s, c) =>
@@ -105,23 +105,6 @@ namespace ModuleStandIn
                 }
                 return true;
             });
-        }
-
-        /// <summary>
-        /// A configuration command: bare it answers every stored parameter, with a parameter
-        /// alone that parameter, with a value it stores it.
-        /// </summary>
-        private bool Registry(Session session, Command command)
-        {
-            if (command.IsQuery || (command.IsSet && command.Values.Length > 1))
-            {
-                return Settings(session, command);
-            }
-            foreach (var entry in Stored(command.Name).Where(e => !command.IsSet || e[0] == command.Values[0]))
-            {
-                session.Info(command.Name + ":" + string.Join(",", entry));
-            }
-            return true;
         }
     }
 }
