@@ -1084,8 +1084,8 @@ namespace welranix.s_center
         /// </summary>
         private int FirstNumber(string text, int defaultValue)
         {
-            string number = new string((text ?? "").Trim().TakeWhile(char.IsDigit).ToArray());
-            return ParseIntOr(number, defaultValue);
+            string number;
+            return GetFirstInt((text ?? "").Trim(), out number) ? ParseIntOr(number, defaultValue) : defaultValue;
         }
 
         private void SelectByNumber(ComboBox comboBox, int number)
