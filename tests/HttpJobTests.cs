@@ -39,7 +39,7 @@ namespace welranix.Tests
                 File.WriteAllText(file, new string('f', 500));
 
                 Send(page, 0, server.Url("/moved"), "", null, false);
-                Assert.Equal(overAt ? "" : "OK", page.Message);
+                Assert.Equal("OK", page.Message);
                 Send(page, 1, server.Url("/echo"), "hi", null, false);
                 Send(page, 1, server.Url("/echo"), "", file, false);
                 Send(page, 0, server.Url("/moved?longer=than-thirty-characters"), "", null, true);

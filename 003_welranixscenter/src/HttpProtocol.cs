@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Http;
 using System.Text;
 using welranix.s_center;
 
@@ -136,10 +138,11 @@ namespace welranix.IO.Protocols
 
         /// <summary>
         /// From the module's reply over AT: the status code, the name it gives the content, and
-        /// the content. The name is kept as the Content-Disposition file name.
+        /// the content. The name is kept as the Content-Disposition file name. The module gives no
+        /// reason phrase, so the code's standard one is taken, such as "404 Not Found".
         /// </summary>
         public HttpResponse(string responseCode, string fileName, byte[] content)
-            : this(responseCode)
+            : this(responseCode + " " + new HttpResponseMessage((HttpStatusCode)int.Parse(responseCode)).ReasonPhrase)
         {
             Content = content;
             if (!string.IsNullOrEmpty(fileName))
