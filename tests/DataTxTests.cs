@@ -8,11 +8,12 @@ namespace welranix.Tests
     public class DataTxTests
     {
         /// <summary>
-        /// The tool's start on a TCP link to the stand-in: a peer connected through the AT box shows
-        /// in the table from its connect event, and the peer reflects what Start TX sends.
+        /// The tool's start on a TCP link to the stand-in: two peers connected through the AT box show
+        /// in the table from their connect events, and each reflects what Start TX sends on its own
+        /// channel, checked against that channel's sequence.
         /// </summary>
         [Fact]
-        public void PeerIsListedAndItsTxAndRxCountsRise()
+        public void PeersAreListedAndTheirTxAndRxCountsRiseWithoutErrors()
         {
             int port = Programs.FreePort();
             using (Programs.Start("ModuleStandIn.exe", "--port " + port))
@@ -28,11 +29,15 @@ namespace welranix.Tests
                     ModuleHarness.Field<Button>(form, "buttonSendAt").PerformClick();
                     Assert.True(ModuleHarness.WaitFor(() => response.Text.Contains("+UDCP:1") && table.Rows.Count == 1), response.Text);
                     Assert.Equal("0012F3000001", table.Rows[0]["BD Addr"]);
+                    ModuleHarness.Field<TextBox>(form, "textBoxAtCmd").Text = "AT+UDCP=sps://0012F3000002";
+                    ModuleHarness.Field<Button>(form, "buttonSendAt").PerformClick();
+                    Assert.True(ModuleHarness.WaitFor(() => table.Rows.Count == 2), response.Text);
 
                     ModuleHarness.Field<Button>(form, "buttonStart").PerformClick();
-                    Assert.True(ModuleHarness.WaitFor(() => (int)table.Rows[0]["Tx Bytes"] > 0 && (int)table.Rows[0]["Rx Bytes"] > 0));
+                    Assert.True(ModuleHarness.WaitFor(() => (int)table.Rows[1]["Rx Bytes"] > 0 && (int)table.Rows[0]["Rx Bytes"] > 0));
                     ModuleHarness.Field<Button>(form, "buttonStop").PerformClick();
                     Assert.Equal(0, table.Rows[0]["Byte Errs"]);
+                    Assert.Equal(0, table.Rows[1]["Byte Errs"]);
                     form.Close();
                 }
             }

@@ -16,7 +16,7 @@ namespace DataTxTest
 
         private int nErrors;
         private System.Collections.Generic.Dictionary<int, int> nDataIndexTx;
-        private int nDataIndexRx;
+        private System.Collections.Generic.Dictionary<int, int> nDataIndexRx;
         private bool bPktCheck;
 
         public const int CONNECT_EVT = 0x11;
@@ -61,6 +61,7 @@ namespace DataTxTest
             buf = new byte[maxSize];
 
             nDataIndexTx = new System.Collections.Generic.Dictionary<int, int>();
+            nDataIndexRx = new System.Collections.Generic.Dictionary<int, int>();
             // Prefills the buffer with a 0,1,2,... byte ramp; configureDataCmd with packet check
             // overwrites only the payload bytes it uses.
             for (int i = 0; i < maxSize; i++)
@@ -80,12 +81,11 @@ namespace DataTxTest
         }
 
         /// <summary>
-        /// Restarts the receive byte sequence and forgets every channel's transmit sequence, so
-        /// both ends begin again from 0.
+        /// Forgets every channel's receive and transmit sequence, so both ends begin again from 0.
         /// </summary>
         public void reset()
         {
-            nDataIndexRx = 0;
+            nDataIndexRx.Clear();
             nDataIndexTx.Clear();
         }
 
@@ -278,7 +278,7 @@ namespace DataTxTest
         /// Counts bad payload bytes of a DATA_EVT; any other type returns 0. Profiles 8 and 9 carry
         /// six 0xAB bytes, six 0xCD bytes, a packet count at 12, and a ramp from 13. Other profiles
         /// with packet check carry a count at 0 and a ramp from 1. Without packet check the whole
-        /// payload is a running 0..255 sequence that continues across packets.
+        /// payload is a running 0..255 sequence that continues across the channel's packets.
         /// </summary>
         public int getDataErrs(int profile, bool pktCheck)
         {
@@ -337,21 +337,29 @@ namespace DataTxTest
                 else
                 {
 
-                    // nDataIndexRx carries over between packets and wraps 255 to 0 in step with
-                    // the transmit side.
+                    int val = 0;
+
+                    // Each channel's sequence carries over between its packets and wraps 255 to 0
+                    // in step with the transmit side.
+                    if (nDataIndexRx.ContainsKey(channel) == true)
+                    {
+                        val = nDataIndexRx[channel];
+                    }
+
                     for (int i = 0; i < dataLen; i++)
                     {
-                        if (nDataIndexRx != buf[(DATA_OFFSET + i)])
+                        if (val != buf[(DATA_OFFSET + i)])
                         {
                             numErrs++;
                         }
 
-                        nDataIndexRx++;
-                        if (nDataIndexRx > 255)
+                        val++;
+                        if (val > 255)
                         {
-                            nDataIndexRx = 0;
+                            val = 0;
                         }
                     }
+                    nDataIndexRx[channel] = val;
                 }
             }
 
