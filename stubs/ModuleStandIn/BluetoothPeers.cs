@@ -1,5 +1,6 @@
 // Stand-in for the radio module (a device): nearby Bluetooth devices, bonds, ACL links, a small
-// GATT server of its own that the GATT client reaches over any link, and binds of peers.
+// GATT server of its own that the GATT client reaches over any link, binds of peers, and angle
+// events while angle calculation is on.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,6 +39,7 @@ namespace ModuleStandIn
             new GattAttribute { Kind = "descriptor", Handle = 13, Uuid = "2902", Value = "0000" }
         };
         private int lastAclHandle;
+        private int angleEvents;
 
         /// <summary>
         /// The lines of nearby.txt whose key is given, e.g. "bt-device", split in their fields.
@@ -63,6 +65,23 @@ namespace ModuleStandIn
             lock (Sync)
             {
                 return aclLinks.Any(link => link[0] == handle.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The angle events of one AT+UDFENABLE=1, until the next AT+UDFENABLE: about once a second
+        /// "+UUDF:tag id,azimuth,elevation" for each Low Energy device, with its address as the tag
+        /// id and its angles in whole degrees.
+        /// </summary>
+        private void SendAngleEvents(Session session, int run)
+        {
+            while (run == Volatile.Read(ref angleEvents))
+            {
+                foreach (string[] device in NearbyDevices("le-device"))
+                {
+                    session.Send(string.Format("\r\n+UUDF:{0},{1},{2}\r\n", device[0], device[3], device[4]));
+                }
+                Thread.Sleep(1000);
             }
         }
 
@@ -306,6 +325,17 @@ namespace ModuleStandIn
                     s.AfterReply(session => session.Send(string.Format("\r\n+UUBTGN:{0},{1},{2}\r\n", link, characteristic.ValueHandle, characteristic.Value)));
                 }
                 return true;
+            });
+
+            // Angle calculation: on (1) starts the angle events, off (0) stops them.
+            Handle("+UDFENABLE", (s, c) =>
+            {
+                int run = c.IsSet ? Interlocked.Increment(ref angleEvents) : 0;
+                if (Number(c, 0) == 1)
+                {
+                    s.AfterReply(session => SendAngleEvents(session, run));
+                }
+                return Settings(s, c);
             });
 
             // Binds of connected peers: each peer's channel is its handle.
