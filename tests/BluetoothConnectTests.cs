@@ -100,6 +100,40 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void AngleEventsFillTheTagsAndMoveTheDialsUntilPause()
+        {
+            using (var harness = new ModuleHarness("NINA-B406-DF"))
+            {
+                harness.Click("buttonAtMode");
+                harness.Click("buttonAoAResume");
+                var tags = harness.Control<ComboBox>("comboBoxAoATagId");
+                var azimuth = harness.Control<DialControl>("dialControlAzimuth");
+                var elevation = harness.Control<DialControl>("dialControlElevation");
+                var console = harness.Control<TextBox>("textBoxConsole");
+
+                Assert.True(ModuleHarness.WaitFor(() => tags.Items.Count == 2));
+                tags.SelectedIndex = 1;
+                Assert.Equal(-60 * Math.PI / 180, azimuth.NeedleAngle, 6);
+                Assert.Equal(45 * Math.PI / 180, elevation.NeedleAngle, 6);
+                Assert.DoesNotContain("+UUDF", console.Text);
+
+                // Paused, no more events come; one that the link splits is taken whole.
+                harness.Click("buttonAoAPause");
+                ModuleHarness.WaitFor(() => false, 1);
+                harness.Control<CheckBox>("checkBoxPrintUudf").Checked = true;
+                ModuleHarness.WaitFor(() => false, 2);
+                Assert.DoesNotContain("+UUDF", console.Text);
+                foreach (string part in new[] { "\r\n+UUDF:CCF957000B02r,1", "2,-3\r\n" })
+                {
+                    System.Text.Encoding.ASCII.GetBytes(part).CopyTo(harness.Control<byte[]>("buf"), 0);
+                    harness.Call("ReadComplete", part.Length);
+                }
+                Assert.Equal(12 * Math.PI / 180, azimuth.NeedleAngle, 6);
+                Assert.EndsWith("\r\n+UUDF:CCF957000B02r,12,-3\r\n", console.Text);
+            }
+        }
+
+        [Fact]
         public void ProfileReplacesOnlyTheSchemeOfThePeerUrl()
         {
             Assert.Equal("at-spp://0012F3000A01/?qos=1", Static("WithScheme", "spp://0012F3000A01/?qos=1", "at-spp"));

@@ -5,6 +5,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Management;
 using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 
 namespace welranix.s_center
@@ -90,6 +91,11 @@ namespace welranix.s_center
         /// </summary>
         private Dictionary<int, VendorSpecificInformationElement> vsieList; 
         private List<AngleOfArrival> anglesOfArrival;
+        /// <summary>
+        /// What has arrived of a line that may be an angle event, held back until its end; null in
+        /// the middle of any other line.
+        /// </summary>
+        private string angleEventLine = "";
         private List<NetworkStatus> networkStatuses;
         private List<AclConnection> aclConnections;
 
@@ -860,6 +866,56 @@ namespace welranix.s_center
                 dialControlAzimuth.NeedleAngle = aoa.Azimuth * Math.PI / 180d;
                 dialControlElevation.NeedleAngle = aoa.Elevation * Math.PI / 180d;
             }
+        }
+
+        /// <summary>
+        /// Takes the angle events out of a block that the console shows and moves the dials with
+        /// them. An event is the line "+UUDF:tag id,azimuth,elevation", the angles in whole degrees.
+        /// It stays in the block only while checkBoxPrintUudf is ticked.
+        /// </summary>
+        private string TakeAngleEvents(string block)
+        {
+            string crlf = Spa.CommandTerminator.ToString() + Spa.ResponseFormatter;
+            StringBuilder shown = new StringBuilder();
+            for (int start = 0, end; start < block.Length; start = end)
+            {
+                end = block.IndexOf(Spa.ResponseFormatter, start) + 1;
+                end = end == 0 ? block.Length : end;
+                string part = block.Substring(start, end - start);
+                string line = angleEventLine + part;
+                bool otherLine = angleEventLine == null || !(line.StartsWith("+UUDF:") || "+UUDF:".StartsWith(line));
+                angleEventLine = part.EndsWith(Spa.ResponseFormatter.ToString()) ? "" : null;
+                if (otherLine)
+                {
+                    shown.Append(line);
+                    continue;
+                }
+                if (angleEventLine == null)
+                {
+                    angleEventLine = line;
+                    continue;
+                }
+
+                UnsolicitedResponse angleEvent = UnsolicitedResponse.From(line, Spa.CommandTerminator, Spa.ResponseFormatter);
+                int azimuth, elevation;
+                if (angleEvent.Values.Length >= 3 && int.TryParse(angleEvent.Values[1], out azimuth) && int.TryParse(angleEvent.Values[2], out elevation))
+                {
+                    AngleOfArrival aoa = GetAngleOfArrival(angleEvent.Values[0]);
+                    aoa.Azimuth = azimuth;
+                    aoa.Elevation = elevation;
+                    UpdateAngleOfArrival(aoa);
+                }
+                if (checkBoxPrintUudf.Checked)
+                {
+                    shown.Append(line);
+                }
+                else if (shown.ToString().EndsWith(crlf))
+                {
+                    // The empty line before the event goes with it.
+                    shown.Length -= crlf.Length;
+                }
+            }
+            return shown.ToString();
         }
 
         private void menuItemAtManual_Click(object sender, EventArgs e)

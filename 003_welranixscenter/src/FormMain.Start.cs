@@ -198,7 +198,7 @@ namespace welranix.s_center
 
         /// <summary>
         /// Shows a block that the read thread got: as hex, or as UTF-8 where a character split
-        /// between blocks is kept until its last byte arrives.
+        /// between blocks is kept until its last byte arrives; angle events go to the dials.
         /// </summary>
         private void ReadComplete(int nBytes)
         {
@@ -245,11 +245,12 @@ namespace welranix.s_center
                 // Bytes that are no UTF-8 are shown one character each.
                 text = Encoding.GetEncoding(28591).GetString(bytes, 0, complete);
             }
-            textBoxConsole.AppendText(text);
+            textBoxConsole.AppendText(TakeAngleEvents(text));
         }
 
         /// <summary>
-        /// Spa hands each reply it read for a command here, so that the console shows it too.
+        /// Spa hands each reply it read for a command here, so that the console shows it too; an
+        /// angle event that came with it goes to the dials.
         /// </summary>
         private void OnRead(object o, byte[] bytes)
         {
@@ -258,7 +259,7 @@ namespace welranix.s_center
                 BeginInvoke(new Action(() => OnRead(o, bytes)));
                 return;
             }
-            textBoxConsole.AppendText(Encoding.UTF8.GetString(bytes));
+            textBoxConsole.AppendText(TakeAngleEvents(Encoding.UTF8.GetString(bytes)));
         }
 
         /// <summary>
