@@ -1,6 +1,12 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
+using welranix.s_center;
 using Xunit;
 
 namespace welranix.Tests
@@ -35,8 +41,41 @@ namespace welranix.Tests
         {
             using (var harness = new ModuleHarness("NINA-B3", "UDP CLIENT"))
             {
+                // Close Port ends the link: AT Mode reaches nothing until Open Port.
+                harness.Click("buttonConnect");
+                harness.Click("buttonAtMode");
+                Assert.NotEqual("NINA-B3", harness.Control<StatusBar>("statusBarMain").Panels[4].Text);
+                harness.Connect("UDP CLIENT");
+
                 harness.Click("buttonAtMode");
                 Assert.Equal("NINA-B3", harness.Control<StatusBar>("statusBarMain").Panels[4].Text);
+            }
+        }
+
+        [Fact]
+        public void TcpServerListensAgainAfterClosePort()
+        {
+            using (var harness = new ModuleHarness())
+            {
+                int port = Programs.FreePort();
+                harness.InitFile.ipAddrServer = "127.0.0.1";
+                harness.InitFile.ipPortServer = port.ToString();
+                for (int open = 0; open < 2; open++)
+                {
+                    // Close Port leaves the address free.
+                    harness.Click("buttonConnect");
+                    var probe = new TcpListener(IPAddress.Loopback, port);
+                    probe.Start();
+                    probe.Stop();
+
+                    TcpClient peer = null;
+                    var connecting = new Thread(() => peer = Programs.ConnectTcp(port));
+                    connecting.Start();
+                    harness.Connect("TCP SERVER");
+                    connecting.Join();
+                    Assert.NotNull(harness.Control<Stream>("serial"));
+                    peer.Close();
+                }
             }
         }
 

@@ -581,6 +581,13 @@ namespace welranix.s_center
             // null serial as "not connected" and return early.
             this.serial = null;
 
+            // Close UDP
+            if ((this.Spa != null) && (this.Spa.UdpClient != null))
+            {
+                this.Spa.UdpClient.Close();
+                this.Spa.UdpClient = null;
+            }
+
             // Both TCP client and TCP server links use the Tcp type; UDP and COM links take the
             // serial-port branch below.
             if (this.serialType == SerialTypes.Tcp)
@@ -592,9 +599,14 @@ namespace welranix.s_center
                     {
                         this.serialTcp.Close();
                     }
+                    if (this.serialTcpListener != null)
+                    {
+                        this.serialTcpListener.Stop();
+                    }
                 }
                 catch{}
                 this.serialTcp = null;
+                this.serialTcpListener = null;
             }
 
             // Close sserial port
