@@ -80,6 +80,43 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void InvalidLineTerminationShowsItsMessageAndTheProgramGoesOn()
+        {
+            using (var harness = new ModuleHarness())
+            {
+                string shown = null;
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var settings = Application.OpenForms.OfType<Settings>().FirstOrDefault(f => f.Visible);
+                    var message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "ERROR");
+                    if (settings != null)
+                    {
+                        ModuleHarness.Field<TextBox>(settings, "textBoxCR").Text = "300";
+                        ModuleHarness.Field<Button>(settings, "buttonSettingsOk").PerformClick();
+                    }
+                    else if (message != null)
+                    {
+                        timer.Stop();
+                        shown = message.Text;
+                        message.Close();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    harness.Call("menuItemFileSettings_Click", null, EventArgs.Empty);
+                }
+                finally
+                {
+                    timer.Dispose();
+                    harness.InitFile.cR = "13";
+                }
+                Assert.Equal("ERROR", shown);
+            }
+        }
+
+        [Fact]
         public void UserDefinedCommandsRunAndSurviveSaveAndLoad()
         {
             using (var harness = new ModuleHarness())

@@ -99,14 +99,22 @@ namespace welranix.s_center
         }
 
         /// <summary>
-        /// The control characters take effect on the open link at once.
+        /// The control characters take effect on the open link at once; an invalid one shows its
+        /// message, as at connect.
         /// </summary>
         private void menuItemFileSettings_Click(object sender, EventArgs e)
         {
             settings.ShowDialog(this);
             if (settings.ok && Spa != null)
             {
-                SetCtrlChars();
+                try
+                {
+                    SetCtrlChars();
+                }
+                catch (Exception exp)
+                {
+                    MessageBox.Show(exp.Message, "ERROR");
+                }
             }
         }
 
