@@ -80,6 +80,44 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void DataPumpOverComCountsBothWaysStopsAfterAndGivesTheConsoleBack()
+        {
+            using (var harness = new ModuleHarness("NINA-W15", "COM"))
+            {
+                harness.Call("CommandAndResponse", AtCommand.Raw("AT+UDCP=\"spp://0012F3000001p\"\r"));
+                var console = harness.Control<TextBox>("textBoxConsole");
+                Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains("+UUDPC")), console.Text);
+                string[] counts = null;
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var pump = Application.OpenForms.OfType<Performance>().FirstOrDefault(f => f.Visible);
+                    if (pump == null)
+                    {
+                        return;
+                    }
+                    timer.Stop();
+                    ModuleHarness.Field<ComboBox>(pump, "comboBoxStopAfter").Text = "2 sec";
+                    var start = ModuleHarness.Field<Button>(pump, "buttonTx");
+                    start.PerformClick();
+                    ModuleHarness.WaitFor(() => start.Text == "Start");
+                    counts = new[] { "labelTxBytes", "labelRxBytes", "labelPacketErrors", "labelByteErrors" }
+                        .Select(label => ModuleHarness.Field<Label>(pump, label).Text).ToArray();
+                    pump.Close();
+                };
+                timer.Start();
+                harness.Click("buttonDataPump");
+                timer.Dispose();
+
+                Assert.NotEqual("Tx 0 Bytes", counts[0]);
+                Assert.NotEqual("Rx 0 Bytes", counts[1]);
+                Assert.Equal(new[] { "Rx 0 packet errors", "Rx 0 byte errors" }, counts.Skip(2));
+                var reply = (AtResponse)harness.Call("CommandAndResponse", AtCommand.Raw("AT+GMM\r"));
+                Assert.Equal("NINA-W15", reply.Values[0][0]);
+            }
+        }
+
+        [Fact]
         public void ReflectorMenuStartsReflectorThatAnswersOnThePeerPort()
         {
             using (var harness = new ModuleHarness("NINA-W15"))

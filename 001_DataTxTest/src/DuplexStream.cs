@@ -5,9 +5,10 @@ using System.Threading.Tasks;
 namespace DataTxTest
 {
     /// <summary>
-    /// Lets a read and a write be pending at once, as EdmThroughput keeps them. Mono's serial port
-    /// stream keeps Stream's own BeginRead and BeginWrite, which wait for each other, so there a
-    /// write would wait until the next byte arrives.
+    /// Lets a read and a write be pending at once, as EdmThroughput and s-center's Data Pump keep
+    /// them (s-center builds this file into its COM link). Mono's serial port stream keeps
+    /// Stream's own BeginRead and BeginWrite, which wait for each other, so there a write would
+    /// wait until the next byte arrives.
     /// </summary>
     class DuplexStream : Stream
     {
@@ -71,6 +72,30 @@ namespace DataTxTest
             get
             {
                 return inner.CanWrite;
+            }
+        }
+
+        public override int ReadTimeout
+        {
+            get
+            {
+                return inner.ReadTimeout;
+            }
+            set
+            {
+                inner.ReadTimeout = value;
+            }
+        }
+
+        public override int WriteTimeout
+        {
+            get
+            {
+                return inner.WriteTimeout;
+            }
+            set
+            {
+                inner.WriteTimeout = value;
             }
         }
 

@@ -776,7 +776,7 @@ namespace welranix.s_center
 
                     // Reopening creates a new BaseStream, so the cached stream must be replaced
                     // and its timeouts set again.
-                    serial = serialPort.BaseStream;
+                    serial = new DataTxTest.DuplexStream(serialPort.BaseStream);
                     serial.ReadTimeout = SerialReadTimeout;
                     serial.WriteTimeout = 2000;
 

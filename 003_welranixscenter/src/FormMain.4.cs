@@ -360,10 +360,10 @@ namespace welranix.s_center
                         {
                             this.serial.Close();
                         }
-                        // For COM links all reads and writes go through the port's BaseStream. TCP
-                        // links get their stream only later, in ConnectCallback or
-                        // DoAcceptTcpClientCallback.
-                        this.serial = serialPort.BaseStream;
+                        // For COM links all reads and writes go through the port's BaseStream, in a
+                        // DuplexStream so that a pending read does not hold a write. TCP links get
+                        // their stream only later, in ConnectCallback or DoAcceptTcpClientCallback.
+                        this.serial = new DataTxTest.DuplexStream(serialPort.BaseStream);
                         if (this.serial != null)
                         {
                             serial.Flush();
