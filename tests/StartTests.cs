@@ -80,6 +80,33 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void LogWindowShowsWhatArrivesOnTheDebugPort()
+        {
+            string debugPort = Path.Combine(Path.GetTempPath(), "tty" + Guid.NewGuid().ToString("N"));
+            var socat = Process.Start("socat", "pty,link=" + debugPort + ",raw,echo=0 pty,link=" + debugPort + "peer,raw,echo=0");
+            try
+            {
+                using (var harness = new ModuleHarness())
+                {
+                    Assert.True(ModuleHarness.WaitFor(() => File.Exists(debugPort + "peer")));
+                    harness.InitFile.comPortDebug = debugPort;
+                    harness.InitFile.baudRateDebug = "115200";
+                    harness.Click("buttonConnect");
+                    harness.Connect("TCP");
+                    harness.InitFile.comPortDebug = "Not in use";
+
+                    File.WriteAllText(debugPort + "peer", "from the debug port\n");
+                    var log = harness.Control<RichTextBox>("richTextBoxDebug");
+                    Assert.True(ModuleHarness.WaitFor(() => log.Text.Contains("from the debug port")), log.Text);
+                }
+            }
+            finally
+            {
+                socat.Kill();
+            }
+        }
+
+        [Fact]
         public void InvalidLineTerminationShowsItsMessageAndTheProgramGoesOn()
         {
             using (var harness = new ModuleHarness())

@@ -38,6 +38,8 @@ namespace welranix.s_center
             performance = new Performance();
             paint = new Paint();
             flash = new Flash(initFile, serialPortDetector);
+            // The log window's debug port, polled where DataReceived is never raised.
+            Utils.PollUnderMono(components, () => serialPortDebug, serialPortDebug_DataReceived);
           
             comboBoxGattClientNotification.SelectedIndex = 0;
 

@@ -42,18 +42,12 @@ namespace welranix.s_center
         /// <summary>
         /// Mono's SerialPort never raises DataReceived, so there the port is polled instead.
         /// </summary>
-        private readonly System.Windows.Forms.Timer pollTimer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly System.Windows.Forms.Timer pollTimer;
 
         public Paint()
         {
             InitializeComponent();
-            pollTimer.Tick += (sender, e) =>
-            {
-                if (serialPortPaint != null && serialPortPaint.IsOpen && serialPortPaint.BytesToRead > 0)
-                {
-                    serialPortDebug_DataReceived(serialPortPaint, null);
-                }
-            };
+            pollTimer = Utils.PollUnderMono(components, () => serialPortPaint, serialPortDebug_DataReceived);
 
             buttonCloseDebug.Enabled = false;
 

@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -20,6 +22,25 @@ namespace welranix.s_center
             // Sends WM_VSCROLL with SB_BOTTOM to move the vertical scroll to the end. Reading
             // Handle creates the window if it does not exist yet.
             SendMessage(rtb.Handle, WM_VSCROLL, (IntPtr)SB_BOTTOM, IntPtr.Zero);
+        }
+
+        /// <summary>
+        /// Mono's SerialPort never raises DataReceived, so there a timer polls the port instead
+        /// and calls the handler while bytes wait. The port is asked for on each tick, as a form
+        /// may be given another one; the timer runs under Mono only.
+        /// </summary>
+        public static Timer PollUnderMono(IContainer container, Func<SerialPort> port, SerialDataReceivedEventHandler handler)
+        {
+            var timer = new Timer(container) { Interval = 50, Enabled = Type.GetType("Mono.Runtime") != null };
+            timer.Tick += (sender, e) =>
+            {
+                SerialPort serialPort = port();
+                if (serialPort != null && serialPort.IsOpen && serialPort.BytesToRead > 0)
+                {
+                    handler(serialPort, null);
+                }
+            };
+            return timer;
         }
     }
 }
