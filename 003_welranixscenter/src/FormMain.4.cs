@@ -504,7 +504,8 @@ namespace welranix.s_center
 
         /// <summary>
         /// Accept is started only once per Connect, so only the first client that connects to the
-        /// listener gets served.
+        /// listener gets served. Close Port stops the listener, which ends a wait that no client
+        /// answered.
         /// </summary>
         public void DoAcceptTcpClientCallback(IAsyncResult ar)
         {
@@ -513,7 +514,14 @@ namespace welranix.s_center
 
             // End the operation and display the received data on  
             // the console
-            this.serialTcp = listener.EndAcceptTcpClient(ar);
+            try
+            {
+                this.serialTcp = listener.EndAcceptTcpClient(ar);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
 
             
             this.SetStatus("TCP Connection Accepted", 0);
