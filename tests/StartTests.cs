@@ -1,6 +1,12 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
+using welranix.s_center;
 using Xunit;
 
 namespace welranix.Tests
@@ -35,8 +41,105 @@ namespace welranix.Tests
         {
             using (var harness = new ModuleHarness("NINA-B3", "UDP CLIENT"))
             {
+                // Close Port ends the link: AT Mode reaches nothing until Open Port.
+                harness.Click("buttonConnect");
+                harness.Click("buttonAtMode");
+                Assert.NotEqual("NINA-B3", harness.Control<StatusBar>("statusBarMain").Panels[4].Text);
+                harness.Connect("UDP CLIENT");
+
                 harness.Click("buttonAtMode");
                 Assert.Equal("NINA-B3", harness.Control<StatusBar>("statusBarMain").Panels[4].Text);
+            }
+        }
+
+        [Fact]
+        public void TcpServerListensAgainAfterClosePort()
+        {
+            using (var harness = new ModuleHarness())
+            {
+                int port = Programs.FreePort();
+                harness.InitFile.ipAddrServer = "127.0.0.1";
+                harness.InitFile.ipPortServer = port.ToString();
+                for (int open = 0; open < 2; open++)
+                {
+                    // Close Port leaves the address free.
+                    harness.Click("buttonConnect");
+                    var probe = new TcpListener(IPAddress.Loopback, port);
+                    probe.Start();
+                    probe.Stop();
+
+                    TcpClient peer = null;
+                    var connecting = new Thread(() => peer = Programs.ConnectTcp(port));
+                    connecting.Start();
+                    harness.Connect("TCP SERVER");
+                    connecting.Join();
+                    Assert.NotNull(harness.Control<Stream>("serial"));
+                    peer.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void LogWindowShowsWhatArrivesOnTheDebugPort()
+        {
+            string debugPort = Path.Combine(Path.GetTempPath(), "tty" + Guid.NewGuid().ToString("N"));
+            var socat = Process.Start("socat", "pty,link=" + debugPort + ",raw,echo=0 pty,link=" + debugPort + "peer,raw,echo=0");
+            try
+            {
+                using (var harness = new ModuleHarness())
+                {
+                    Assert.True(ModuleHarness.WaitFor(() => File.Exists(debugPort + "peer")));
+                    harness.InitFile.comPortDebug = debugPort;
+                    harness.InitFile.baudRateDebug = "115200";
+                    harness.Click("buttonConnect");
+                    harness.Connect("TCP");
+                    harness.InitFile.comPortDebug = "Not in use";
+
+                    File.WriteAllText(debugPort + "peer", "from the debug port\n");
+                    var log = harness.Control<RichTextBox>("richTextBoxDebug");
+                    Assert.True(ModuleHarness.WaitFor(() => log.Text.Contains("from the debug port")), log.Text);
+                }
+            }
+            finally
+            {
+                socat.Kill();
+            }
+        }
+
+        [Fact]
+        public void InvalidLineTerminationShowsItsMessageAndTheProgramGoesOn()
+        {
+            using (var harness = new ModuleHarness())
+            {
+                string shown = null;
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var settings = Application.OpenForms.OfType<Settings>().FirstOrDefault(f => f.Visible);
+                    var message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "ERROR");
+                    if (settings != null)
+                    {
+                        ModuleHarness.Field<TextBox>(settings, "textBoxCR").Text = "300";
+                        ModuleHarness.Field<Button>(settings, "buttonSettingsOk").PerformClick();
+                    }
+                    else if (message != null)
+                    {
+                        timer.Stop();
+                        shown = message.Text;
+                        message.Close();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    harness.Call("menuItemFileSettings_Click", null, EventArgs.Empty);
+                }
+                finally
+                {
+                    timer.Dispose();
+                    harness.InitFile.cR = "13";
+                }
+                Assert.Equal("ERROR", shown);
             }
         }
 

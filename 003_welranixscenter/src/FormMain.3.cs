@@ -38,6 +38,8 @@ namespace welranix.s_center
             performance = new Performance();
             paint = new Paint();
             flash = new Flash(initFile, serialPortDetector);
+            // The log window's debug port, polled where DataReceived is never raised.
+            Utils.PollUnderMono(components, () => serialPortDebug, serialPortDebug_DataReceived);
           
             comboBoxGattClientNotification.SelectedIndex = 0;
 
@@ -776,7 +778,7 @@ namespace welranix.s_center
 
                     // Reopening creates a new BaseStream, so the cached stream must be replaced
                     // and its timeouts set again.
-                    serial = serialPort.BaseStream;
+                    serial = new DataTxTest.DuplexStream(serialPort.BaseStream);
                     serial.ReadTimeout = SerialReadTimeout;
                     serial.WriteTimeout = 2000;
 

@@ -360,10 +360,10 @@ namespace welranix.s_center
                         {
                             this.serial.Close();
                         }
-                        // For COM links all reads and writes go through the port's BaseStream. TCP
-                        // links get their stream only later, in ConnectCallback or
-                        // DoAcceptTcpClientCallback.
-                        this.serial = serialPort.BaseStream;
+                        // For COM links all reads and writes go through the port's BaseStream, in a
+                        // DuplexStream so that a pending read does not hold a write. TCP links get
+                        // their stream only later, in ConnectCallback or DoAcceptTcpClientCallback.
+                        this.serial = new DataTxTest.DuplexStream(serialPort.BaseStream);
                         if (this.serial != null)
                         {
                             serial.Flush();
@@ -504,7 +504,8 @@ namespace welranix.s_center
 
         /// <summary>
         /// Accept is started only once per Connect, so only the first client that connects to the
-        /// listener gets served.
+        /// listener gets served. Close Port stops the listener, which ends a wait that no client
+        /// answered.
         /// </summary>
         public void DoAcceptTcpClientCallback(IAsyncResult ar)
         {
@@ -513,7 +514,14 @@ namespace welranix.s_center
 
             // End the operation and display the received data on  
             // the console
-            this.serialTcp = listener.EndAcceptTcpClient(ar);
+            try
+            {
+                this.serialTcp = listener.EndAcceptTcpClient(ar);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
 
             
             this.SetStatus("TCP Connection Accepted", 0);
@@ -581,6 +589,13 @@ namespace welranix.s_center
             // null serial as "not connected" and return early.
             this.serial = null;
 
+            // Close UDP
+            if ((this.Spa != null) && (this.Spa.UdpClient != null))
+            {
+                this.Spa.UdpClient.Close();
+                this.Spa.UdpClient = null;
+            }
+
             // Both TCP client and TCP server links use the Tcp type; UDP and COM links take the
             // serial-port branch below.
             if (this.serialType == SerialTypes.Tcp)
@@ -592,9 +607,14 @@ namespace welranix.s_center
                     {
                         this.serialTcp.Close();
                     }
+                    if (this.serialTcpListener != null)
+                    {
+                        this.serialTcpListener.Stop();
+                    }
                 }
                 catch{}
                 this.serialTcp = null;
+                this.serialTcpListener = null;
             }
 
             // Close sserial port
