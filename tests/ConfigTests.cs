@@ -150,6 +150,30 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void ErasedClientCertificateLeavesTheList()
+        {
+            using (var h = new ModuleHarness())
+            {
+                h.Click("buttonAtMode");
+                var serial = h.Control<Stream>("serial");
+                string reply;
+                h.Call("Transaction", (System.Action)(() =>
+                {
+                    h.Form.Spa.Write(serial, "AT+USECMNG=0,1,client.crt,2\r");
+                    h.Form.Spa.WaitForChar(serial, '>', 5000);
+                    h.Form.Spa.Write(serial, new byte[] { 1, 2 }, out reply);
+                }));
+                h.Click("buttonWlanFileSystemList");
+                var tree = h.Control<TreeView>("treeViewWlanFileStorage");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "CC,client.crt");
+                h.Click("buttonWlanFileSystemErase");
+                h.Click("buttonWlanFileSystemList");
+
+                Assert.Empty(tree.Nodes[0].Nodes);
+            }
+        }
+
+        [Fact]
         public void SerialReplyOutOfRangeOrNotOkFillsNothing()
         {
             Assert.Equal(new[] { "115200", "None", "8", "2", "Odd" }, Serial("\r\n+UMRS:115200,2,8,2,2,1\r\n\r\nOK\r\n"));

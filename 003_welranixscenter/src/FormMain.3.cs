@@ -542,8 +542,9 @@ namespace welranix.s_center
                 {
                     string atCommandResponse;
 
-                    // The node is removed only when the write reports success.
-                    var goValue = Spa.Write(serial, "AT+USECMNG=2,0,\"" + arrayName[1].Trim() + "\"\r\n", out atCommandResponse);
+                    // The node's own type (CA 0, CC 1, PK 2) is sent, and the node is removed only
+                    // when the write reports success.
+                    var goValue = Spa.Write(serial, "AT+USECMNG=2," + Array.IndexOf(new[] { "CA", "CC", "PK" }, arrayName[0].Trim()) + ",\"" + arrayName[1].Trim() + "\"\r\n", out atCommandResponse);
                     if (!goValue)
                     {
                         MessageBox.Show("Could not erase file \"" + treeViewWlanFileStorage.SelectedNode.Text.Trim() + "\"", "ERROR");
