@@ -150,6 +150,30 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void GetPeerShowsThatPeerAndRemovePeerMarksNoError()
+        {
+            using (var h = new ModuleHarness())
+            {
+                h.Click("buttonAtMode");
+                var peerId = h.Control<ComboBox>("comboBoxClientPeerId");
+                var address = h.Control<TextBox>("textBoxClientBdAddr");
+                h.Click("buttonClientRead");
+                peerId.Text = "2";
+                address.Text = "spp://0012F3112234";
+                h.Control<CheckBox>("checkBoxClientExternalConnect").Checked = true;
+                h.Click("buttonUpdatePeer");
+                address.Text = "";
+                h.Click("buttonGetPeer");
+                Assert.Equal("2", peerId.Text);
+                Assert.Equal("spp://0012F3112234", address.Text);
+                Assert.True(h.Control<CheckBox>("checkBoxClientExternalConnect").Checked);
+
+                h.Click("buttonRemovePeer");
+                Assert.Equal("", h.Control<ErrorProvider>("errorProvider").GetError(peerId));
+            }
+        }
+
+        [Fact]
         public void ErasedClientCertificateLeavesTheList()
         {
             using (var h = new ModuleHarness())

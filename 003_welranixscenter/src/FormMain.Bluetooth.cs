@@ -571,19 +571,10 @@ namespace welranix.s_center
                 }
             }
 
-            // Setting -1 and then 0 makes the selection change even when entry 0 was already
-            // selected. Afterwards the combo shows its first entry.
+            // Setting -1 and then the peer's entry makes the selection change even when that
+            // entry was already selected.
             comboBoxClientPeerId.SelectedIndex = -1;
-            comboBoxClientPeerId.SelectedIndex = 0;
-            try
-            {
-                // peerId is re-read from the first entry. If that text is not a number, the id
-                // parsed earlier is kept.
-                peerId = int.Parse(comboBoxClientPeerId.Text);
-            }
-            catch
-            {
-            }
+            comboBoxClientPeerId.SelectedIndex = peerId;
             comboBoxClientPeerId.Text = peerId.ToString();
             // set remote peer addr
             textBoxClientBdAddr.Text = remotePeer[peerId].BdAddress.Replace("\"", "");
@@ -678,19 +669,22 @@ namespace welranix.s_center
             // set remote peer addr
             remotePeer[peerId].BdAddress = "\"\"";
             // The slot is cleared with an empty quoted address and scheme 0, and the local entry
-            // and fields are reset whatever the write returns.
+            // and fields are reset whatever the write returns; the error only when it fails.
             remotePeer[peerId].ConnectScheme = "0";
             // set BT address
             string cmd = string.Format("AT+UDDRP={0},{1},{2}"+"\r", peerId, remotePeer[peerId].BdAddress, remotePeer[peerId].ConnectScheme);
             string str;
-            this.Spa.Write(serial, cmd, out str);
+            bool ok = this.Spa.Write(serial, cmd, out str);
             remotePeer[peerId].BdAddress = null;
             remotePeer[peerId].ConnectScheme = null;
             comboBoxClientPeerId.Text = null;
             checkBoxClientAlwaysConnected.Checked = false;
             checkBoxClientExternalConnect.Checked = false;
             textBoxClientBdAddr.Text = null;
-            errorProvider.SetError(comboBoxClientPeerId, "Could not set Default Remote Peer");
+            if (!ok)
+            {
+                errorProvider.SetError(comboBoxClientPeerId, "Could not set Default Remote Peer");
+            }
             ReadClient();
             ConsoleActivate();                                         // Transaction end
         }
