@@ -363,7 +363,7 @@ namespace welranix.s_center
             if (!groupBoxSecondUart.Enabled) { return; }
 
             string status = secondaryUartControl.UartEnabled ? "1" : "0";
-            string atCommand = string.Format("AT+UMRSCFG=1,{0},{1},{2},{3},{4}",
+            string atCommand = string.Format("AT+UMRSCFG=1,{0},{1},{2},{3},{4}\r",
                 status,
                 secondaryUartControl.Txd,
                 secondaryUartControl.Rxd,
