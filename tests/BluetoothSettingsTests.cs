@@ -125,6 +125,20 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void StaticLinkKeyIsSetWithTheSecurity()
+        {
+            using (var h = new ModuleHarness("ODIN-W2"))
+            {
+                h.Click("buttonAtMode");
+                Show(h, "tabPageBluetooth", "tabPageSecurity");
+                h.Control<TextBox>("textBoxBluetoothSecurityStaticLinkKey").Text = "00112233445566778899AABBCCDDEEFF";
+                h.Click("buttonSecurityWrite");
+
+                Assert.Equal("\"00112233445566778899AABBCCDDEEFF\"", h.Form.CommandAndResponse(AtCommand.Raw("AT+UBTLK?")).Values[0][0]);
+            }
+        }
+
+        [Fact]
         public void AdvertiseDataIsReadBackAndChecked()
         {
             using (var h = new ModuleHarness("NINA-W15"))

@@ -391,7 +391,7 @@ namespace welranix.s_center
         {
             get
             {
-                return new Control[] { groupBox8, textBoxPinCode, comboBoxBtSecurityType, buttonBluetoothPairing, textBoxBond, textBoxUnbond, comboBoxBluetoothSecurityReadBondedDevices };
+                return new Control[] { groupBox8, textBoxPinCode, comboBoxBtSecurityType, buttonBluetoothPairing, textBoxBond, textBoxUnbond, comboBoxBluetoothSecurityReadBondedDevices, textBoxBluetoothSecurityStaticLinkKey };
             }
         }
 
@@ -457,6 +457,10 @@ namespace welranix.s_center
             if (groupBoxSecurityType.Enabled && comboBoxBtSecurityType.SelectedIndex >= 0)
             {
                 WriteBluetoothValue("AT+UBTST=" + comboBoxBtSecurityType.SelectedIndex, comboBoxBtSecurityType, "Could not set the security type");
+            }
+            if (groupBoxBTLK.Enabled && textBoxBluetoothSecurityStaticLinkKey.Text.Length > 0)
+            {
+                WriteBluetoothValue("AT+UBTLK=\"" + textBoxBluetoothSecurityStaticLinkKey.Text + "\"", textBoxBluetoothSecurityStaticLinkKey, "Could not set the static link key");
             }
         }
 
