@@ -78,6 +78,13 @@ namespace welranix.Tests
                     Assert.NotEqual("", errors.GetError(cod));
                     Assert.Equal(wrong, cod.Text);
                 }
+
+                // Ticking Audio on a Computer / Laptop keeps the major and minor classes.
+                cod.Text = "0C0112";
+                h.Click("buttonCodCheck");
+                services.SetItemChecked(6, true);
+                services.SelectedIndex = 6;
+                Assert.Equal("0C0132", cod.Text);
             }
         }
 

@@ -93,11 +93,8 @@ namespace welranix.s_center
         /// </summary>
         private void checkedListBoxClassOfDeviceServiceClass_SelectedValueChanged(object sender, EventArgs e)
         {
-            // Each of these calls replaces textBoxClassOfDevice in full, so the text left after
-            // this handler is the one written by the last call.
+            // The service class checks, major and minor lists together make the text.
             SetCodFromGui();
-            SetMajorFromGui();
-            SetMinorFromGui();
         }
 
         /// <summary>
