@@ -165,6 +165,10 @@ namespace welranix.Tests
                 Assert.Equal(beacon, advertise.Text);
                 Assert.Equal(name, scan.Text);
 
+                h.Form.CommandAndResponse(AtCommand.Raw("AT+UBTLN=\"stand-in\""));
+                h.Click("buttonAdvName");
+                Assert.Equal("stand-in", h.Control<TextBox>("textBoxBLEAdvName").Text);
+
                 h.Click("buttonBtLeAdvANCS");
                 h.Click("buttonBluetoothLowEnergyAdvertiseData");
                 Assert.Equal("", errors.GetError(advertise));

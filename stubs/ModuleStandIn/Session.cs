@@ -125,7 +125,8 @@ namespace ModuleStandIn
         }
 
         /// <summary>
-        /// Answers one command line: its echo, its info lines, then OK or ERROR.
+        /// Answers one command line: its echo, each info line after "\r\n", then "\r\nOK\r\n" or
+        /// "\r\nERROR\r\n", with no empty line before it.
         /// </summary>
         public void Execute(string text)
         {
@@ -140,7 +141,7 @@ namespace ModuleStandIn
                 && module.Execute(this, new Command(text));
             foreach (string infoLine in info)
             {
-                reply.Append("\r\n").Append(infoLine).Append("\r\n");
+                reply.Append("\r\n").Append(infoLine);
             }
             if (!SkipStatus)
             {
