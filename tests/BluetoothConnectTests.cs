@@ -124,5 +124,30 @@ namespace welranix.Tests
             Assert.Equal(8, characteristic.valueHandle);
             Assert.Equal("Battery Level", characteristic.uuid.GetDesc());
         }
+
+        [Fact]
+        public void PhyRequestSendsTheTypedLinkHandle()
+        {
+            using (var harness = new ModuleHarness("NINA-W15"))
+            {
+                harness.Click("buttonAtMode");
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<FormPhyRequest>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        ModuleHarness.Field<NumericUpDown>(dialog, "numericUpDownAclLink").Text = "2";
+                        ModuleHarness.Field<Button>(dialog, "buttonRequest").PerformClick();
+                    }
+                };
+                timer.Start();
+                harness.Click("buttonPhyRequest");
+                timer.Dispose();
+
+                Assert.Equal("2", harness.Form.CommandAndResponse(AtCommand.Raw("AT+UBTLEPHYR?")).Values[0][0]);
+            }
+        }
     }
 }

@@ -26,11 +26,16 @@ namespace welranix.s_center
         public bool DoRequest { get; private set; }
 
         /// <summary>
-        /// The connection handle of the ACL link.
+        /// The connection handle of the ACL link, read from the typed text: under Mono the value
+        /// keeps its old number while a typed handle has not been taken.
         /// </summary>
         public int AclLink
         {
-            get { return (int)numericUpDownAclLink.Value; }
+            get
+            {
+                int link;
+                return int.TryParse(numericUpDownAclLink.Text, out link) ? link : (int)numericUpDownAclLink.Value;
+            }
         }
 
         public int TransmitterPhy
