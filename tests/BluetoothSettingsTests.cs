@@ -78,6 +78,13 @@ namespace welranix.Tests
                     Assert.NotEqual("", errors.GetError(cod));
                     Assert.Equal(wrong, cod.Text);
                 }
+
+                // Ticking Audio on a Computer / Laptop keeps the major and minor classes.
+                cod.Text = "0C0112";
+                h.Click("buttonCodCheck");
+                services.SetItemChecked(6, true);
+                services.SelectedIndex = 6;
+                Assert.Equal("0C0132", cod.Text);
             }
         }
 
@@ -125,6 +132,20 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void StaticLinkKeyIsSetWithTheSecurity()
+        {
+            using (var h = new ModuleHarness("ODIN-W2"))
+            {
+                h.Click("buttonAtMode");
+                Show(h, "tabPageBluetooth", "tabPageSecurity");
+                h.Control<TextBox>("textBoxBluetoothSecurityStaticLinkKey").Text = "00112233445566778899AABBCCDDEEFF";
+                h.Click("buttonSecurityWrite");
+
+                Assert.Equal("\"00112233445566778899AABBCCDDEEFF\"", h.Form.CommandAndResponse(AtCommand.Raw("AT+UBTLK?")).Values[0][0]);
+            }
+        }
+
+        [Fact]
         public void AdvertiseDataIsReadBackAndChecked()
         {
             using (var h = new ModuleHarness("NINA-W15"))
@@ -143,6 +164,10 @@ namespace welranix.Tests
                 h.Click("buttonBLERead");
                 Assert.Equal(beacon, advertise.Text);
                 Assert.Equal(name, scan.Text);
+
+                h.Form.CommandAndResponse(AtCommand.Raw("AT+UBTLN=\"stand-in\""));
+                h.Click("buttonAdvName");
+                Assert.Equal("stand-in", h.Control<TextBox>("textBoxBLEAdvName").Text);
 
                 h.Click("buttonBtLeAdvANCS");
                 h.Click("buttonBluetoothLowEnergyAdvertiseData");

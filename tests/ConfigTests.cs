@@ -150,6 +150,54 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void GetPeerShowsThatPeerAndRemovePeerMarksNoError()
+        {
+            using (var h = new ModuleHarness())
+            {
+                h.Click("buttonAtMode");
+                var peerId = h.Control<ComboBox>("comboBoxClientPeerId");
+                var address = h.Control<TextBox>("textBoxClientBdAddr");
+                h.Click("buttonClientRead");
+                peerId.Text = "2";
+                address.Text = "spp://0012F3112234";
+                h.Control<CheckBox>("checkBoxClientExternalConnect").Checked = true;
+                h.Click("buttonUpdatePeer");
+                address.Text = "";
+                h.Click("buttonGetPeer");
+                Assert.Equal("2", peerId.Text);
+                Assert.Equal("spp://0012F3112234", address.Text);
+                Assert.True(h.Control<CheckBox>("checkBoxClientExternalConnect").Checked);
+
+                h.Click("buttonRemovePeer");
+                Assert.Equal("", h.Control<ErrorProvider>("errorProvider").GetError(peerId));
+            }
+        }
+
+        [Fact]
+        public void ErasedClientCertificateLeavesTheList()
+        {
+            using (var h = new ModuleHarness())
+            {
+                h.Click("buttonAtMode");
+                var serial = h.Control<Stream>("serial");
+                string reply;
+                h.Call("Transaction", (System.Action)(() =>
+                {
+                    h.Form.Spa.Write(serial, "AT+USECMNG=0,1,client.crt,2\r");
+                    h.Form.Spa.WaitForChar(serial, '>', 5000);
+                    h.Form.Spa.Write(serial, new byte[] { 1, 2 }, out reply);
+                }));
+                h.Click("buttonWlanFileSystemList");
+                var tree = h.Control<TreeView>("treeViewWlanFileStorage");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "CC,client.crt");
+                h.Click("buttonWlanFileSystemErase");
+                h.Click("buttonWlanFileSystemList");
+
+                Assert.Empty(tree.Nodes[0].Nodes);
+            }
+        }
+
+        [Fact]
         public void SerialReplyOutOfRangeOrNotOkFillsNothing()
         {
             Assert.Equal(new[] { "115200", "None", "8", "2", "Odd" }, Serial("\r\n+UMRS:115200,2,8,2,2,1\r\n\r\nOK\r\n"));
