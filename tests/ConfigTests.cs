@@ -136,7 +136,7 @@ namespace welranix.Tests
         [Fact]
         public void TimeGpioAndRegistryPagesReadTheStandIn()
         {
-            using (var h = new ModuleHarness())
+            using (var h = new ModuleHarness("NINA-B3"))
             {
                 h.Click("buttonAtMode");
                 h.Click("buttonTimeGet");

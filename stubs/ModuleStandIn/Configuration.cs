@@ -57,6 +57,7 @@ namespace ModuleStandIn
             KeyLengths["+UDURL"] = 1;
             KeyLengths["+UNNTS"] = 1;
             KeyLengths["+UGPIOC"] = 1;
+            KeyLengths["+UMRSCFG"] = 1;
             KeyLengths["+USECMNG"] = 2;
 
             // AT&D0 to AT&D4 and AT&S0 to AT&S2 store the digit; AT&D? and AT&S? answer it.
@@ -97,7 +98,7 @@ namespace ModuleStandIn
             });
 
             // GPIO: a few pins, off (255) until configured; a pin reads low unless it is an output
-            // set or written high. The radio signal routing is off.
+            // set or written high. The radio signal routing and the secondary UART are off.
             Defaults("+UGPIOC", GpioPins.Select(pin => pin + ",255").ToArray());
             Handle("+UGPIOW", (s, c) =>
             {
@@ -116,6 +117,7 @@ namespace ModuleStandIn
                 return true;
             });
             Defaults("+UMRSIG", "0");
+            Defaults("+UMRSCFG", "1,0,0,0,0,0");
 
             Handle("+USECMNG", Certificates);
         }
