@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using welranix.s_center;
 using Xunit;
@@ -96,6 +98,96 @@ namespace welranix.Tests
 
             flash.UpdateProgress("Sending NINA-W15.bin to 8010000");
             Assert.Equal("Sending NINA-W15.bin to 8010000\r\n", output.Text);
+        }
+
+        /// <summary>
+        /// With "Device already in boot loader" ticked, Update sends the .bin by XMODEM through
+        /// SmartSerialPort to the boot loader that AT+UFWUPD started from the console.
+        /// </summary>
+        [Fact]
+        public void UpdateFlashesBinIntoStartedBootLoader()
+        {
+            var data = new byte[3000];
+            new Random(7).NextBytes(data);
+            string file = NewFile("NINA-W15.bin", data);
+            string received = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "received-8010000.bin");
+            File.Delete(received);
+
+            using (var h = new ModuleHarness("NINA-W15", "COM"))
+            {
+                h.Form.Command(AtCommand.Raw("AT+UFWUPD=0,115200"));
+                Assert.Equal("Successfully flashed device", Update(h, file, true));
+                Assert.Equal(data, File.ReadAllBytes(received).Take(data.Length));
+            }
+        }
+
+        /// <summary>
+        /// A NINA-B4 "-DF" .bin starts the boot loader through SmartSerialPort, then newtmgr.
+        /// </summary>
+        [Fact]
+        public void UpdateRunsNewtmgrForMcuBinary()
+        {
+            string file = NewFile("NINA-B4.bin", Encoding.ASCII.GetBytes("NINA-B416-DF image"));
+            using (var h = new ModuleHarness("NINA-B4", "COM"))
+            {
+                Assert.Equal("Successfully flashed device", Update(h, file, false));
+            }
+        }
+
+        /// <summary>
+        /// An old-style .zip (dfu_version in its manifest) starts the boot loader through
+        /// SmartSerialPort, then nrfutil.
+        /// </summary>
+        [Fact]
+        public void UpdateRunsNrfutilForOldDfuArchive()
+        {
+            string file = NewFile("NINA-B1.zip", new byte[0]);
+            using (var zip = new ZipArchive(File.Create(file), ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry("manifest.json").Open()))
+            {
+                writer.Write("{\"manifest\":{\"dfu_version\":0.5}}");
+            }
+            using (var h = new ModuleHarness("NINA-B1", "COM"))
+            {
+                Assert.Equal("Successfully flashed device", Update(h, file, false));
+            }
+        }
+
+        private static string NewFile(string name, byte[] data)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, name);
+            File.WriteAllBytes(file, data);
+            return file;
+        }
+
+        /// <summary>
+        /// Opens Software Update on the harness's COM link, presses Update on the file and returns
+        /// the status that the form shows then.
+        /// </summary>
+        private static string Update(ModuleHarness h, string file, bool inBootLoader)
+        {
+            h.InitFile.FlashPath = file;
+            var flash = ModuleHarness.Field<Flash>(h.Form, "flash");
+            string status = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (!flash.Visible)
+                {
+                    return;
+                }
+                timer.Stop();
+                ModuleHarness.Field<CheckBox>(flash, "checkBoxBoot").Checked = inBootLoader;
+                Press(flash, "buttonUpdate");
+                status = ModuleHarness.Field<ToolStripStatusLabel>(flash, "toolStripStatusLabel").Text;
+                Press(flash, "buttonClose");
+            };
+            timer.Start();
+            h.Click("buttonFlashDevice");
+            timer.Dispose();
+            return status;
         }
 
         private static void Invoke(Flash flash, string method)

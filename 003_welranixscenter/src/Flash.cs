@@ -661,7 +661,9 @@ namespace welranix.s_center
             port.RtsEnable = true;
 
             Status = "Preparing to Recover...";
-            port.ReadExisting();
+            // Mono's ReadExisting waits for a byte and throws when none comes.
+            if (port.BytesToRead > 0)
+                port.ReadExisting();
             WriteToSsp(port, "\r");
 
             // Any baud text not listed below, including 115200, falls back to this value.

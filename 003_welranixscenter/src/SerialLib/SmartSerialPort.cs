@@ -34,6 +34,11 @@ namespace SerialLib
         /// </summary>
         private static readonly object lockobj = new object();
 
+        /// <summary>
+        /// Mono's SerialPort never raises DataReceived and throws on setting DiscardNull.
+        /// </summary>
+        private static readonly bool mono = Type.GetType("Mono.Runtime") != null;
+
         public delegate void XModemSendEventHandler(object sender, XModemSendEventArgs args);
 
         public event XModemSendEventHandler XModemSendEvent;
@@ -167,7 +172,7 @@ namespace SerialLib
         /// <summary>
         /// Declared with new, not override, so a call through a SerialPort reference skips this
         /// setup. Stale bytes in both directions are dropped. Zero bytes are kept, which binary
-        /// XModem replies need.
+        /// XModem replies need; Mono keeps them anyway and throws on setting DiscardNull.
         /// </summary>
         new public void Open()
         {
@@ -176,7 +181,10 @@ namespace SerialLib
             this.DiscardInBuffer();
             this.DiscardOutBuffer();
 
-            this.DiscardNull = false;
+            if (!mono)
+            {
+                this.DiscardNull = false;
+            }
             this.DtrEnable = true;
         }
 
@@ -295,14 +303,19 @@ namespace SerialLib
                         received.Remove(0, match.Index + match.Length);
                         stringmatch = match.Value;
                     }
+                    else if (mono && this.BytesToRead > 0)
+                    {
+                        // No handler appends under Mono, so the waiter reads what has arrived.
+                        received.Append(this.ReadExisting());
+                    }
                     else
                     {
                         TimeSpan remainingTime = time.Subtract(System.DateTime.Now);
                         if (remainingTime > System.TimeSpan.Zero)
                         {
                             // Wait releases lockobj so the handler can append, and each append's
-                            // PulseAll retests the pattern.
-                            System.Threading.Monitor.Wait(lockobj, remainingTime);
+                            // PulseAll retests the pattern. Under Mono it only paces the polling.
+                            System.Threading.Monitor.Wait(lockobj, mono ? new TimeSpan(0, 0, 0, 0, 50) : remainingTime);
                         }
                     }
                 }
