@@ -153,6 +153,27 @@ namespace welranix.Tests
             }
         }
 
+        /// <summary>
+        /// Select File shows the chosen file's own type even where its history entry lands at the
+        /// selected index 0: a boot-loader .bin after a .json cannot be flashed.
+        /// </summary>
+        [Fact]
+        public void SelectFileShowsTheChosenFilesType()
+        {
+            string json = NewFile("NINA-W15.json", Encoding.ASCII.GetBytes("{}"));
+            string boot = Path.Combine(Path.GetDirectoryName(json), "NINA-W15-boot.bin");
+            File.WriteAllBytes(boot, new byte[128]);
+            using (var flash = new Flash(new ToolboxInitFile(), new SerialPortDetector()))
+            {
+                flash.Show();
+                SelectFile(flash, json);
+                SelectFile(flash, boot);
+
+                Assert.EndsWith("Boot Loader (not possible to Flash with this tool)", ModuleHarness.Field<Label>(flash, "labelFileType").Text);
+                Assert.False(ModuleHarness.Field<Button>(flash, "buttonUpdate").Enabled);
+            }
+        }
+
         private static string NewFile(string name, byte[] data)
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -188,6 +209,31 @@ namespace welranix.Tests
             h.Click("buttonFlashDevice");
             timer.Dispose();
             return status;
+        }
+
+        /// <summary>
+        /// Presses Select File, types the file's path into the file dialog that it opens (Mono's)
+        /// and presses Open.
+        /// </summary>
+        private static void SelectFile(Flash flash, string file)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != flash);
+                if (dialog == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                var owner = ModuleHarness.Field<FileDialog>(dialog, "owner");
+                Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+                ((ComboBox)part("fileNameComboBox")).Text = file;
+                ((Button)part("openSaveButton")).PerformClick();
+            };
+            timer.Start();
+            Press(flash, "buttonSelectFlash");
+            timer.Dispose();
         }
 
         private static void Invoke(Flash flash, string method)

@@ -264,6 +264,8 @@ namespace welranix.s_center
             if (!comboBoxFlashFile.Items.Contains(openFileDialog.FileName))
                 comboBoxFlashFile.Items.Insert(0, openFileDialog.FileName);
             comboBoxFlashFile.Text = openFileDialog.FileName;
+            // Mono raises no SelectedIndexChanged when the pick lands at the selected index 0.
+            LoadFileInfo(comboBoxFlashFile.Text);
         }
 
         private void comboBoxComPort_DropDownClosed(object sender, EventArgs e)
