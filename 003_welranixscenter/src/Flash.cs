@@ -264,6 +264,8 @@ namespace welranix.s_center
             if (!comboBoxFlashFile.Items.Contains(openFileDialog.FileName))
                 comboBoxFlashFile.Items.Insert(0, openFileDialog.FileName);
             comboBoxFlashFile.Text = openFileDialog.FileName;
+            // Mono raises no SelectedIndexChanged when the pick lands at the selected index 0.
+            LoadFileInfo(comboBoxFlashFile.Text);
         }
 
         private void comboBoxComPort_DropDownClosed(object sender, EventArgs e)
@@ -661,7 +663,9 @@ namespace welranix.s_center
             port.RtsEnable = true;
 
             Status = "Preparing to Recover...";
-            port.ReadExisting();
+            // Mono's ReadExisting waits for a byte and throws when none comes.
+            if (port.BytesToRead > 0)
+                port.ReadExisting();
             WriteToSsp(port, "\r");
 
             // Any baud text not listed below, including 115200, falls back to this value.
