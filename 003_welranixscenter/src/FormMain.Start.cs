@@ -253,7 +253,9 @@ namespace welranix.s_center
                 // Bytes that are no UTF-8 are shown one character each.
                 text = Encoding.GetEncoding(28591).GetString(bytes, 0, complete);
             }
-            textBoxConsole.AppendText(TakeAngleEvents(text));
+            // Mono's TextBox draws the line after a "\r\r\n" (an echo's CR, then the reply's line
+            // break) over the next one, so that pair shows as one line break.
+            textBoxConsole.AppendText(TakeAngleEvents(text).Replace("\r\r\n", "\r\n"));
         }
 
         /// <summary>
@@ -267,7 +269,8 @@ namespace welranix.s_center
                 BeginInvoke(new Action(() => OnRead(o, bytes)));
                 return;
             }
-            textBoxConsole.AppendText(TakeAngleEvents(Encoding.UTF8.GetString(bytes)));
+            // The echo's CR and the reply's line break show as one line break, as in ReadComplete.
+            textBoxConsole.AppendText(TakeAngleEvents(Encoding.UTF8.GetString(bytes)).Replace("\r\r\n", "\r\n"));
         }
 
         /// <summary>
