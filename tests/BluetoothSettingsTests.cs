@@ -53,7 +53,6 @@ namespace welranix.Tests
                 services.SetItemChecked(6, true);
                 major.SelectedIndex = 4;
                 minor.SelectedIndex = 1;
-                h.Call("SetCodFromGui");
                 Assert.Equal("040420", cod.Text);
 
                 h.Click("buttonClearBasicSettings");

@@ -402,6 +402,7 @@ namespace welranix.s_center
       listBoxClassOfDeviceMinor.Size = size;
       listBoxClassOfDeviceMinor.TabIndex = 13;
       toolTipToolbox.SetToolTip(listBoxClassOfDeviceMinor, "Minor Device Class");
+      listBoxClassOfDeviceMinor.SelectedIndexChanged += new System.EventHandler(checkedListBoxClassOfDeviceServiceClass_SelectedValueChanged);
       textBoxBluetoothSimplePairingPasskey.Enabled = false;
       point = new System.Drawing.Point(68, 93);
       textBoxBluetoothSimplePairingPasskey.Location = point;

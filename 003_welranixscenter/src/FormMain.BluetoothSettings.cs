@@ -183,13 +183,13 @@ namespace welranix.s_center
             comboBoxBluetoothMode.SelectedIndex = -1;
             comboBoxBluetoothMode.Text = "";
             CheckRadio(LowEnergyRadios, null);
-            textBoxClassOfDevice.Text = "";
             for (int i = 0; i < checkedListBoxClassOfDeviceServiceClass.Items.Count; i++)
             {
                 checkedListBoxClassOfDeviceServiceClass.SetItemChecked(i, false);
             }
             listBoxClassOfDeviceMajor.ClearSelected();
             listBoxClassOfDeviceMinor.ClearSelected();
+            textBoxClassOfDevice.Text = "";
             textBoxBluetoothName.Text = "";
             CheckRadio(ConnectableRadios, null);
             CheckRadio(DiscoverableRadios, null);
