@@ -222,6 +222,11 @@ namespace welranix.Tests
                 h.Click("buttonNFCClear");
                 h.Click("buttonNFCGet");
                 Assert.True(h.Control<RadioButton>("radioButtonNfcOOB").Checked);
+
+                // The URI mode comes with its URI.
+                h.Form.CommandAndResponse(AtCommand.Raw("AT+UNFCURI=2,\"com.example.app\""));
+                h.Click("buttonNFCGet");
+                Assert.True(h.Control<RadioButton>("radioButtonNfcUriApplink").Checked);
             }
         }
 

@@ -135,7 +135,7 @@ namespace welranix.s_center
             result = Spa.Write(serial, stringToWrite, out response);
             if (result)
             {
-                string value = GetSubstring(response, "\r\n+UNFCURI:", "\r\nOK\r\n").Trim();
+                string value = GetSubstring(response, "\r\n+UNFCURI:", "\r\nOK\r\n").Split(',')[0].Trim();
                 if (value.Equals("0"))
                 {
                     radioButtonNfcUriDisabled.Checked = true;
