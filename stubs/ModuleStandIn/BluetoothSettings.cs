@@ -25,6 +25,9 @@ namespace ModuleStandIn
             {
                 Handle(name, Configuration);
             }
+            // Each configuration lists a parameter before anything is set, as a module lists its defaults.
+            Store("+UBTCFG", "1", "0");
+            Store("+UBTLECFG", "1", "1600");
 
             Handle("+UBTB", (s, c) =>
             {
