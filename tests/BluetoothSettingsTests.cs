@@ -53,7 +53,6 @@ namespace welranix.Tests
                 services.SetItemChecked(6, true);
                 major.SelectedIndex = 4;
                 minor.SelectedIndex = 1;
-                h.Call("SetCodFromGui");
                 Assert.Equal("040420", cod.Text);
 
                 h.Click("buttonClearBasicSettings");
@@ -223,6 +222,11 @@ namespace welranix.Tests
                 h.Click("buttonNFCClear");
                 h.Click("buttonNFCGet");
                 Assert.True(h.Control<RadioButton>("radioButtonNfcOOB").Checked);
+
+                // The URI mode comes with its URI.
+                h.Form.CommandAndResponse(AtCommand.Raw("AT+UNFCURI=2,\"com.example.app\""));
+                h.Click("buttonNFCGet");
+                Assert.True(h.Control<RadioButton>("radioButtonNfcUriApplink").Checked);
             }
         }
 
