@@ -58,6 +58,17 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void Wpa3TakesAPassphrase()
+        {
+            using (var h = Start())
+            {
+                h.Control<ComboBox>("comboBoxWlanAuthentication").SelectedIndex = 6;
+
+                Assert.True(h.Control<PlaceholderTextBox>("textBoxWlanPassphrase").Enabled);
+            }
+        }
+
+        [Fact]
         public void ScanListsNetworksAndChoosingOneFillsTheSsid()
         {
             using (var h = Start())

@@ -1021,16 +1021,16 @@ namespace welranix.s_center
 
         private void comboBoxWlanAuthentication_SelectedIndexChanged_1(object sender, EventArgs e)
         {
-            // No selection is treated as index 0. Index 0 enables the active key group, 1 the
-            // passphrase, 2 and 3 EAP, and 4 the EAP-TLS certificates. At most one of them is
-            // enabled.
+            // No selection is treated as index 0. Index 0 enables the active key group, 1, 5 and 6
+            // (the WPA kinds) the passphrase, 2 and 3 EAP, and 4 the EAP-TLS certificates. At most
+            // one of them is enabled.
             int WlanAuthentication = comboBoxWlanAuthentication.SelectedIndex;
             if (WlanAuthentication == -1)
             {
                 WlanAuthentication = 0;
             }
             groupBoxWlanActiveKey.Enabled = WlanAuthentication == 0;
-            textBoxWlanPassphrase.Enabled = WlanAuthentication == 1;
+            textBoxWlanPassphrase.Enabled = WlanAuthentication == 1 || WlanAuthentication > 4;
             groupBoxWlanEap.Enabled = (WlanAuthentication == 2) | (WlanAuthentication == 3);
             groupBoxWlanEapTlsCertificate.Enabled = WlanAuthentication == 4;
         }
