@@ -128,6 +128,7 @@ namespace welranix.Tests
                 h.Control<RadioButton>("radioButtonEthernetStatic").Checked = true;
                 h.Control<IpAddressList>("networkEthernet").Address = "127.0.0.9";
                 h.Control<ComboBox>("comboBoxBasicEthernetSpeed").SelectedIndex = 1;
+                h.Control<CheckBox>("checkBoxEthernetConflict").Checked = true;
                 Press(h, "buttonBasicEthernetSet");
                 Press(h, "buttonEthernetClear");
 
@@ -135,6 +136,7 @@ namespace welranix.Tests
 
                 Assert.Equal("127.0.0.9", h.Control<IpAddressList>("networkEthernet").Address);
                 Assert.Equal(1, h.Control<ComboBox>("comboBoxBasicEthernetSpeed").SelectedIndex);
+                Assert.True(h.Control<CheckBox>("checkBoxEthernetConflict").Checked);
             }
         }
 

@@ -564,6 +564,7 @@ namespace welranix.s_center
                         networkEthernet.SecondaryDns = values[1];
                         break;
                     case "107":
+                        checkBoxEthernetConflict.Checked = "1".Equals(values[1]);
                         break;
                 }
             }
