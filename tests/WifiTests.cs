@@ -69,6 +69,28 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void VsieGetReadsItsOwnIdAfterAnotherIsSet()
+        {
+            using (var h = Start())
+            {
+                var id = h.Control<ComboBox>("comboBoxVsieId");
+                foreach (var oui in new[] { "D4CA6E", "0012F3" })
+                {
+                    id.SelectedIndex = oui == "D4CA6E" ? 0 : 1;
+                    h.Control<TextBox>("textBoxVoui").Text = oui;
+                    h.Control<TextBox>("textBoxVout").Text = "80";
+                    Press(h, "buttonVsieSet");
+                }
+                id.SelectedIndex = 0;
+                Press(h, "buttonVsieClear");
+
+                Press(h, "buttonVsieGet");
+
+                Assert.Equal("D4CA6E", h.Control<TextBox>("textBoxVoui").Text);
+            }
+        }
+
+        [Fact]
         public void ScanListsNetworksAndChoosingOneFillsTheSsid()
         {
             using (var h = Start())

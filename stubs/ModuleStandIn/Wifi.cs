@@ -23,7 +23,7 @@ namespace ModuleStandIn
 
         partial void RegisterWifi()
         {
-            foreach (string name in new[] { "+UWSC", "+UWAPC", "+UBRGC" })
+            foreach (string name in new[] { "+UWSC", "+UWAPC", "+UBRGC", "+UWVSIE" })
             {
                 KeyLengths[name] = 2;
             }
