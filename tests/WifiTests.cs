@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -87,6 +88,20 @@ namespace welranix.Tests
                 Press(h, "buttonVsieGet");
 
                 Assert.Equal("D4CA6E", h.Control<TextBox>("textBoxVoui").Text);
+            }
+        }
+
+        [Fact]
+        public void BridgeSetsThePcMacAsTheWiFiMac()
+        {
+            using (var h = Start())
+            {
+                h.Control<ComboBox>("comboBoxBasicBridgeMac").Text = "0012F3ABCDEF: eth9";
+                Press(h, "buttonBasicBridgeSetMac");
+
+                h.Click("buttonAtMode");
+
+                Assert.Contains(h.Control<List<LocalAddress>>("localAddresses"), a => a.Type == LocalAddress.AddressType.WiFi && a.RawAddress == "0012F3ABCDEF");
             }
         }
 

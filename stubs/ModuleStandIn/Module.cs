@@ -189,6 +189,11 @@ namespace ModuleStandIn
                 {
                     return false;
                 }
+                if (c.Values.Length > 1)
+                {
+                    Identity[names[index]] = c.Values[1];
+                    return true;
+                }
                 s.Info("+UMLA:" + Identity[names[index]]);
                 return true;
             });
