@@ -42,10 +42,12 @@ namespace welranix.Tests
                 Assert.Equal("OK", page.Message);
                 Send(page, 1, server.Url("/echo"), "hi", null, false);
                 Send(page, 1, server.Url("/echo"), "", file, false);
+                Send(page, 4, server.Url("/echo"), "", null, false);
+                Assert.Equal("OK", page.Message);
                 Send(page, 0, server.Url("/moved?longer=than-thirty-characters"), "", null, true);
                 File.Delete(file);
 
-                Assert.Equal(new[] { "GET /moved ", "GET /echo ", "POST /echo hi", "POST /echo " + new string('f', 500), "GET /moved?longer=than-thirty-characters " }, server.Requests);
+                Assert.Equal(new[] { "GET /moved ", "GET /echo ", "POST /echo hi", "POST /echo " + new string('f', 500), "HEAD /echo ", "GET /moved?longer=than-thirty-characters " }, server.Requests);
                 Assert.Contains("302", page.Message);
                 var viewer = Application.OpenForms.OfType<HttpResponseViewer>().Single();
                 viewer.Close();
@@ -65,7 +67,7 @@ namespace welranix.Tests
 
         /// <summary>
         /// Answers "/moved" with a redirect to "/echo", and anything else with its method and
-        /// body; it notes "METHOD /path body" for each request.
+        /// body (HEAD with the headers alone); it notes "METHOD /path body" for each request.
         /// </summary>
         private sealed class WebServer : IDisposable
         {
@@ -111,7 +113,7 @@ namespace welranix.Tests
                         string reply = line[1].StartsWith("/moved")
                             ? "HTTP/1.1 302 Found\r\nLocation: " + Url("/echo") + "\r\nContent-Length: 0\r\n"
                             : "HTTP/1.1 200 OK\r\nContent-Type: text/plain\r\nContent-Length: " + content.Length + "\r\n";
-                        byte[] bytes = Encoding.ASCII.GetBytes(reply + "Connection: close\r\n\r\n" + content);
+                        byte[] bytes = Encoding.ASCII.GetBytes(reply + "Connection: close\r\n\r\n" + (line[0] == "HEAD" ? "" : content));
                         client.GetStream().Write(bytes, 0, bytes.Length);
                     }
                 }

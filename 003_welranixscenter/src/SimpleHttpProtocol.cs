@@ -97,8 +97,8 @@ namespace welranix.s_center
                 if (response["Transfer-Encoding"].Contains("chunked"))
                     response.Content = ReadContentChunked();
 
-                // Normal non-chunked content
-                else if (!string.IsNullOrEmpty(response["Content-Length"]))
+                // Normal non-chunked content (none in the answer to HEAD)
+                else if (request.Method != HttpRequest.Methods.Head && !string.IsNullOrEmpty(response["Content-Length"]))
                 {
                     int length = int.Parse(response["Content-Length"]);
                     if (length < 0)
