@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -54,6 +55,53 @@ namespace welranix.Tests
                 Assert.Equal(1, h.Control<ComboBox>("comboBoxWlanAuthentication").SelectedIndex);
                 Assert.True(h.Control<CheckBox>("checkBoxWiFiActiveStartup").Checked);
                 Assert.Equal("3", h.Control<TextBox>("textBoxListenInterval").Text);
+            }
+        }
+
+        [Fact]
+        public void Wpa3TakesAPassphrase()
+        {
+            using (var h = Start())
+            {
+                h.Control<ComboBox>("comboBoxWlanAuthentication").SelectedIndex = 6;
+
+                Assert.True(h.Control<PlaceholderTextBox>("textBoxWlanPassphrase").Enabled);
+            }
+        }
+
+        [Fact]
+        public void VsieGetReadsItsOwnIdAfterAnotherIsSet()
+        {
+            using (var h = Start())
+            {
+                var id = h.Control<ComboBox>("comboBoxVsieId");
+                foreach (var oui in new[] { "D4CA6E", "0012F3" })
+                {
+                    id.SelectedIndex = oui == "D4CA6E" ? 0 : 1;
+                    h.Control<TextBox>("textBoxVoui").Text = oui;
+                    h.Control<TextBox>("textBoxVout").Text = "80";
+                    Press(h, "buttonVsieSet");
+                }
+                id.SelectedIndex = 0;
+                Press(h, "buttonVsieClear");
+
+                Press(h, "buttonVsieGet");
+
+                Assert.Equal("D4CA6E", h.Control<TextBox>("textBoxVoui").Text);
+            }
+        }
+
+        [Fact]
+        public void BridgeSetsThePcMacAsTheWiFiMac()
+        {
+            using (var h = Start())
+            {
+                h.Control<ComboBox>("comboBoxBasicBridgeMac").Text = "0012F3ABCDEF: eth9";
+                Press(h, "buttonBasicBridgeSetMac");
+
+                h.Click("buttonAtMode");
+
+                Assert.Contains(h.Control<List<LocalAddress>>("localAddresses"), a => a.Type == LocalAddress.AddressType.WiFi && a.RawAddress == "0012F3ABCDEF");
             }
         }
 
@@ -117,6 +165,7 @@ namespace welranix.Tests
                 h.Control<RadioButton>("radioButtonEthernetStatic").Checked = true;
                 h.Control<IpAddressList>("networkEthernet").Address = "127.0.0.9";
                 h.Control<ComboBox>("comboBoxBasicEthernetSpeed").SelectedIndex = 1;
+                h.Control<CheckBox>("checkBoxEthernetConflict").Checked = true;
                 Press(h, "buttonBasicEthernetSet");
                 Press(h, "buttonEthernetClear");
 
@@ -124,6 +173,7 @@ namespace welranix.Tests
 
                 Assert.Equal("127.0.0.9", h.Control<IpAddressList>("networkEthernet").Address);
                 Assert.Equal(1, h.Control<ComboBox>("comboBoxBasicEthernetSpeed").SelectedIndex);
+                Assert.True(h.Control<CheckBox>("checkBoxEthernetConflict").Checked);
             }
         }
 
