@@ -150,6 +150,17 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void DtrSetOnATcpLinkLeavesTheLevelsAlone()
+        {
+            using (var h = new ModuleHarness())
+            {
+                h.Click("buttonSerialDTR");
+
+                Assert.Equal("", h.Control<Label>("labelSerialDsrLevel").Text);
+            }
+        }
+
+        [Fact]
         public void GetPeerShowsThatPeerAndRemovePeerMarksNoError()
         {
             using (var h = new ModuleHarness())

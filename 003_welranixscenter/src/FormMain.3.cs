@@ -573,6 +573,12 @@ namespace welranix.s_center
 
         private void buttonSerialDTR_Click_1(object sender, EventArgs e)
         {
+            // Only an open COM port has a DTR line; a TCP or UDP link, or no link, has none.
+            if (serialPort == null || !serialPort.IsOpen)
+            {
+                return;
+            }
+
             // DTR is turned off only when the combo text contains "Off".
             serialPort.DtrEnable = (!comboBoxSerialDTR.Text.Contains("Off"));
             if (serialPort.DtrEnable)
