@@ -60,7 +60,8 @@ namespace ModuleStandIn
             KeyLengths["+UMRSCFG"] = 1;
             KeyLengths["+USECMNG"] = 2;
 
-            // AT&D0 to AT&D4 and AT&S0 to AT&S2 store the digit; AT&D? and AT&S? answer it.
+            // AT&D0 to AT&D4 and AT&S0 to AT&S2 store the digit; AT&D? and AT&S? answer it, 1
+            // until set.
             for (int value = 0; value <= 4; value++)
             {
                 string digit = value.ToString();
@@ -70,6 +71,16 @@ namespace ModuleStandIn
                     Handle("&S" + digit, (s, c) => { Store("&S", digit); return true; });
                 }
             }
+            Defaults("&D", "1");
+            Defaults("&S", "1");
+
+            // The serial settings and the escape, line termination, response formatting and
+            // command line editing characters.
+            Defaults("+UMRS", "115200,1,8,1,1,1");
+            Defaults("S2", "43");
+            Defaults("S3", "13");
+            Defaults("S4", "10");
+            Defaults("S5", "8");
 
             // Address conflict detection and the configuration registry: keyed values, each with
             // its default until set.
