@@ -170,5 +170,28 @@ namespace welranix.Tests
                 Assert.Equal("AT+UBTLN?", harness.InitFile.userDefinedAtCmd16);
             }
         }
+
+        [Fact]
+        public void BaudRateButtonMovesModuleAndComPortToTheModelsRate()
+        {
+            using (var harness = new ModuleHarness("NINA-B3", "COM"))
+            {
+                harness.Click("buttonAtMode");
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Text == "ERROR").ToList().ForEach(f => f.Close());
+                timer.Start();
+                harness.Click("buttonChangeBaud");
+                timer.Dispose();
+
+                Assert.Equal(1000000, harness.Control<System.IO.Ports.SerialPort>("serialPort").BaudRate);
+                var console = harness.Control<TextBox>("textBoxConsole");
+                console.Clear();
+                foreach (char c in "AT+UMRS?\r")
+                {
+                    harness.Call("textBoxConsole_KeyPress", console, new KeyPressEventArgs(c));
+                }
+                Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains("+UMRS:1000000,")), console.Text);
+            }
+        }
     }
 }

@@ -749,8 +749,11 @@ namespace welranix.s_center
             {
                 try
                 {
-                    // discard possible "trail" after data
-                    serialPort.ReadExisting(); // discard input buffer
+                    // discard possible "trail" after data, only when some is there, as Mono's ReadExisting throws otherwise
+                    if (serialPort.BytesToRead > 0)
+                    {
+                        serialPort.ReadExisting(); // discard input buffer
+                    }
                     Thread.Sleep(200);
                     // Repeats until both buffers stay empty, so no bytes from the old rate survive
                     // into the reopened port.
