@@ -53,6 +53,22 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void RssiOfTheBluetoothPeerIsReadEverySecond()
+        {
+            using (var harness = new ModuleHarness("NINA-W15"))
+            {
+                harness.Click("buttonAtMode");
+                harness.Control<TextBox>("textBoxSimpleBluetoothUrl").Text = "spp://0012F3000A01";
+                harness.Click("buttonSimpleConnectPeer");
+
+                harness.Control<CheckBox>("checkBoxRSSI").Checked = true;
+                var rssi = harness.Control<Label>("labelBasicWiFiRssi");
+                Assert.True(ModuleHarness.WaitFor(() => rssi.Text.StartsWith("-48 (100")), rssi.Text);
+                harness.Control<CheckBox>("checkBoxRSSI").Checked = false;
+            }
+        }
+
+        [Fact]
         public void GattWriteIsReadBack()
         {
             using (var harness = new ModuleHarness("NINA-W15"))

@@ -85,6 +85,21 @@ namespace ModuleStandIn
             }
         }
 
+        /// <summary>
+        /// Answers "+CMD:value" for the nearby device whose address is given, while a peer is
+        /// connected to it.
+        /// </summary>
+        private bool LinkReading(Session session, Command command, Func<string[], string> value)
+        {
+            string[] device = NearbyDevices("bt-device").Concat(NearbyDevices("le-device")).FirstOrDefault(d => command.IsSet && d[0] == command.Values[0]);
+            if (device == null || !Peers.Any(p => p.Address == device[0]))
+            {
+                return false;
+            }
+            session.Info(command.Name + ":" + value(device));
+            return true;
+        }
+
         private GattAttribute ValueAttribute(int handle)
         {
             return gatt.FirstOrDefault(a => (a.Kind == "characteristic" && a.ValueHandle == handle) || (a.Kind == "descriptor" && a.Handle == handle));
@@ -174,6 +189,11 @@ namespace ModuleStandIn
                     return true;
                 });
             }
+
+            // Signal strength and link quality of a connected nearby device: its rssi from
+            // nearby.txt, and the best quality (255), as the loopback link loses nothing.
+            Handle("+UBTRSS", (s, c) => LinkReading(s, c, device => device[1]));
+            Handle("+UBTLQ", (s, c) => LinkReading(s, c, device => "255"));
 
             // ACL links to nearby Low Energy devices, with their events and status.
             Handle("+UBTACLC", (s, c) =>
