@@ -1,5 +1,7 @@
 using System.ComponentModel;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using welranix.s_center;
 using Xunit;
@@ -107,6 +109,23 @@ namespace welranix.Tests
                 Assert.Equal("127.0.0.1:" + port, peers.Single().RemoteAddress);
                 Assert.True(ModuleHarness.WaitFor(() => h.Control<TextBox>("textBoxConsole").Text.Contains("+UUDPC:")));
             }
+        }
+
+        [Fact]
+        public void TcpPeerWithEnterDataEntersDataMode()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            using (var h = Start())
+            {
+                h.Control<TextBox>("textBoxSimpleWiFiUrl").Text = "127.0.0.1";
+                h.Control<TextBox>("textBoxWifiPeerPort").Text = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+                h.Control<CheckBox>("checkBoxEnterDataMode").Checked = true;
+                Press(h, "buttonSimpleConnectPeerWiFi");
+
+                Assert.Contains("ATO1", h.Control<TextBox>("textBoxConsole").Text);
+            }
+            listener.Stop();
         }
 
         [Fact]

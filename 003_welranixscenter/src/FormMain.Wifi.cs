@@ -287,7 +287,7 @@ namespace welranix.s_center
 
         /// <summary>
         /// Connects the peer of the page (AT+UDCP); with "Default Peer" the URL is also set as
-        /// default remote peer 0, always connected.
+        /// default remote peer 0, always connected; with "Enter Data" data mode follows.
         /// </summary>
         private void buttonSimpleConnectPeerWiFi_Click(object sender, EventArgs e)
         {
@@ -303,17 +303,23 @@ namespace welranix.s_center
             wifiPeer.ClientPrivateKey = encryption > 0 ? tcpTlsControl.SelectedClientPrivateKey : null;
             Url url = wifiPeer.BuildUrl();
 
+            DevicePeer peer = null;
             Transaction(() =>
             {
                 if (checkBoxAlwaysConnectedWiFi.Checked)
                 {
                     CommandAndResponse(AtCommand.Raw(string.Format("AT+UDDRP=0,\"{0}\",2\r", url)));
                 }
-                if (ConnectPeer(url) == null)
+                peer = ConnectPeer(url);
+                if (peer == null)
                 {
                     errorProvider.SetError(buttonSimpleConnectPeerWiFi, "Could not connect " + url);
                 }
             });
+            if (peer != null && checkBoxEnterDataMode.Checked)
+            {
+                buttonDataMode_Click(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>
