@@ -117,6 +117,47 @@ namespace welranix.Tests
             }
         }
 
+        /// <summary>
+        /// Presses Data Pump and runs the action on its form once it shows, then closes it.
+        /// </summary>
+        private static void WithPump(ModuleHarness harness, Action<Performance> action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var pump = Application.OpenForms.OfType<Performance>().FirstOrDefault(f => f.Visible);
+                if (pump == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                action(pump);
+                pump.Close();
+            };
+            timer.Start();
+            harness.Click("buttonDataPump");
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void DataPumpPacketModeOverTcpSendsOnePacketAndCountsItsEcho()
+        {
+            using (var harness = new ModuleHarness("NINA-W15"))
+            {
+                string[] counts = null;
+                WithPump(harness, pump =>
+                {
+                    ModuleHarness.Field<RadioButton>(pump, "radioButtonPacketMode").Checked = true;
+                    ModuleHarness.Field<Button>(pump, "buttonSingleTx").PerformClick();
+                    var rx = ModuleHarness.Field<Label>(pump, "labelRxBytes");
+                    ModuleHarness.WaitFor(() => rx.Text == "Rx 128 Bytes", 3);
+                    counts = new[] { ModuleHarness.Field<Label>(pump, "labelTxBytes").Text, rx.Text };
+                });
+
+                Assert.Equal(new[] { "Tx 128 Bytes", "Rx 128 Bytes" }, counts);
+            }
+        }
+
         [Fact]
         public void ReflectorMenuStartsReflectorThatAnswersOnThePeerPort()
         {

@@ -571,9 +571,9 @@ namespace welranix.s_center
                                 break;
                             }
                         }
-                        else
+                        else if (!IsTcpConnected())
                         {
-                            // Wait for remote side to read all previous data
+                            // Wait for the TCP link to stand
                             Invoke(DelayWriteInvoke, channel, 100);
                             break;
                         }
