@@ -159,6 +159,24 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void DataPumpPingReportsTheShareOfLostPackets()
+        {
+            using (var harness = new ModuleHarness("NINA-W15"))
+            {
+                string log = null;
+                WithPump(harness, pump =>
+                {
+                    ModuleHarness.Field<RadioButton>(pump, "radioButtonPing").Checked = true;
+                    ModuleHarness.Field<TextBox>(pump, "textBoxPingCount").Text = "1";
+                    ModuleHarness.Field<Button>(pump, "buttonTx").PerformClick();
+                    log = ModuleHarness.Field<TextBox>(pump, "textBoxErrorLog").Text;
+                });
+
+                Assert.Contains("Packets: Sent = 1, Received = 1, Lost = 0 (0%)", log);
+            }
+        }
+
+        [Fact]
         public void ReflectorMenuStartsReflectorThatAnswersOnThePeerPort()
         {
             using (var harness = new ModuleHarness("NINA-W15"))

@@ -1293,7 +1293,7 @@ namespace welranix.s_center
             // gives 6.
             roundTrip = (int)(Math.Round(DOUBLE_result, MidpointRounding.AwayFromZero));
 
-            double DOUBLE_debug1 = packetsReceived;
+            double DOUBLE_debug1 = packetsSent - packetsReceived;
             double DOUBLE_debug2 = packetsSent;
             double DOUBLE_debug3 = DOUBLE_debug1 / DOUBLE_debug2;
 
