@@ -177,6 +177,23 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void DataPumpSetsTheDtrLevelThatItsListShows()
+        {
+            using (var harness = new ModuleHarness("NINA-W15", "COM"))
+            {
+                var port = harness.Control<System.IO.Ports.SerialPort>("serialPort");
+                bool dtr = port.DtrEnable;
+                WithPump(harness, pump =>
+                {
+                    ModuleHarness.Field<ComboBox>(pump, "comboBoxSerialDTR").SelectedIndex = dtr ? 0 : 1;
+                    ModuleHarness.Field<Button>(pump, "buttonSerialDTR").PerformClick();
+                });
+
+                Assert.Equal(!dtr, port.DtrEnable);
+            }
+        }
+
+        [Fact]
         public void ReflectorMenuStartsReflectorThatAnswersOnThePeerPort()
         {
             using (var harness = new ModuleHarness("NINA-W15"))

@@ -239,6 +239,7 @@ namespace welranix.s_center
             this.buttonSerialDTR.TabIndex = 1;
             this.buttonSerialDTR.Text = "Set";
             this.buttonSerialDTR.UseVisualStyleBackColor = true;
+            this.buttonSerialDTR.Click += new System.EventHandler(this.buttonSerialDTR_Click);
             // 
             // groupBox7
             // 

@@ -1173,6 +1173,14 @@ namespace welranix.s_center
             }
         }
 
+        private void buttonSerialDTR_Click(object sender, EventArgs e)
+        {
+            if (serialPort != null)
+            {
+                serialPort.DtrEnable = !comboBoxSerialDTR.Text.Contains("Low");
+            }
+        }
+
         private void buttonSerialBreak_Click(object sender, EventArgs e)
         {
             if (serialPort != null)
