@@ -194,6 +194,29 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void DataPumpWithoutSerialTimeoutCountsOnlyWhatComesBack()
+        {
+            using (var harness = new ModuleHarness("NINA-W15", "COM"))
+            {
+                string[] counts = null;
+                ModuleHarness.Field<CheckBox>(harness.Control<Performance>("performance"), "checkBoxNoTimeout").Checked = true;
+                WithPump(harness, pump =>
+                {
+                    ModuleHarness.Field<ComboBox>(pump, "comboBoxStopAfter").Text = "2 sec";
+                    var start = ModuleHarness.Field<Button>(pump, "buttonTx");
+                    start.PerformClick();
+                    ModuleHarness.WaitFor(() => start.Text == "Start");
+                    var tx = ModuleHarness.Field<Label>(pump, "labelTxBytes");
+                    var rx = ModuleHarness.Field<Label>(pump, "labelRxBytes");
+                    ModuleHarness.WaitFor(() => tx.Text.Substring(2) == rx.Text.Substring(2), 3);
+                    counts = new[] { tx.Text, rx.Text };
+                });
+
+                Assert.Equal(counts[0].Substring(2), counts[1].Substring(2));
+            }
+        }
+
+        [Fact]
         public void ReflectorMenuStartsReflectorThatAnswersOnThePeerPort()
         {
             using (var harness = new ModuleHarness("NINA-W15"))

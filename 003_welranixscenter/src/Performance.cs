@@ -919,8 +919,8 @@ namespace welranix.s_center
 
                 if (checkBoxNoTimeout.Checked)
                 {
-                    serial.ReadTimeout = 0;
-                    serial.WriteTimeout = 0;
+                    serial.ReadTimeout = Timeout.Infinite;
+                    serial.WriteTimeout = Timeout.Infinite;
                 }
                 else
                 {
