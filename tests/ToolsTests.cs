@@ -79,6 +79,23 @@ namespace welranix.Tests
             }
         }
 
+        /// <summary>
+        /// A COM link probes for EDM on opening, which the module in command mode answers in plain
+        /// text; ED Mode afterwards still reads the module's frames.
+        /// </summary>
+        [Fact]
+        public void EdmOverComListsTheConnectedPeer()
+        {
+            using (var harness = new ModuleHarness("NINA-W15", "COM"))
+            {
+                harness.Call("CommandAndResponse", AtCommand.Raw("AT+UDCP=\"spp://0012F3000001p\"\r"));
+                harness.Click("buttonEDM");
+                var channels = harness.Control<ComboBox>("comboBoxChannelEdm");
+
+                Assert.True(ModuleHarness.WaitFor(() => channels.Items.Count == 1, 3));
+            }
+        }
+
         [Fact]
         public void DataPumpOverComCountsBothWaysStopsAfterAndGivesTheConsoleBack()
         {

@@ -36,10 +36,13 @@ namespace welranix.s_center
             }
             set
             {
-                // Every toggle drops all channel frame sizes. They only come back from connect
-                // events decoded in EdmDecode, so call RefreshFrameSizes after switching EDM on.
+                // Every toggle drops all channel frame sizes, and the bytes that waited for a
+                // frame, such as a plain reply to a probe in EDM. The sizes only come back from
+                // connect events decoded in EdmDecode, so call RefreshFrameSizes after switching
+                // EDM on.
                 extendedDataMode = value;
                 FrameSizes.Clear();
+                preEdmBuffer.Clear();
             }
         }
 
