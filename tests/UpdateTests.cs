@@ -174,6 +174,24 @@ namespace welranix.Tests
             }
         }
 
+        /// <summary>
+        /// A file dropped on the form is loaded as Select File loads it: its type decides the route.
+        /// </summary>
+        [Fact]
+        public void DroppedFileShowsItsType()
+        {
+            string boot = NewFile("NINA-W15-boot.bin", new byte[128]);
+            using (var flash = new Flash(new ToolboxInitFile(), new SerialPortDetector()))
+            {
+                flash.Show();
+                var data = new DataObject(DataFormats.FileDrop, new[] { boot });
+                typeof(Flash).GetMethod("Flash_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(flash, new object[] { flash, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+
+                Assert.EndsWith("Boot Loader (not possible to Flash with this tool)", ModuleHarness.Field<Label>(flash, "labelFileType").Text);
+            }
+        }
+
         private static string NewFile(string name, byte[] data)
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));

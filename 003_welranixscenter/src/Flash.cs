@@ -771,6 +771,7 @@ namespace welranix.s_center
         private void Flash_DragDrop(object sender, DragEventArgs e)
         {
             comboBoxFlashFile.Text = GetFilenameFromDragEvent(e);
+            LoadFileInfo(comboBoxFlashFile.Text);
         }
 
         public string GetFilenameFromDragEvent(DragEventArgs e)
