@@ -79,6 +79,23 @@ namespace welranix.Tests
             }
         }
 
+        /// <summary>
+        /// A COM link probes for EDM on opening, which the module in command mode answers in plain
+        /// text; ED Mode afterwards still reads the module's frames.
+        /// </summary>
+        [Fact]
+        public void EdmOverComListsTheConnectedPeer()
+        {
+            using (var harness = new ModuleHarness("NINA-W15", "COM"))
+            {
+                harness.Call("CommandAndResponse", AtCommand.Raw("AT+UDCP=\"spp://0012F3000001p\"\r"));
+                harness.Click("buttonEDM");
+                var channels = harness.Control<ComboBox>("comboBoxChannelEdm");
+
+                Assert.True(ModuleHarness.WaitFor(() => channels.Items.Count == 1, 3));
+            }
+        }
+
         [Fact]
         public void DataPumpOverComCountsBothWaysStopsAfterAndGivesTheConsoleBack()
         {
@@ -114,6 +131,105 @@ namespace welranix.Tests
                 Assert.Equal(new[] { "Rx 0 packet errors", "Rx 0 byte errors" }, counts.Skip(2));
                 var reply = (AtResponse)harness.Call("CommandAndResponse", AtCommand.Raw("AT+GMM\r"));
                 Assert.Equal("NINA-W15", reply.Values[0][0]);
+            }
+        }
+
+        /// <summary>
+        /// Presses Data Pump and runs the action on its form once it shows, then closes it.
+        /// </summary>
+        private static void WithPump(ModuleHarness harness, Action<Performance> action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var pump = Application.OpenForms.OfType<Performance>().FirstOrDefault(f => f.Visible);
+                if (pump == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                action(pump);
+                pump.Close();
+            };
+            timer.Start();
+            harness.Click("buttonDataPump");
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void DataPumpPacketModeOverTcpSendsOnePacketAndCountsItsEcho()
+        {
+            using (var harness = new ModuleHarness("NINA-W15"))
+            {
+                string[] counts = null;
+                WithPump(harness, pump =>
+                {
+                    ModuleHarness.Field<RadioButton>(pump, "radioButtonPacketMode").Checked = true;
+                    ModuleHarness.Field<Button>(pump, "buttonSingleTx").PerformClick();
+                    var rx = ModuleHarness.Field<Label>(pump, "labelRxBytes");
+                    ModuleHarness.WaitFor(() => rx.Text == "Rx 128 Bytes", 3);
+                    counts = new[] { ModuleHarness.Field<Label>(pump, "labelTxBytes").Text, rx.Text };
+                });
+
+                Assert.Equal(new[] { "Tx 128 Bytes", "Rx 128 Bytes" }, counts);
+            }
+        }
+
+        [Fact]
+        public void DataPumpPingReportsTheShareOfLostPackets()
+        {
+            using (var harness = new ModuleHarness("NINA-W15"))
+            {
+                string log = null;
+                WithPump(harness, pump =>
+                {
+                    ModuleHarness.Field<RadioButton>(pump, "radioButtonPing").Checked = true;
+                    ModuleHarness.Field<TextBox>(pump, "textBoxPingCount").Text = "1";
+                    ModuleHarness.Field<Button>(pump, "buttonTx").PerformClick();
+                    log = ModuleHarness.Field<TextBox>(pump, "textBoxErrorLog").Text;
+                });
+
+                Assert.Contains("Packets: Sent = 1, Received = 1, Lost = 0 (0%)", log);
+            }
+        }
+
+        [Fact]
+        public void DataPumpSetsTheDtrLevelThatItsListShows()
+        {
+            using (var harness = new ModuleHarness("NINA-W15", "COM"))
+            {
+                var port = harness.Control<System.IO.Ports.SerialPort>("serialPort");
+                bool dtr = port.DtrEnable;
+                WithPump(harness, pump =>
+                {
+                    ModuleHarness.Field<ComboBox>(pump, "comboBoxSerialDTR").SelectedIndex = dtr ? 0 : 1;
+                    ModuleHarness.Field<Button>(pump, "buttonSerialDTR").PerformClick();
+                });
+
+                Assert.Equal(!dtr, port.DtrEnable);
+            }
+        }
+
+        [Fact]
+        public void DataPumpWithoutSerialTimeoutCountsOnlyWhatComesBack()
+        {
+            using (var harness = new ModuleHarness("NINA-W15", "COM"))
+            {
+                string[] counts = null;
+                ModuleHarness.Field<CheckBox>(harness.Control<Performance>("performance"), "checkBoxNoTimeout").Checked = true;
+                WithPump(harness, pump =>
+                {
+                    ModuleHarness.Field<ComboBox>(pump, "comboBoxStopAfter").Text = "2 sec";
+                    var start = ModuleHarness.Field<Button>(pump, "buttonTx");
+                    start.PerformClick();
+                    ModuleHarness.WaitFor(() => start.Text == "Start");
+                    var tx = ModuleHarness.Field<Label>(pump, "labelTxBytes");
+                    var rx = ModuleHarness.Field<Label>(pump, "labelRxBytes");
+                    ModuleHarness.WaitFor(() => tx.Text.Substring(2) == rx.Text.Substring(2), 3);
+                    counts = new[] { tx.Text, rx.Text };
+                });
+
+                Assert.Equal(counts[0].Substring(2), counts[1].Substring(2));
             }
         }
 

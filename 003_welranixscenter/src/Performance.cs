@@ -571,9 +571,9 @@ namespace welranix.s_center
                                 break;
                             }
                         }
-                        else
+                        else if (!IsTcpConnected())
                         {
-                            // Wait for remote side to read all previous data
+                            // Wait for the TCP link to stand
                             Invoke(DelayWriteInvoke, channel, 100);
                             break;
                         }
@@ -919,8 +919,8 @@ namespace welranix.s_center
 
                 if (checkBoxNoTimeout.Checked)
                 {
-                    serial.ReadTimeout = 0;
-                    serial.WriteTimeout = 0;
+                    serial.ReadTimeout = Timeout.Infinite;
+                    serial.WriteTimeout = Timeout.Infinite;
                 }
                 else
                 {
@@ -1173,6 +1173,14 @@ namespace welranix.s_center
             }
         }
 
+        private void buttonSerialDTR_Click(object sender, EventArgs e)
+        {
+            if (serialPort != null)
+            {
+                serialPort.DtrEnable = !comboBoxSerialDTR.Text.Contains("Low");
+            }
+        }
+
         private void buttonSerialBreak_Click(object sender, EventArgs e)
         {
             if (serialPort != null)
@@ -1293,7 +1301,7 @@ namespace welranix.s_center
             // gives 6.
             roundTrip = (int)(Math.Round(DOUBLE_result, MidpointRounding.AwayFromZero));
 
-            double DOUBLE_debug1 = packetsReceived;
+            double DOUBLE_debug1 = packetsSent - packetsReceived;
             double DOUBLE_debug2 = packetsSent;
             double DOUBLE_debug3 = DOUBLE_debug1 / DOUBLE_debug2;
 
