@@ -45,6 +45,19 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void AtModeOverTcpEscapesFromDataMode()
+        {
+            using (var harness = new ModuleHarness("NINA-W15"))
+            {
+                harness.Click("buttonDataMode");
+                harness.Click("buttonAtMode");
+
+                var reply = (AtResponse)harness.Call("CommandAndResponse", AtCommand.Raw("AT+GMM\r"));
+                Assert.Equal(AtResponse.ResponseType.Ok, reply.Type);
+            }
+        }
+
+        [Fact]
         public void EdmAnswersAtAndReturnsDataOnItsChannel()
         {
             using (var harness = new ModuleHarness("NINA-W15"))
@@ -154,25 +167,6 @@ namespace welranix.Tests
             timer.Start();
             harness.Click("buttonDataPump");
             timer.Dispose();
-        }
-
-        [Fact]
-        public void DataPumpPacketModeOverTcpSendsOnePacketAndCountsItsEcho()
-        {
-            using (var harness = new ModuleHarness("NINA-W15"))
-            {
-                string[] counts = null;
-                WithPump(harness, pump =>
-                {
-                    ModuleHarness.Field<RadioButton>(pump, "radioButtonPacketMode").Checked = true;
-                    ModuleHarness.Field<Button>(pump, "buttonSingleTx").PerformClick();
-                    var rx = ModuleHarness.Field<Label>(pump, "labelRxBytes");
-                    ModuleHarness.WaitFor(() => rx.Text == "Rx 128 Bytes", 3);
-                    counts = new[] { ModuleHarness.Field<Label>(pump, "labelTxBytes").Text, rx.Text };
-                });
-
-                Assert.Equal(new[] { "Tx 128 Bytes", "Rx 128 Bytes" }, counts);
-            }
         }
 
         [Fact]

@@ -333,8 +333,9 @@ namespace welranix.s_center
         #region AT mode, DTR and reset
 
         /// <summary>
-        /// Over a COM port AT mode is entered as the right-click options say; over the network the
-        /// module is asked for its identity directly.
+        /// Over a COM port AT mode is entered as the right-click options say; over the network an
+        /// unanswered AT is followed by the escape sequence when that option is chosen, and the
+        /// module is then asked for its identity.
         /// </summary>
         private void buttonAtMode_Click(object sender, EventArgs e)
         {
@@ -354,7 +355,14 @@ namespace welranix.s_center
                 Cursor = Cursors.WaitCursor;
                 Spa.ExtendedDataMode = false;
                 SetCtrlChars();
-                if (CommandAndResponse(AtCommand.Raw("AT\r")).Type == AtResponse.ResponseType.Ok && getBasicMenuItem.Checked)
+                AtResponse.ResponseType reply = CommandAndResponse(AtCommand.Raw("AT\r")).Type;
+                if (reply != AtResponse.ResponseType.Ok && escapeMenuItem.Checked)
+                {
+                    // A module in data mode took the AT as data.
+                    Transaction(EscapeToCommandMode);
+                    reply = CommandAndResponse(AtCommand.Raw("AT\r")).Type;
+                }
+                if (reply == AtResponse.ResponseType.Ok && getBasicMenuItem.Checked)
                 {
                     Transaction(ReadDeviceInfo);
                 }
