@@ -253,9 +253,7 @@ namespace welranix.s_center
                 // Bytes that are no UTF-8 are shown one character each.
                 text = Encoding.GetEncoding(28591).GetString(bytes, 0, complete);
             }
-            // Mono's TextBox draws the line after a "\r\r\n" (an echo's CR, then the reply's line
-            // break) over the next one, so that pair shows as one line break.
-            textBoxConsole.AppendText(TakeAngleEvents(text).Replace("\r\r\n", "\r\n"));
+            ShowRead(text);
         }
 
         /// <summary>
@@ -269,8 +267,17 @@ namespace welranix.s_center
                 BeginInvoke(new Action(() => OnRead(o, bytes)));
                 return;
             }
-            // The echo's CR and the reply's line break show as one line break, as in ReadComplete.
-            textBoxConsole.AppendText(TakeAngleEvents(Encoding.UTF8.GetString(bytes)).Replace("\r\r\n", "\r\n"));
+            ShowRead(Encoding.UTF8.GetString(bytes));
+        }
+
+        /// <summary>
+        /// Appends read text to the console; angle events go to the dials. Mono's TextBox draws
+        /// the line after a "\r\r\n" (an echo's CR, then the reply's line break) over the next
+        /// one, so that pair shows as one line break.
+        /// </summary>
+        private void ShowRead(string text)
+        {
+            textBoxConsole.AppendText(TakeAngleEvents(text).Replace("\r\r\n", "\r\n"));
         }
 
         /// <summary>
