@@ -288,7 +288,7 @@ Event: Window Shown
             if (serialPortPaint != null)
             {
                 serialPortPaint.DataReceived += serialPortDebug_DataReceived;
-                pollTimer.Enabled = Type.GetType("Mono.Runtime") != null;
+                pollTimer.Enabled = Utils.Mono;
             }
             timer1.Enabled = false;
         }

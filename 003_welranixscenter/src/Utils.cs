@@ -9,6 +9,11 @@ namespace welranix.s_center
     // Utility functions
     public class Utils
     {
+        /// <summary>
+        /// True under Mono, whose SerialPort differs from .NET's in the ways that the callers go round.
+        /// </summary>
+        public static readonly bool Mono = Type.GetType("Mono.Runtime") != null;
+
         // Variables for auto-scroll to bottom of textbox upon change
         // https://stackoverflow.com/questions/174349/turning-off-automatic-scroll-in-rich-textbox/177003#177003
         private const int WM_VSCROLL = 277;
@@ -31,7 +36,7 @@ namespace welranix.s_center
         /// </summary>
         public static Timer PollUnderMono(IContainer container, Func<SerialPort> port, SerialDataReceivedEventHandler handler)
         {
-            var timer = new Timer(container) { Interval = 50, Enabled = Type.GetType("Mono.Runtime") != null };
+            var timer = new Timer(container) { Interval = 50, Enabled = Mono };
             timer.Tick += (sender, e) =>
             {
                 SerialPort serialPort = port();

@@ -37,7 +37,7 @@ namespace SerialLib
         /// <summary>
         /// Mono's SerialPort never raises DataReceived and throws on setting DiscardNull.
         /// </summary>
-        private static readonly bool mono = Type.GetType("Mono.Runtime") != null;
+        private static readonly bool mono = welranix.s_center.Utils.Mono;
 
         public delegate void XModemSendEventHandler(object sender, XModemSendEventArgs args);
 
