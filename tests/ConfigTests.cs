@@ -181,6 +181,15 @@ namespace welranix.Tests
 
                 h.Click("buttonRemovePeer");
                 Assert.Equal("", h.Control<ErrorProvider>("errorProvider").GetError(peerId));
+
+                // An id that the list does not hold shows entry 0.
+                peerId.Text = "0";
+                address.Text = "spp://0012F3112235";
+                h.Click("buttonUpdatePeer");
+                peerId.Text = "9";
+                h.Click("buttonGetPeer");
+                Assert.Equal("0", peerId.Text);
+                Assert.Equal("spp://0012F3112235", address.Text);
             }
         }
 

@@ -111,7 +111,7 @@ namespace welranix.Tests
         {
             using (var harness = new ModuleHarness())
             {
-                string shown = null;
+                int shown = 0;
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
@@ -124,8 +124,7 @@ namespace welranix.Tests
                     }
                     else if (message != null)
                     {
-                        timer.Stop();
-                        shown = message.Text;
+                        shown++;
                         message.Close();
                     }
                 };
@@ -133,13 +132,15 @@ namespace welranix.Tests
                 try
                 {
                     harness.Call("menuItemFileSettings_Click", null, EventArgs.Empty);
+                    // The value is kept, and AT Mode shows the same message.
+                    harness.Click("buttonAtMode");
                 }
                 finally
                 {
                     timer.Dispose();
                     harness.InitFile.cR = "13";
                 }
-                Assert.Equal("ERROR", shown);
+                Assert.Equal(2, shown);
             }
         }
 

@@ -675,6 +675,11 @@ namespace welranix.s_center
                 bracketR = "]  ";
             }
 
+            if (Utils.Mono)
+            {
+                // ReadLine leaves the line's "\r", and Mono's box draws the line after "\r\r\n" over the next one.
+                debugString = debugString.TrimEnd('\r');
+            }
             richTextBoxDebug.AppendText(bracketL + date + time + bracketR + debugString + lineEnding);
 
             if (checkBoxDebugAutoScroll.Checked)

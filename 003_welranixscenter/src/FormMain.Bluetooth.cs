@@ -572,8 +572,12 @@ namespace welranix.s_center
             }
 
             // Setting -1 and then the peer's entry makes the selection change even when that
-            // entry was already selected.
+            // entry was already selected. An id that the list does not hold shows entry 0.
             comboBoxClientPeerId.SelectedIndex = -1;
+            if (peerId < 0 || peerId >= comboBoxClientPeerId.Items.Count)
+            {
+                peerId = 0;
+            }
             comboBoxClientPeerId.SelectedIndex = peerId;
             comboBoxClientPeerId.Text = peerId.ToString();
             // set remote peer addr

@@ -375,6 +375,10 @@ namespace welranix.s_center
                 }
                 UpdateModuleGui();
             }
+            catch (Exception exp)
+            {
+                MessageBox.Show(exp.Message, "ERROR");
+            }
             finally
             {
                 Cursor = Cursors.Default;

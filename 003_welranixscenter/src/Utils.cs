@@ -21,9 +21,15 @@ namespace welranix.s_center
         [DllImport("user32.dll")]
         static extern int SendMessage(IntPtr hWnd, int wMsg, IntPtr wParam, IntPtr lParam);
 
-        // Auto-scroll to bottom of rich text box
+        // Auto-scroll to bottom of rich text box; Mono ignores the message, so there the caret goes to the end
         public static void ScrollToBottom(RichTextBox rtb)
         {
+            if (Mono)
+            {
+                rtb.SelectionStart = rtb.TextLength;
+                rtb.ScrollToCaret();
+                return;
+            }
             // Sends WM_VSCROLL with SB_BOTTOM to move the vertical scroll to the end. Reading
             // Handle creates the window if it does not exist yet.
             SendMessage(rtb.Handle, WM_VSCROLL, (IntPtr)SB_BOTTOM, IntPtr.Zero);
