@@ -94,6 +94,22 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void GetOfAPeerAndAVsieNeverSetShowsThemEmpty()
+        {
+            using (var h = Start())
+            {
+                h.Control<ComboBox>("comboBoxClientPeerId").Text = "4";
+                Press(h, "buttonGetPeer");
+                h.Control<ComboBox>("comboBoxVsieId").SelectedIndex = 1;
+                h.Control<TextBox>("textBoxVoui").Text = "D4CA6E";
+                Press(h, "buttonVsieGet");
+
+                Assert.Equal("4 - \"\", 0", h.Control<ListBox>("listBoxDefaultRemotePeer").Items[4]);
+                Assert.Equal("", h.Control<TextBox>("textBoxVoui").Text);
+            }
+        }
+
+        [Fact]
         public void BridgeSetsThePcMacAsTheWiFiMac()
         {
             using (var h = Start())

@@ -13,9 +13,9 @@ namespace ModuleStandIn
         private static readonly string[] GpioPins = { "18", "23", "24", "25" };
 
         /// <summary>
-        /// A query answers each default line, or the stored entry with its key in its place, then
-        /// the other stored entries; "=key" answers those with that key; anything else goes to
-        /// the settings store.
+        /// A query or the bare command answers each default line, or the stored entry with its key
+        /// in its place, then the other stored entries; "=key" answers those with that key;
+        /// anything else goes to the settings store.
         /// </summary>
         private void Defaults(string name, params string[] lines)
         {
@@ -24,7 +24,7 @@ namespace ModuleStandIn
                 int keyLength;
                 KeyLengths.TryGetValue(name, out keyLength);
                 bool readOne = c.IsSet && c.Values.Length <= keyLength;
-                if (!c.IsQuery && !readOne)
+                if (c.IsSet && !readOne)
                 {
                     return Settings(s, c);
                 }

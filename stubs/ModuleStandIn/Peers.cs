@@ -89,10 +89,16 @@ namespace ModuleStandIn
         }
 
         /// <summary>
-        /// Connects a peer (AT+UDCP), closes one (AT+UDCPC) and lists them (AT+UDLP).
+        /// Connects a peer (AT+UDCP), closes one (AT+UDCPC) and lists them (AT+UDLP); the default
+        /// remote peers (AT+UDDRP) are ids 0 to 6, each empty until set, and a read of another id
+        /// answers ERROR.
         /// </summary>
         private void RegisterPeers()
         {
+            Defaults("+UDDRP", Enumerable.Range(0, 7).Select(id => id + ",\"\",0").ToArray());
+            Func<Session, Command, bool> remotePeers = handlers["+UDDRP"];
+            Handle("+UDDRP", (s, c) => (c.Values.Length != 1 || (Number(c, 0) >= 0 && Number(c, 0) <= 6)) && remotePeers(s, c));
+
             PeerFactory = (handle, url) => new Peer(handle, url);
             Handle("+UDCP", (s, c) =>
             {

@@ -37,6 +37,9 @@ namespace ModuleStandIn
             }
             Store("+UWCFG", "0", "1");
 
+            // Vendor specific IEs have empty values until set.
+            Defaults("+UWVSIE", "0,1,,,", "1,1,,,");
+
             // A channel list is stored whole, whatever its length.
             Handle("+UWCL", (s, c) =>
             {
