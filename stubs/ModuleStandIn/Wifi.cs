@@ -31,13 +31,20 @@ namespace ModuleStandIn
             {
                 KeyLengths[name] = 1;
             }
-            foreach (string name in new[] { "+UWSC", "+UWAPC", "+UBRGC", "+UETHC", "+UPPPC", "+UWCFG" })
+            foreach (string name in new[] { "+UWSC", "+UBRGC", "+UETHC", "+UWCFG" })
             {
                 Handle(name, Configuration);
             }
             Store("+UWCFG", "0", "1");
 
-            // Vendor specific IEs have empty values until set.
+            // Before anything is set: an open access point named after the model on channel 1,
+            // with its own address and a DHCP server; PPP with no addresses; vendor specific IEs
+            // with empty values.
+            string accessPointName = "\"" + Model + "-" + Identity["accesspoint"].Substring(8) + "\"";
+            Defaults("+UWAPC", "0,0,0", "0,2," + accessPointName, "0,4,1", "0,5,1,1", "0,9,1", "0,10,0", "0,11,0", "0,12,0", "0,13,0",
+                "0,100,1", "0,101,192.168.2.1", "0,102,255.255.255.0", "0,103,192.168.2.1", "0,104,0.0.0.0", "0,105,0.0.0.0",
+                "0,106,1", "0,107,0", "0,300,1", "0,301,100");
+            Defaults("+UPPPC", "101,0.0.0.0", "102,0.0.0.0", "104,0.0.0.0", "105,0.0.0.0", "106,0");
             Defaults("+UWVSIE", "0,1,,,", "1,1,,,");
 
             // A channel list is stored whole, whatever its length.
