@@ -13,6 +13,11 @@ namespace welranix.Tests
     public class UpdateTests
     {
         /// <summary>
+        /// Where the stand-in's boot loader keeps the image that newtmgr or nrfutil sends it.
+        /// </summary>
+        private static readonly string Received = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "received-0.bin");
+
+        /// <summary>
         /// Software Update on the open COM link flashes a .bin into the stand-in's boot loader
         /// and opens the link again afterwards.
         /// </summary>
@@ -122,15 +127,19 @@ namespace welranix.Tests
         }
 
         /// <summary>
-        /// A NINA-B4 "-DF" .bin starts the boot loader through SmartSerialPort, then newtmgr.
+        /// A NINA-B4 "-DF" .bin starts the boot loader through SmartSerialPort, then newtmgr
+        /// uploads it and resets the module, which answers AT Mode again.
         /// </summary>
         [Fact]
         public void UpdateRunsNewtmgrForMcuBinary()
         {
-            string file = NewFile("NINA-B4.bin", Encoding.ASCII.GetBytes("NINA-B416-DF image"));
+            byte[] data = Encoding.ASCII.GetBytes("NINA-B416-DF image" + new string('x', 300));
+            string file = NewFile("NINA-B4.bin", data);
+            File.Delete(Received);
             using (var h = new ModuleHarness("NINA-B4", "COM"))
             {
                 Assert.Equal("Successfully flashed device", Update(h, file, false));
+                AssertFlashedAndAnswering(h, data, "NINA-B4");
             }
         }
 
@@ -199,6 +208,19 @@ namespace welranix.Tests
             string file = Path.Combine(folder, name);
             File.WriteAllBytes(file, data);
             return file;
+        }
+
+        /// <summary>
+        /// The stand-in's boot loader kept the image that a flashing program sent, and after the
+        /// restart AT Mode reads the model again.
+        /// </summary>
+        private static void AssertFlashedAndAnswering(ModuleHarness h, byte[] data, string model)
+        {
+            Assert.Equal(data, File.ReadAllBytes(Received).Take(data.Length));
+            var shown = h.Control<StatusBar>("statusBarMain").Panels[4];
+            shown.Text = "";
+            h.Click("buttonAtMode");
+            Assert.Equal(model, shown.Text);
         }
 
         /// <summary>

@@ -1,9 +1,11 @@
 // Stand-in for newtmgr.exe, an outside program that these machines cannot have. It checks the
-// arguments that s-center's Flash form gives it and the file to upload, prints the line that the
-// form looks for, and ends with exit code 0, or 1 when something is wrong.
+// arguments that s-center's Flash form gives it, then uploads the file to the module stand-in's
+// boot loader or restarts the module, on the port and at the rate given (BootLoaderLink.cs), and
+// ends with exit code 0, or 1 when something is wrong.
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
+using Stubs;
 
 namespace Newtmgr
 {
@@ -14,16 +16,17 @@ namespace Newtmgr
         /// </summary>
         private static int Main(string[] args)
         {
-            bool connection = args.Length >= 3 && args[0] == "--conntype=serial"
-                && Regex.IsMatch(args[1], @"^--connstring=[^,]+,baud=\d+,mtu=\d+$");
-            if (connection && args.Length == 3 && args[2] == "reset")
+            Match connection = Regex.Match(args.Length >= 3 && args[0] == "--conntype=serial" ? args[1] : "",
+                @"^--connstring=([^,]+),baud=(\d+),mtu=\d+$");
+            string port = connection.Groups[1].Value;
+            int rate = connection.Success ? int.Parse(connection.Groups[2].Value) : 0;
+            if (connection.Success && args.Length == 3 && args[2] == "reset")
             {
-                return 0;
+                return BootLoaderLink.Run(port, rate, null, true);
             }
-            if (connection && args.Length == 5 && args[2] == "image" && args[3] == "upload" && File.Exists(args[4]))
+            if (connection.Success && args.Length == 5 && args[2] == "image" && args[3] == "upload" && File.Exists(args[4]))
             {
-                Console.WriteLine("Device programmed.");
-                return 0;
+                return BootLoaderLink.Run(port, rate, File.ReadAllBytes(args[4]), false);
             }
             Console.WriteLine("Failed: arguments or file not as expected");
             return 1;
