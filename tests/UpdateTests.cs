@@ -145,20 +145,31 @@ namespace welranix.Tests
 
         /// <summary>
         /// An old-style .zip (dfu_version in its manifest) starts the boot loader through
-        /// SmartSerialPort, then nrfutil.
+        /// SmartSerialPort, then nrfutil sends the application .bin that the manifest names and
+        /// restarts the module, which answers AT Mode again.
         /// </summary>
         [Fact]
         public void UpdateRunsNrfutilForOldDfuArchive()
         {
+            var data = new byte[1000];
+            new Random(9).NextBytes(data);
             string file = NewFile("NINA-B1.zip", new byte[0]);
+            File.Delete(Received);
             using (var zip = new ZipArchive(File.Create(file), ZipArchiveMode.Create))
-            using (var writer = new StreamWriter(zip.CreateEntry("manifest.json").Open()))
             {
-                writer.Write("{\"manifest\":{\"dfu_version\":0.5}}");
+                using (var writer = new StreamWriter(zip.CreateEntry("manifest.json").Open()))
+                {
+                    writer.Write("{\"manifest\":{\"application\":{\"bin_file\":\"app.bin\"},\"dfu_version\":0.5}}");
+                }
+                using (var bin = zip.CreateEntry("app.bin").Open())
+                {
+                    bin.Write(data, 0, data.Length);
+                }
             }
             using (var h = new ModuleHarness("NINA-B1", "COM"))
             {
                 Assert.Equal("Successfully flashed device", Update(h, file, false));
+                AssertFlashedAndAnswering(h, data, "NINA-B1");
             }
         }
 

@@ -1,9 +1,13 @@
 // Stand-in for nrfutil.exe, an outside program that these machines cannot have. It checks the
-// arguments that s-center's Flash form gives it (either option style) and that the package is a
-// zip with a manifest.json, prints the line that the form looks for, and ends with exit code 0,
-// or 1 when something is wrong.
+// arguments that s-center's Flash form gives it (either option style), takes the application .bin
+// that the package's manifest.json names, sends it to the module stand-in's boot loader and
+// restarts the module, on the port and at the rate given (BootLoaderLink.cs), and ends with exit
+// code 0, or 1 when something is wrong.
 using System;
+using System.IO;
 using System.IO.Compression;
+using System.Text.RegularExpressions;
+using Stubs;
 
 namespace Nrfutil
 {
@@ -21,27 +25,34 @@ namespace Nrfutil
             bool longForm = args.Length == 9 && joined.StartsWith("dfu serial --package ") && args[4] == "--port"
                 && args[6] == "--flowcontrol" && args[7] == "--baudrate";
             int baud;
-            if ((shortForm || longForm) && int.TryParse(args[args.Length - 1], out baud) && HasManifest(args[3]))
+            byte[] image;
+            if ((shortForm || longForm) && int.TryParse(args[args.Length - 1], out baud) && (image = Application(args[3])) != null)
             {
-                Console.WriteLine("Device programmed.");
-                return 0;
+                return BootLoaderLink.Run(args[5], baud, image, true);
             }
             Console.WriteLine("Failed: arguments or package not as expected");
             return 1;
         }
 
-        private static bool HasManifest(string file)
+        /// <summary>
+        /// The bytes of the application's bin_file named in the zip's manifest.json, or null.
+        /// </summary>
+        private static byte[] Application(string file)
         {
             try
             {
                 using (var zip = ZipFile.OpenRead(file))
+                using (var manifest = new StreamReader(zip.GetEntry("manifest.json").Open()))
+                using (var bin = new MemoryStream())
                 {
-                    return zip.GetEntry("manifest.json") != null;
+                    Match name = Regex.Match(manifest.ReadToEnd(), "\"application\"[^}]*\"bin_file\"\\s*:\\s*\"([^\"]+)\"");
+                    zip.GetEntry(name.Groups[1].Value).Open().CopyTo(bin);
+                    return bin.ToArray();
                 }
             }
             catch (Exception)
             {
-                return false;
+                return null;
             }
         }
     }
