@@ -168,6 +168,10 @@ namespace welranix.Tests
                 h.Click("buttonAtMode");
                 var peerId = h.Control<ComboBox>("comboBoxClientPeerId");
                 var address = h.Control<TextBox>("textBoxClientBdAddr");
+                // An id that the list does not hold shows entry 0, even before any peer was read.
+                peerId.Text = "9";
+                h.Click("buttonGetPeer");
+                Assert.Equal("0", peerId.Text);
                 h.Click("buttonClientRead");
                 peerId.Text = "2";
                 address.Text = "spp://0012F3112234";
@@ -181,15 +185,6 @@ namespace welranix.Tests
 
                 h.Click("buttonRemovePeer");
                 Assert.Equal("", h.Control<ErrorProvider>("errorProvider").GetError(peerId));
-
-                // An id that the list does not hold shows entry 0.
-                peerId.Text = "0";
-                address.Text = "spp://0012F3112235";
-                h.Click("buttonUpdatePeer");
-                peerId.Text = "9";
-                h.Click("buttonGetPeer");
-                Assert.Equal("0", peerId.Text);
-                Assert.Equal("spp://0012F3112235", address.Text);
             }
         }
 

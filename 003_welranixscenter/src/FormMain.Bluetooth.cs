@@ -580,8 +580,8 @@ namespace welranix.s_center
             }
             comboBoxClientPeerId.SelectedIndex = peerId;
             comboBoxClientPeerId.Text = peerId.ToString();
-            // set remote peer addr
-            textBoxClientBdAddr.Text = remotePeer[peerId].BdAddress.Replace("\"", "");
+            // set remote peer addr; a peer never read has none, as it has no scheme
+            textBoxClientBdAddr.Text = (remotePeer[peerId].BdAddress ?? "").Replace("\"", "");
 
             // Bit 2 marks always connected and bit 4 marks external connect, the same bits that
             // are used when writing.
