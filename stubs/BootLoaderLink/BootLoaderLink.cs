@@ -3,17 +3,15 @@
 // loader (stubs/ModuleStandIn/Boot.cs) over the serial port by the boot loader's own "x ADDRESS"
 // and XMODEM-CRC, and restarts the module with "q", as the real programs do with their protocols.
 using System;
+using System.IO;
 using System.IO.Ports;
 using System.Text;
+using FlashTool;
 
 namespace Stubs
 {
     internal static class BootLoaderLink
     {
-        private const byte SOH = 0x01;
-        private const byte EOT = 0x04;
-        private const byte ACK = 0x06;
-
         /// <summary>
         /// Opens the port at the rate, sends the image (when not null) into received-0.bin and then
         /// restarts the module (when asked). Prints "Device programmed." after an image that the
@@ -46,41 +44,12 @@ namespace Stubs
         }
 
         /// <summary>
-        /// "x 0", then 128-byte blocks (the last padded with zeros), each with its number, the
-        /// number's complement and a CRC-16 (polynomial 0x1021), and EOT; each one must be ACKed.
+        /// "x 0", then the image by XMODEM-CRC through the Flash form's own Xmodem (FlashTool's
+        /// Xmodem.cs, compiled in here too).
         /// </summary>
         private static bool Send(SerialPort port, byte[] image)
         {
-            if (!Answers(port, "x 0\r", "C"))
-            {
-                return false;
-            }
-            for (int n = 0; n * 128 < image.Length; n++)
-            {
-                var block = new byte[133];
-                block[0] = SOH;
-                block[1] = (byte)(n + 1);
-                block[2] = (byte)~(n + 1);
-                Array.Copy(image, n * 128, block, 3, Math.Min(128, image.Length - n * 128));
-                int crc = 0;
-                for (int i = 3; i < 131; i++)
-                {
-                    crc ^= block[i] << 8;
-                    for (int bit = 0; bit < 8; bit++)
-                    {
-                        crc = (crc & 0x8000) != 0 ? (crc << 1) ^ 0x1021 : crc << 1;
-                    }
-                }
-                block[131] = (byte)(crc >> 8);
-                block[132] = (byte)crc;
-                port.Write(block, 0, block.Length);
-                if (port.ReadByte() != ACK)
-                {
-                    return false;
-                }
-            }
-            port.Write(new[] { EOT }, 0, 1);
-            return port.ReadByte() == ACK;
+            return Answers(port, "x 0\r", "C") && new Xmodem().transfer(port.BaseStream, new MemoryStream(image), null);
         }
 
         /// <summary>
