@@ -118,26 +118,15 @@ namespace welranix.Tests
                 var console = harness.Control<TextBox>("textBoxConsole");
                 Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains("+UUDPC")), console.Text);
                 string[] counts = null;
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                WithPump(harness, pump =>
                 {
-                    var pump = Application.OpenForms.OfType<Performance>().FirstOrDefault(f => f.Visible);
-                    if (pump == null)
-                    {
-                        return;
-                    }
-                    timer.Stop();
                     ModuleHarness.Field<ComboBox>(pump, "comboBoxStopAfter").Text = "2 sec";
                     var start = ModuleHarness.Field<Button>(pump, "buttonTx");
                     start.PerformClick();
                     ModuleHarness.WaitFor(() => start.Text == "Start");
                     counts = new[] { "labelTxBytes", "labelRxBytes", "labelPacketErrors", "labelByteErrors" }
                         .Select(label => ModuleHarness.Field<Label>(pump, label).Text).ToArray();
-                    pump.Close();
-                };
-                timer.Start();
-                harness.Click("buttonDataPump");
-                timer.Dispose();
+                });
 
                 Assert.NotEqual("Tx 0 Bytes", counts[0]);
                 Assert.NotEqual("Rx 0 Bytes", counts[1]);

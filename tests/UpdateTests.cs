@@ -24,37 +24,16 @@ namespace welranix.Tests
         [Fact]
         public void SoftwareUpdateFlashesBinOverComLink()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            string file = Path.Combine(folder, "NINA-W15.bin");
             var data = new byte[3000];
             new Random(5).NextBytes(data);
-            File.WriteAllBytes(file, data);
+            string file = NewFile("NINA-W15.bin", data);
             string received = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "received-8010000.bin");
             File.Delete(received);
 
             using (var h = new ModuleHarness("NINA-W15", "COM"))
             {
-                h.InitFile.FlashPath = file;
-                var flash = ModuleHarness.Field<Flash>(h.Form, "flash");
-                string status = null;
-                string port = null;
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    if (!flash.Visible)
-                    {
-                        return;
-                    }
-                    timer.Stop();
-                    port = ModuleHarness.Field<ComboBox>(flash, "comboBoxComPort").Text;
-                    Press(flash, "buttonUpdate");
-                    status = ModuleHarness.Field<ToolStripStatusLabel>(flash, "toolStripStatusLabel").Text;
-                    Press(flash, "buttonClose");
-                };
-                timer.Start();
-                h.Click("buttonFlashDevice");
-                timer.Dispose();
+                string port;
+                string status = Update(h, file, false, out port);
 
                 Assert.Equal(h.ComPort, port);
                 Assert.Equal("Successfully flashed device", status);
@@ -121,7 +100,7 @@ namespace welranix.Tests
             using (var h = new ModuleHarness("NINA-W15", "COM"))
             {
                 h.Form.Command(AtCommand.Raw("AT+UFWUPD=0,115200"));
-                Assert.Equal("Successfully flashed device", Update(h, file, true));
+                Assert.Equal("Successfully flashed device", Update(h, file, true, out _));
                 Assert.Equal(data, File.ReadAllBytes(received).Take(data.Length));
             }
         }
@@ -138,7 +117,7 @@ namespace welranix.Tests
             File.Delete(Received);
             using (var h = new ModuleHarness("NINA-B4", "COM"))
             {
-                Assert.Equal("Successfully flashed device", Update(h, file, false));
+                Assert.Equal("Successfully flashed device", Update(h, file, false, out _));
                 AssertFlashedAndAnswering(h, data, "NINA-B4");
             }
         }
@@ -168,7 +147,7 @@ namespace welranix.Tests
             }
             using (var h = new ModuleHarness("NINA-B1", "COM"))
             {
-                Assert.Equal("Successfully flashed device", Update(h, file, false));
+                Assert.Equal("Successfully flashed device", Update(h, file, false, out _));
                 AssertFlashedAndAnswering(h, data, "NINA-B1");
             }
         }
@@ -236,13 +215,14 @@ namespace welranix.Tests
 
         /// <summary>
         /// Opens Software Update on the harness's COM link, presses Update on the file and returns
-        /// the status that the form shows then.
+        /// the status that the form shows then, and the port that it showed.
         /// </summary>
-        private static string Update(ModuleHarness h, string file, bool inBootLoader)
+        private static string Update(ModuleHarness h, string file, bool inBootLoader, out string port)
         {
             h.InitFile.FlashPath = file;
             var flash = ModuleHarness.Field<Flash>(h.Form, "flash");
             string status = null;
+            string shownPort = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -251,6 +231,7 @@ namespace welranix.Tests
                     return;
                 }
                 timer.Stop();
+                shownPort = ModuleHarness.Field<ComboBox>(flash, "comboBoxComPort").Text;
                 ModuleHarness.Field<CheckBox>(flash, "checkBoxBoot").Checked = inBootLoader;
                 Press(flash, "buttonUpdate");
                 status = ModuleHarness.Field<ToolStripStatusLabel>(flash, "toolStripStatusLabel").Text;
@@ -259,6 +240,7 @@ namespace welranix.Tests
             timer.Start();
             h.Click("buttonFlashDevice");
             timer.Dispose();
+            port = shownPort;
             return status;
         }
 
