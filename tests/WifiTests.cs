@@ -72,7 +72,7 @@ namespace welranix.Tests
         }
 
         [Fact]
-        public void VsieGetReadsItsOwnIdAfterAnotherIsSet()
+        public void VsieGetReadsWhatItsOwnIdLastSet()
         {
             using (var h = Start())
             {
@@ -88,8 +88,15 @@ namespace welranix.Tests
                 Press(h, "buttonVsieClear");
 
                 Press(h, "buttonVsieGet");
-
                 Assert.Equal("D4CA6E", h.Control<TextBox>("textBoxVoui").Text);
+
+                // Set with all three boxes cleared empties the element.
+                Press(h, "buttonVsieClear");
+                Press(h, "buttonVsieSet");
+                h.Control<TextBox>("textBoxVoui").Text = "D4CA6E";
+                Press(h, "buttonVsieGet");
+
+                Assert.Equal("", h.Control<TextBox>("textBoxVoui").Text);
             }
         }
 

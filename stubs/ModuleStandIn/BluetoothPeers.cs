@@ -110,6 +110,11 @@ namespace ModuleStandIn
             KeyLengths["+UDFCFG"] = 1;
             KeyLengths["+UDBIND"] = 1;
 
+            // Direction finding before anything is set: an update interval of a second, no user
+            // string, off at start-up, the module's address as the anchor id, both angles and no
+            // median buffering.
+            Defaults("+UDFCFG", "1,1000", "2,\"\"", "3,0", "4,\"" + Identity["bluetooth"] + "\"", "5,1", "8,0");
+
             // Inquiry and Low Energy discovery: the nearby devices; an active discovery reports each
             // device by its advertisement and then by its scan response, which carries the name.
             Handle("+UBTI", (s, c) =>

@@ -21,13 +21,9 @@ namespace ModuleStandIn
         {
             KeyLengths["+UBTLEDIS"] = 1;
             KeyLengths["+UBTPANC"] = 1;
-            foreach (string name in new[] { "+UBTCFG", "+UBTLECFG" })
-            {
-                Handle(name, Configuration);
-            }
             // Each configuration lists a parameter before anything is set, as a module lists its defaults.
-            Store("+UBTCFG", "1", "0");
-            Store("+UBTLECFG", "1", "1600");
+            Defaults("+UBTCFG", "1,0");
+            Defaults("+UBTLECFG", "1,1600");
 
             // Before anything is set: Classic and Low Energy on a model with both, Low Energy only
             // on the others, as a connectable, discoverable and pairable peripheral named after

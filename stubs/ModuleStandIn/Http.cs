@@ -77,31 +77,35 @@ namespace ModuleStandIn
         private static byte[] HttpReply(Peer peer, Command command, byte[] body)
         {
             string path = command.Values[2];
-            var request = (HttpWebRequest)WebRequest.Create("http://" + peer.Address + path);
-            request.Method = HttpMethods[command.Values[1]];
-            request.AllowAutoRedirect = false;
-            request.Proxy = null;
-            if (body != null)
-            {
-                request.ContentType = command.Values[3];
-                using (Stream stream = request.GetRequestStream())
-                {
-                    stream.Write(body, 0, body.Length);
-                }
-            }
-
             HttpWebResponse response;
             try
             {
+                var request = (HttpWebRequest)WebRequest.Create("http://" + peer.Address + path);
+                request.Method = HttpMethods[command.Values[1]];
+                request.AllowAutoRedirect = false;
+                request.Proxy = null;
+                if (body != null)
+                {
+                    request.ContentType = command.Values[3];
+                    using (Stream stream = request.GetRequestStream())
+                    {
+                        stream.Write(body, 0, body.Length);
+                    }
+                }
                 response = (HttpWebResponse)request.GetResponse();
+            }
+            catch (UriFormatException)
+            {
+                // An address with no host is answered as a server that cannot be reached.
+                response = null;
             }
             catch (WebException e)
             {
                 response = e.Response as HttpWebResponse;
-                if (response == null)
-                {
-                    return Encoding.UTF8.GetBytes(string.Format("\r\n+UUDHTTP:{0},-1,,\r\n", peer.Handle));
-                }
+            }
+            if (response == null)
+            {
+                return Encoding.UTF8.GetBytes(string.Format("\r\n+UUDHTTP:{0},-1,,\r\n", peer.Handle));
             }
 
             byte[] data;

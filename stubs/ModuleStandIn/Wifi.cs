@@ -31,21 +31,36 @@ namespace ModuleStandIn
             {
                 KeyLengths[name] = 1;
             }
-            foreach (string name in new[] { "+UWSC", "+UBRGC", "+UETHC", "+UWCFG" })
-            {
-                Handle(name, Configuration);
-            }
-            Store("+UWCFG", "0", "1");
+            Defaults("+UWCFG", "0,1");
 
             // Before anything is set: an open access point named after the model on channel 1,
             // with its own address and a DHCP server; PPP with no addresses; vendor specific IEs
-            // with empty values.
+            // with empty values; station 0, Ethernet and bridge 0 off at start-up, with no network
+            // named, over DHCP and no addresses.
             string accessPointName = "\"" + Model + "-" + Identity["accesspoint"].Substring(8) + "\"";
             Defaults("+UWAPC", "0,0,0", "0,2," + accessPointName, "0,4,1", "0,5,1,1", "0,9,1", "0,10,0", "0,11,0", "0,12,0", "0,13,0",
                 "0,100,1", "0,101,192.168.2.1", "0,102,255.255.255.0", "0,103,192.168.2.1", "0,104,0.0.0.0", "0,105,0.0.0.0",
                 "0,106,1", "0,107,0", "0,300,1", "0,301,100");
             Defaults("+UPPPC", "101,0.0.0.0", "102,0.0.0.0", "104,0.0.0.0", "105,0.0.0.0", "106,0");
             Defaults("+UWVSIE", "0,1,,,", "1,1,,,");
+            Defaults("+UWSC", "0,0,0", "0,2,\"\"", "0,5,1", "0,100,2", "0,101,0.0.0.0", "0,102,0.0.0.0", "0,103,0.0.0.0",
+                "0,104,0.0.0.0", "0,105,0.0.0.0", "0,107,0", "0,301,0", "0,302,0");
+            Defaults("+UETHC", "0,0", "1,0", "2,0", "3,0", "4,1", "5,0", "100,2", "101,0.0.0.0", "102,0.0.0.0", "103,0.0.0.0",
+                "104,0.0.0.0", "105,0.0.0.0", "107,0");
+            Defaults("+UBRGC", "0,0,0", "0,1,0", "0,2,0", "0,100,0", "0,101,0.0.0.0", "0,102,0.0.0.0", "0,103,0.0.0.0",
+                "0,104,0.0.0.0", "0,105,0.0.0.0", "0,106,0", "0,107,0");
+
+            // The short form id,1,0 empties that id's element.
+            Func<Session, Command, bool> vendorElements = handlers["+UWVSIE"];
+            Handle("+UWVSIE", (s, c) =>
+            {
+                if (c.IsSet && c.Values.Length == 3)
+                {
+                    Store(c.Name, c.Values[0], c.Values[1], "", "", "");
+                    return true;
+                }
+                return vendorElements(s, c);
+            });
 
             // A channel list is stored whole, whatever its length.
             Handle("+UWCL", (s, c) =>
@@ -178,25 +193,6 @@ namespace ModuleStandIn
 
             var plain = PeerFactory;
             PeerFactory = (handle, url) => url.StartsWith("tcp://") || url.StartsWith("udp://") ? new SocketPeer(handle, url) : plain(handle, url);
-        }
-
-        /// <summary>
-        /// "AT+CMD" answers every stored entry, "AT+CMD=key" the entries of that key; anything
-        /// else is the settings store.
-        /// </summary>
-        private bool Configuration(Session session, Command command)
-        {
-            int keyLength = KeyLengths[command.Name];
-            if (command.IsQuery || (command.IsSet && command.Values.Length > keyLength))
-            {
-                return Settings(session, command);
-            }
-            string[] key = command.IsSet ? command.Values : new string[0];
-            foreach (string[] entry in Stored(command.Name).Where(e => e.Length > key.Length && key.Select((v, i) => v == e[i]).All(same => same)))
-            {
-                session.Info(command.Name + ":" + string.Join(",", entry));
-            }
-            return true;
         }
 
         /// <summary>
