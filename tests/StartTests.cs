@@ -39,16 +39,24 @@ namespace welranix.Tests
         [Fact]
         public void UdpLinkAnswersCommands()
         {
-            using (var harness = new ModuleHarness("NINA-B3", "UDP CLIENT"))
+            using (var harness = new ModuleHarness("NINA-B3", "COM"))
             {
+                // A UDP link after a COM link takes AT Mode over UDP.
+                StatusBarPanel model = harness.Control<StatusBar>("statusBarMain").Panels[4];
+                harness.Click("buttonConnect");
+                harness.Connect("UDP CLIENT");
+                harness.Click("buttonAtMode");
+                Assert.Equal("NINA-B3", model.Text);
+
                 // Close Port ends the link: AT Mode reaches nothing until Open Port.
                 harness.Click("buttonConnect");
+                model.Text = "";
                 harness.Click("buttonAtMode");
-                Assert.NotEqual("NINA-B3", harness.Control<StatusBar>("statusBarMain").Panels[4].Text);
+                Assert.NotEqual("NINA-B3", model.Text);
                 harness.Connect("UDP CLIENT");
 
                 harness.Click("buttonAtMode");
-                Assert.Equal("NINA-B3", harness.Control<StatusBar>("statusBarMain").Panels[4].Text);
+                Assert.Equal("NINA-B3", model.Text);
             }
         }
 

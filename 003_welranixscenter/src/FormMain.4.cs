@@ -241,7 +241,7 @@ namespace welranix.s_center
 
                     else if (this.initFile.serial == "UDP CLIENT")
                     {
-
+                        this.serialType = SerialTypes.Udp;
                         this.Spa = new Spa(true);
                         this.Spa.OnRead += new Spa.OnReadHandler(this.OnRead);
 
