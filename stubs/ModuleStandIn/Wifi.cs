@@ -35,8 +35,8 @@ namespace ModuleStandIn
 
             // Before anything is set: an open access point named after the model on channel 1,
             // with its own address and a DHCP server; PPP with no addresses; vendor specific IEs
-            // with empty values; station 0, Ethernet and bridge 0 off at start-up, with no network
-            // named, over DHCP and no addresses.
+            // with empty values; station 0, Ethernet and bridge 0 off at start-up with no addresses,
+            // the station with no network named and the station and Ethernet over DHCP.
             string accessPointName = "\"" + Model + "-" + Identity["accesspoint"].Substring(8) + "\"";
             Defaults("+UWAPC", "0,0,0", "0,2," + accessPointName, "0,4,1", "0,5,1,1", "0,9,1", "0,10,0", "0,11,0", "0,12,0", "0,13,0",
                 "0,100,1", "0,101,192.168.2.1", "0,102,255.255.255.0", "0,103,192.168.2.1", "0,104,0.0.0.0", "0,105,0.0.0.0",
