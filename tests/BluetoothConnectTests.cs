@@ -181,20 +181,11 @@ namespace welranix.Tests
             using (var harness = new ModuleHarness("NINA-W15"))
             {
                 harness.Click("buttonAtMode");
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                ModuleHarness.WhenShown(() => Application.OpenForms.OfType<FormPhyRequest>().FirstOrDefault(f => f.Visible), dialog =>
                 {
-                    var dialog = Application.OpenForms.OfType<FormPhyRequest>().FirstOrDefault(f => f.Visible);
-                    if (dialog != null)
-                    {
-                        timer.Stop();
-                        ModuleHarness.Field<NumericUpDown>(dialog, "numericUpDownAclLink").Text = "2";
-                        ModuleHarness.Field<Button>(dialog, "buttonRequest").PerformClick();
-                    }
-                };
-                timer.Start();
-                harness.Click("buttonPhyRequest");
-                timer.Dispose();
+                    ModuleHarness.Field<NumericUpDown>(dialog, "numericUpDownAclLink").Text = "2";
+                    ModuleHarness.Field<Button>(dialog, "buttonRequest").PerformClick();
+                }, () => harness.Click("buttonPhyRequest"));
 
                 Assert.Equal("2", harness.Form.CommandAndResponse(AtCommand.Raw("AT+UBTLEPHYR?")).Values[0][0]);
             }

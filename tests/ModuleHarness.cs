@@ -51,15 +51,8 @@ namespace welranix.Tests
         /// </summary>
         public void Connect(string link)
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            WhenShown(() => Application.OpenForms.OfType<SerialSettings>().FirstOrDefault(f => f.Visible), dialog =>
             {
-                var dialog = Application.OpenForms.OfType<SerialSettings>().FirstOrDefault(f => f.Visible);
-                if (dialog == null)
-                {
-                    return;
-                }
-                timer.Stop();
                 Field<ComboBox>(dialog, "comboBoxLinkType").SelectedItem = link;
                 Field<TextBox>(dialog, "textBoxIpAddress").Text = "127.0.0.1";
                 Field<TextBox>(dialog, "textBoxIpPort").Text = Port.ToString();
@@ -68,11 +61,30 @@ namespace welranix.Tests
                     Field<ComboBox>(dialog, "comboBoxComPort").Text = ComPort;
                 }
                 Field<Button>(dialog, "buttonOk").PerformClick();
+            }, () => Click("buttonConnect"));
+            WaitFor(() => Field<object>(Form, "serial") != null || link == "UDP CLIENT");
+        }
+
+        /// <summary>
+        /// Runs the press and, while it waits on the form that it opens, runs the action once on
+        /// the first form that find gives.
+        /// </summary>
+        public static void WhenShown<T>(Func<T> find, Action<T> action, Action press) where T : class
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = find();
+                if (form == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                action(form);
             };
             timer.Start();
-            Click("buttonConnect");
+            press();
             timer.Dispose();
-            WaitFor(() => Field<object>(Form, "serial") != null || link == "UDP CLIENT");
         }
 
         /// <summary>

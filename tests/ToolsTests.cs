@@ -141,21 +141,11 @@ namespace welranix.Tests
         /// </summary>
         private static void WithPump(ModuleHarness harness, Action<Performance> action)
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            ModuleHarness.WhenShown(() => Application.OpenForms.OfType<Performance>().FirstOrDefault(f => f.Visible), pump =>
             {
-                var pump = Application.OpenForms.OfType<Performance>().FirstOrDefault(f => f.Visible);
-                if (pump == null)
-                {
-                    return;
-                }
-                timer.Stop();
                 action(pump);
                 pump.Close();
-            };
-            timer.Start();
-            harness.Click("buttonDataPump");
-            timer.Dispose();
+            }, () => harness.Click("buttonDataPump"));
         }
 
         [Fact]

@@ -223,23 +223,14 @@ namespace welranix.Tests
             var flash = ModuleHarness.Field<Flash>(h.Form, "flash");
             string status = null;
             string shownPort = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            ModuleHarness.WhenShown(() => flash.Visible ? flash : null, shown =>
             {
-                if (!flash.Visible)
-                {
-                    return;
-                }
-                timer.Stop();
-                shownPort = ModuleHarness.Field<ComboBox>(flash, "comboBoxComPort").Text;
-                ModuleHarness.Field<CheckBox>(flash, "checkBoxBoot").Checked = inBootLoader;
-                Press(flash, "buttonUpdate");
-                status = ModuleHarness.Field<ToolStripStatusLabel>(flash, "toolStripStatusLabel").Text;
-                Press(flash, "buttonClose");
-            };
-            timer.Start();
-            h.Click("buttonFlashDevice");
-            timer.Dispose();
+                shownPort = ModuleHarness.Field<ComboBox>(shown, "comboBoxComPort").Text;
+                ModuleHarness.Field<CheckBox>(shown, "checkBoxBoot").Checked = inBootLoader;
+                Press(shown, "buttonUpdate");
+                status = ModuleHarness.Field<ToolStripStatusLabel>(shown, "toolStripStatusLabel").Text;
+                Press(shown, "buttonClose");
+            }, () => h.Click("buttonFlashDevice"));
             port = shownPort;
             return status;
         }
@@ -250,23 +241,13 @@ namespace welranix.Tests
         /// </summary>
         private static void SelectFile(Flash flash, string file)
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            ModuleHarness.WhenShown(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != flash), dialog =>
             {
-                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != flash);
-                if (dialog == null)
-                {
-                    return;
-                }
-                timer.Stop();
                 var owner = ModuleHarness.Field<FileDialog>(dialog, "owner");
                 Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
                 ((ComboBox)part("fileNameComboBox")).Text = file;
                 ((Button)part("openSaveButton")).PerformClick();
-            };
-            timer.Start();
-            Press(flash, "buttonSelectFlash");
-            timer.Dispose();
+            }, () => Press(flash, "buttonSelectFlash"));
         }
 
         private static void Invoke(Flash flash, string method)
