@@ -133,9 +133,9 @@ namespace DataTxTest
 
         /// <summary>
         /// Turns the bytes counted since the last tick into a bit rate and restarts the counts.
-        /// elapsedTime.Seconds is only the seconds component and uses whole seconds, so ticks
-        /// shorter than a second skip the update and keep accumulating. For example, 250000 bytes
-        /// over 2 s gives 1000000 bit/s, shown as "1.00 Mbps".
+        /// elapsedTime.TotalSeconds includes fractions of a second, so ticks shorter than a
+        /// second update too. For example, 250000 bytes over 2 s gives 1000000 bit/s, shown as
+        /// "1.00 Mbps".
         /// </summary>
         private void intervalTimeout(Object o, EventArgs args)
         {
@@ -144,11 +144,11 @@ namespace DataTxTest
             TimeSpan elapsedTime = currentTime.Subtract(dateTime);
             for (int i = 0; i < data.Length; i++)
             {
-                if ((String.IsNullOrEmpty(data[i].bdAddress) == false) && (elapsedTime.Seconds > 0))
+                if ((String.IsNullOrEmpty(data[i].bdAddress) == false) && (elapsedTime.TotalSeconds > 0))
                 {
-                    data[i].bitRateCurrentRx = GetBitSize((data[i].nBytesRx * 8)/ elapsedTime.Seconds);
+                    data[i].bitRateCurrentRx = GetBitSize((data[i].nBytesRx * 8)/ elapsedTime.TotalSeconds);
                     data[i].nBytesRx = 0;
-                    data[i].bitRateCurrentTx = GetBitSize((data[i].nBytesTx * 8) / elapsedTime.Seconds);
+                    data[i].bitRateCurrentTx = GetBitSize((data[i].nBytesTx * 8) / elapsedTime.TotalSeconds);
                     data[i].nBytesTx = 0;
                 }
             }
@@ -233,9 +233,8 @@ namespace DataTxTest
                 throw new Exception("No Connection");
             }
 
-            // The packetCheck field is forced false; only the parameter shapes this first packet.
-            // Receive checks and later packets use the field.
-            this.packetCheck = false;
+            // The packetCheck field takes the parameter; receive checks and later packets use it.
+            this.packetCheck = packetCheck;
             int frameSize = data[index].frameSize;
             // The peer's frame size is capped so the packet fits the buffers.
             if (frameSize > maxPacketSize)
@@ -305,8 +304,8 @@ namespace DataTxTest
         }
 
         /// <summary>
-        /// Writes raw UTF-8 text without packet framing. While data is being sent, it sets runAt,
-        /// which makes the write loop send the edmPacketAt contents instead of this text.
+        /// Writes raw UTF-8 text without packet framing. While data is being sent, the text is
+        /// framed in edmPacketAt and runAt makes the write loop send it.
         /// </summary>
         public bool sendAtCmd(String command)
         {
@@ -329,6 +328,7 @@ namespace DataTxTest
                 }
                 else
                 {
+                    edmPacketAt.configureAtCmdReq(command);
                     runAt = true;
                     bPass = true;
                 }
@@ -445,26 +445,28 @@ namespace DataTxTest
                                 // Multipoint.
                                 index = getDataIndex(edmPacketRx.bdAddress);
 
-                                // A new peer in a free slot starts with zeroed counters.
-                                if (data[index].bdAddress != edmPacketRx.bdAddress)
+                                // When the table is full, index is -1 and the event is ignored.
+                                if (index >= 0)
                                 {
-                                    // When the table is full, index is -1, and the exception is
-                                    // swallowed by the outer catch. That also ends the read loop.
-                                    data[index].clearAll();
-                                    data[index].bdAddress = edmPacketRx.bdAddress;
+                                    // A new peer in a free slot starts with zeroed counters.
+                                    if (data[index].bdAddress != edmPacketRx.bdAddress)
+                                    {
+                                        data[index].clearAll();
+                                        data[index].bdAddress = edmPacketRx.bdAddress;
+                                    }
+                                    data[index].channel = edmPacketRx.channel;
+                                    data[index].connected = true;
+                                    if (edmPacketRx.frameSize == 0)
+                                    {
+                                        // Android, Windows, iOS are all 1460 byte MTU.
+                                        data[index].frameSize = 1460;
+                                    }
+                                    else
+                                    {
+                                        data[index].frameSize = edmPacketRx.frameSize;
+                                    }
+                                    data[index].profile = edmPacketRx.profile;
                                 }
-                                data[index].channel = edmPacketRx.channel;
-                                data[index].connected = true;
-                                if (edmPacketRx.frameSize == 0)
-                                {
-                                    // Android, Windows, iOS are all 1460 byte MTU.
-                                    data[index].frameSize = 1460;
-                                }
-                                else
-                                {
-                                    data[index].frameSize = edmPacketRx.frameSize;
-                                }
-                                data[index].profile = edmPacketRx.profile;
 
                                 if (runRx == false)
                                 {
@@ -565,8 +567,13 @@ namespace DataTxTest
                                 rxAsyncRes = this.serialStream.BeginRead(edmPacketRx.buf, 0, EdmPacket.HEADER_SIZE, rxCallback, null);
                                 break;
                             default:
-                                // An unknown type lands in the outer catch, and no new read is
-                                // issued, so reception stops.
+                                // An unknown type lands in the outer catch; the next read is
+                                // issued first, so reception goes on.
+                                if (runRx == true)
+                                {
+                                    edmPacketRx.clear();
+                                    rxAsyncRes = this.serialStream.BeginRead(edmPacketRx.buf, 0, EdmPacket.HEADER_SIZE, rxCallback, null);
+                                }
                                 throw new Exception("Unknown Packet Type");
                         }
                     }
@@ -599,7 +606,7 @@ namespace DataTxTest
         /// <summary>
         /// Counts the payload of the write just finished, then starts the next write. A pending AT
         /// command goes first; otherwise it moves round-robin to the next connected peer. When no
-        /// peer is connected, the chain stops although runTx stays true.
+        /// peer is connected, the chain stops and runTx is cleared.
         /// </summary>
         private void OnCompleteTx(IAsyncResult ar)
         {
@@ -634,8 +641,7 @@ namespace DataTxTest
 
                 if(runAt == true)
                 {
-                    // edmPacketAt is written as it stands, whether it was last filled by
-                    // sendEdmAtCmd or not.
+                    // edmPacketAt holds the command that sendEdmAtCmd or sendAtCmd framed.
                     txAsyncRes = this.serialStream.BeginWrite(edmPacketAt.buf, 0, edmPacketAt.length + EdmPacket.HEADER_SIZE + EdmPacket.TAIL_SIZE, txCallback, null);
                     tx = Tx.AT;             
                 }
@@ -655,6 +661,10 @@ namespace DataTxTest
 
                         this.txAsyncRes = this.serialStream.BeginWrite(edmPacketTx.buf, 0, edmPacketTx.length + EdmPacket.HEADER_SIZE + EdmPacket.TAIL_SIZE, txCallback, null);
                         tx = Tx.DATA;
+                    }
+                    else
+                    {
+                        runTx = false;
                     }
                 }
                 else if ((runTx == true) && (txOnce == true))

@@ -27,7 +27,7 @@ namespace DataTxTest
         private const int MAX_DATA_LEN = MAX_LENGTH - 3;
 
         /// <summary>
-        /// Bit rate interval in ms; EdmThroughput works in whole seconds.
+        /// Bit rate interval in ms.
         /// </summary>
         private const int RATE_PERIOD = 1000;
 
