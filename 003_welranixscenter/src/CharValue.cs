@@ -122,10 +122,12 @@ namespace welranix.s_center
                     //Temperature Measurement
                     case (UInt16)10780:
                         {
-                            // 10780 is 0x2A1C. Byte 0 holds flags, and BitConverter reads bytes 1
-                            // to 4 as a single-precision float in machine byte order. The value
-                            // needs at least 5 bytes.
-                            float measurement = System.BitConverter.ToSingle(HexValue.ConvertFromHexToBytes(hexValue.hexString), 1);
+                            // 10780 is 0x2A1C. Byte 0 holds flags, bytes 1 to 3 hold a signed
+                            // 24-bit little-endian mantissa and byte 4 a signed base-10 exponent.
+                            // The value needs at least 5 bytes.
+                            byte[] tempBytes = HexValue.ConvertFromHexToBytes(hexValue.hexString);
+                            int mantissa = tempBytes[1] | (tempBytes[2] << 8) | ((sbyte)tempBytes[3] << 16);
+                            float measurement = (float)(mantissa * Math.Pow(10, (sbyte)tempBytes[4]));
                             // "0.0" uses the current culture's decimal separator.
                             string temperatureString = string.Format("{0}",measurement.ToString("0.0"));
                             // Flag bit 0 picks the unit: set means Fahrenheit, clear means
