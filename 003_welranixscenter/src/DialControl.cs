@@ -193,10 +193,12 @@ namespace welranix.s_center
                 return;
             }
 
-            var needle = RenderNeedle();
-            // Centers the square image in the control. For example, Width 200 and Height 120 give
-            // diameter 120, so the image is drawn at x 40, y 0.
-            graphics.DrawImage(needle, (Width - diameter) / 2, (Height - diameter) / 2, dialImage.Width, dialImage.Height);
+            using (var needle = RenderNeedle())
+            {
+                // Centers the square image in the control. For example, Width 200 and Height
+                // 120 give diameter 120, so the image is drawn at x 40, y 0.
+                graphics.DrawImage(needle, (Width - diameter) / 2, (Height - diameter) / 2, dialImage.Width, dialImage.Height);
+            }
         }
 
         protected override void OnForeColorChanged(EventArgs e)
