@@ -57,7 +57,7 @@ namespace welranix.s_center
 				return str.Substring( index, length );
 			}
 
-			return str.Substring( index );
+			return index < str.Length ? str.Substring( index ) : "";
 		}
 
 		/// <summary>
