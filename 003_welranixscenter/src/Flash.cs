@@ -245,7 +245,7 @@ namespace welranix.s_center
         {
             try
             {
-                using (var sr = new StreamReader(new FileStream(file, FileMode.Open)))
+                using (var sr = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read)))
                     return sr.ReadToEnd();
             }
             catch {}
@@ -385,13 +385,17 @@ namespace welranix.s_center
 
             var flashtool = new FlashTool.FlashTool(e);
             var worker = new BackgroundWorker();
+            Exception workerError = null;
             worker.DoWork += (s, a) => { flashtool.Run(args); };
+            worker.RunWorkerCompleted += (s, a) => { workerError = a.Error; };
             worker.RunWorkerAsync();
             while (worker.IsBusy)
             {
                 Thread.Sleep(100);
                 Application.DoEvents();
             }
+            if (workerError != null)
+                throw workerError;
         }
 
         /// <summary>
