@@ -56,6 +56,7 @@ namespace welranix.s_center
                 }
                 // A null value clears every field by loading an empty mqtt URL.
                 Url url = value != null ? value : new Url("mqtt", "");
+                checkBoxData.Checked = url.Scheme == "at-mqtt";
                 hostAddress.Text = url.Host;
                 hostPort.Text = url.Port;
                 clientName.Text = url["client"];
