@@ -156,6 +156,11 @@ Event: Port data has been received.
                     try
                     {
                         var sp = (SerialPort) sender;
+                        // An earlier event may already have drained the lines this one was raised for.
+                        if (sp.BytesToRead == 0)
+                        {
+                            return;
+                        }
                         // ReadLine returns text up to the port's NewLine ('\n' by default), which
                         // ends every message this form sends.
                         RxString = sp.ReadLine();
@@ -1014,8 +1019,11 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
                 // Send data out
                 buttonTCPPing_Click(this, null);
 
-                timer1.Interval = 1000;
-                timer1.Enabled = true;
+                AsyncInvoke(() =>
+                {
+                    timer1.Interval = 1000;
+                    timer1.Enabled = true;
+                });
 
                 // Read data from the server
                 var buffer = new byte[tcpClient.ReceiveBufferSize];
@@ -1034,7 +1042,7 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
                 }
 
                 ar = stream.BeginRead(buffer, 0, buffer.Length, ReadCallback,
-                    buffer); //We do not call EndRead of the NetworkStream in this callback because we are not effectively writing something to the consumer, the consumer here is the callback itself.
+                    buffer); //EndRead for this read is called when ReadCallback runs for it.
 
                 success = ar.AsyncWaitHandle.WaitOne(); // check if there is data to read
                 if (!success)
@@ -1053,10 +1061,12 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
             NetworkStream ns;
             IAsyncResult ar = null;
             var success = false;
+            int bytesRead;
 
             try
             {
                 ns = tcpClient.GetStream();
+                bytesRead = ns.EndRead(result);
             }
             catch (Exception ex)
             {
@@ -1066,8 +1076,14 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
 
             // Get the received data
             var buffer = (byte[]) result.AsyncState;
-            // The whole buffer is decoded, not just the bytes of this read.
-            var receivedData = Encoding.ASCII.GetString(buffer, 0, buffer.Length);
+            if (bytesRead == 0)
+            {
+                Logg("Connection lost");
+                return;
+            }
+
+            // Only the bytes of this read are decoded.
+            var receivedData = Encoding.ASCII.GetString(buffer, 0, bytesRead);
 
             // Clear the received data buffer for the next read callback call
             Array.Clear(buffer, 0, buffer.Length);
@@ -1100,7 +1116,7 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
                 // Each callback starts the next read with the same buffer, so reading continues
                 // until the stream throws.
                 ar = ns.BeginRead(buffer, 0, buffer.Length, ReadCallback,
-                    buffer); //We do not call EndRead of the NetworkStream in this callback because we are not effectively writing something to the consumer, the consumer here is the callback itself.
+                    buffer); //EndRead for this read is called when ReadCallback runs for it.
             }
             catch (Exception ex)
             {
