@@ -610,7 +610,7 @@ namespace welranix.s_center
                         txSize = nBytes;
                         byte[] temp = new byte[txSize];
 						Buffer.BlockCopy(bufTx, 0, temp, 0, txSize);
-                        spa.WriteDataAsync(serial, channel, bufTx, txSize, OnCompleteTx);
+                        spa.WriteDataAsync(serial, channel, temp, txSize, OnCompleteTx);
                         data.TxByteCount += (ulong) txSize;
                         data.TxBytesTotal += (ulong) txSize;
 
@@ -1262,7 +1262,7 @@ namespace welranix.s_center
 
                     timeRoundtrip = timeRoundtrip + (int)reply.RoundtripTime;
 
-                    // The stop request is checked only after a successful reply.
+                    // The stop request is checked after each reply and after each timeout.
                     if (buttonTx.Text == "Start")
                         break;
 
@@ -1284,6 +1284,10 @@ namespace welranix.s_center
                     // This runs "arp -d" for the target after a timeout and does not wait for the
                     // process.
                     RemoveArp(PingTarget);
+
+                    Application.DoEvents();
+                    if (buttonTx.Text == "Start")
+                        break;
                 }
 
                 //Logic to reset the count to zero, thereby, creating a never-ending process
