@@ -56,6 +56,7 @@ namespace welranix.s_center
                     {
                         IsBackground = true
                     };
+                    this.pollingThread = thread;
                     thread.Start();
                 }
             }
@@ -89,7 +90,7 @@ namespace welranix.s_center
 
         private void PollingThread()
         {
-            while (this.enabled)
+            while (this.enabled && this.pollingThread == Thread.CurrentThread)
             {
                 RefreshEntries();
                 Thread.Sleep(POLL_IDLE);
@@ -181,5 +182,7 @@ namespace welranix.s_center
         private List<Entry> entries;
 
         private volatile bool enabled;
+
+        private volatile Thread pollingThread;
     }
 }
