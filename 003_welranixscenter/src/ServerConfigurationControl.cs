@@ -222,8 +222,8 @@ namespace welranix.s_center
         // Commit whatever the control is currently showing to server configurations (by index)
         private void CommitCurrent()
         {
-            // The flags list position is the flag value: 0 None, 1 AtOverAir, 2 DataOverAt. Both
-            // together have no entry, and Disabled drops any chosen flags.
+            // The flags list position is the flag value: 0 None, 1 AtOverAir, 2 DataOverAt, 3 both
+            // together, and Disabled drops any chosen flags.
             var flags = (ServerConfiguration.Flags) comboBoxServerFlags.SelectedIndex;
 
             // The type list puts URL at position 7 while its enum value is 255. Every other
@@ -618,7 +618,8 @@ namespace welranix.s_center
             this.comboBoxServerFlags.Items.AddRange(new object[] {
             "None",
             "Allow AT over air",
-            "Enable Data over AT"});
+            "Enable Data over AT",
+            "AT over air and Data over AT"});
             this.comboBoxServerFlags.Location = new System.Drawing.Point(77, 134);
             this.comboBoxServerFlags.Name = "comboBoxServerFlags";
             this.comboBoxServerFlags.Size = new System.Drawing.Size(122, 21);
