@@ -573,7 +573,7 @@ namespace welranix.s_center
 					{
 						result = true;
 						done = true;
-						length = response.IndexOf(BootResponse) + BootResponse.Length;
+						length = response.ToLower().IndexOf(BootResponse) + BootResponse.Length;
 					}
 					else if (response.IndexOf(ErrorResponse) != -1)
 					{
@@ -759,7 +759,7 @@ namespace welranix.s_center
             var splitString = new[] { "\r\n" };
 
             // Element 0 is the echo line and is dropped; empty lines stay as empty entries.
-            var rspLines = mRsp.Split(splitString, StringSplitOptions.None);
+            var rspLines = mRsp.Replace(OkResponse, "").Split(splitString, StringSplitOptions.None);
 
             if (rspLines.Length <= 1)
                 return true;
