@@ -68,8 +68,10 @@ namespace welranix.s_center {
             moduleTime.NtpClient = (ModuleTime.NtpClientSettings)comboBoxNtpClient.SelectedIndex;
 
             // NTP servers
-            servers[currentServer].Host = textBoxServerHost.Text;
-            // The line above saves the host still being edited. Edits reach servers only here or
+            if (comboBoxNtpClient.SelectedIndex != 0) {
+                servers[currentServer].Host = textBoxServerHost.Text;
+            }
+            // The lines above save the host still being edited. Edits reach servers only here or
             // when another server is selected.
             for (int index = 0; index < 5; ++index) {
                 moduleTime.NtpServers[index].Host = servers[index].Host;
@@ -96,6 +98,7 @@ namespace welranix.s_center {
             // current slot. The cast assumes the enum values 0..2 follow the item order Disabled,
             // Polling, Listen Only.
             comboBoxNtpClient.SelectedIndex = (int)value.NtpClient;
+            comboBoxNtpClient_SelectedIndexChanged(comboBoxNtpClient, EventArgs.Empty);
         }
 
         // Select event handler for NtpClient combobox
@@ -107,8 +110,8 @@ namespace welranix.s_center {
             if (comboBoxNtpClient.SelectedIndex != 0) {
                 SelectServer();
             } else {
-                // Only the display is cleared, but a later GenerateModuleTime then stores this
-                // empty host for the current slot.
+                // Only the display is cleared; GenerateModuleTime keeps the stored host while
+                // the client is Disabled.
                 textBoxServerHost.Text = "";
                 textResolvedIp.Text = "";
                 textStatus.Text = "";
