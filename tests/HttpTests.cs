@@ -64,6 +64,19 @@ namespace welranix.Tests
             Assert.Equal("body", Encoding.UTF8.GetString(response.Content));
         }
 
+        [Fact]
+        public void GetOfAQueryRightAfterTheHostAsksForTheRootPath()
+        {
+            string reply = "HTTP/1.1 200 OK\r\nContent-Length: 4\r\n\r\nbody";
+            var request = new HttpRequest(HttpRequest.Methods.Get, SimpleHttpProtocol.CleanUrl("127.0.0.1?a=1"));
+
+            string sent;
+            var response = Exchange(request, reply, out sent);
+
+            Assert.Equal("GET /?a=1 HTTP/1.1\r\nHost: 127.0.0.1:{0}\r\n\r\n", sent);
+            Assert.Equal("body", Encoding.UTF8.GetString(response.Content));
+        }
+
         /// <summary>
         /// Serves one reply on a free loopback port and gives back the request as it arrived, with
         /// the port written as {0}.

@@ -138,7 +138,15 @@ namespace welranix.s_center
             }
 
             string[] schemeHostSplit = Split(urlString, "://", true);
-            string[] portQuerySplit = Split(schemeHostSplit[1], "/");
+            string afterScheme = schemeHostSplit[1];
+            int queryIndex = afterScheme.IndexOf('?');
+            int slashIndex = afterScheme.IndexOf('/');
+            if (queryIndex >= 0 && (slashIndex < 0 || queryIndex < slashIndex))
+            {
+                // A query directly after the host implies the root path.
+                afterScheme = afterScheme.Insert(queryIndex, "/");
+            }
+            string[] portQuerySplit = Split(afterScheme, "/");
             string[] hostPortSplit = Split(portQuerySplit[0], ":");
             string[] pathQuerySplit = Split(portQuerySplit[1], "?");
 
