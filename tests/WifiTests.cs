@@ -232,6 +232,17 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void ScanLineOfAHiddenNetworkKeepsTheFieldsAfterItsEmptySsid()
+        {
+            var network = new WifiScanResult("D4CA6E1000C4,1,,6,-80,0,0,0,0,\"SE\",0\r\n");
+
+            Assert.Equal("", network.Ssid);
+            Assert.Equal(6, network.Channel);
+            Assert.Equal(-80, network.Rssi);
+            Assert.Equal("SE", network.CountryCode);
+        }
+
+        [Fact]
         public void StationReplyRowsCarryIdParameterAndQuotedValue()
         {
             var response = AtResponse.From("AT+UWSC=0\r\r\n+UWSC:0,2,\"a,b\"\r\n\r\n+UWSC:0,5,2\r\n\r\nOK\r\n", '\r', '\n');

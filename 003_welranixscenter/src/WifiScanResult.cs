@@ -53,7 +53,7 @@ namespace welranix.s_center
         {
             if (string.IsNullOrEmpty(of)) { return ""; }
             int index = 0;
-            do
+            while (index < of.Length && of[index] != ',')
             {
                 if (of[index] == '\"')
                 {
@@ -67,7 +67,7 @@ namespace welranix.s_center
                     }
                 }
                 index++;
-            } while (index < of.Length && of[index] != ',');
+            }
 
             string ret = "";
             if (index == 0) // empty string, remove , and return
