@@ -124,7 +124,8 @@ namespace Reflector_NG
                 // The reflector starts receiving inside its constructor, before it is added to the
                 // list or its close handler is attached.
                 var tq = new TCPReflector(tl.AcceptSocket());
-                listnerList.Add(tq);
+                lock (listnerList)
+                    listnerList.Add(tq);
                 tq.ReflectorClosed += TCPReflectorClosedHandler;
             }
         }
@@ -146,13 +147,16 @@ namespace Reflector_NG
         /// </summary>
         private void OnTimedEvent(object source, ElapsedEventArgs e)
         {
-            if (listnerList.Count > 0)
+            object[] snapshot;
+            lock (listnerList)
+                snapshot = listnerList.ToArray();
+            if (snapshot.Length > 0)
             {
-                Printer.WriteLine("Running cleanup...({0})", listnerList.Count);
+                Printer.WriteLine("Running cleanup...({0})", snapshot.Length);
 
                 // Iterates a snapshot, because closing a connection removes it from the list
                 // through the handler.
-                foreach (TCPReflector conn in listnerList.ToArray())
+                foreach (TCPReflector conn in snapshot)
                 {
                     // A connection that has never received data still has the default
                     // LastReceiveTime, so it counts as timed out at its first cleanup.
@@ -177,9 +181,15 @@ namespace Reflector_NG
 
             // The close event and the cleanup can both report the same connection, so removal
             // happens at most once.
-            if (listnerList.Contains(tcp))
+            bool removed;
+            lock (listnerList)
             {
-                listnerList.Remove(tcp);
+                removed = listnerList.Contains(tcp);
+                if (removed)
+                    listnerList.Remove(tcp);
+            }
+            if (removed)
+            {
                 tcp.ReflectorClosed -= TCPReflectorClosedHandler;
 
                 try
