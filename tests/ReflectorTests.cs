@@ -25,5 +25,23 @@ namespace welranix.Tests
                 Assert.Equal(sent, Programs.ReadExactly(stream, sent.Length));
             }
         }
+
+        [Fact]
+        public void UdpClientGetsItsDatagramBackOnItsOwnPort()
+        {
+            int port = Programs.FreePort();
+            using (var reflector = Programs.Start("ReflectorNG.exe", "-p " + port))
+            using (var client = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                // The TCP listener opens after the UDP one, so a connect means both are up.
+                Programs.ConnectTcp(port).Close();
+                client.Client.ReceiveTimeout = 5000;
+                byte[] sent = Encoding.ASCII.GetBytes("hello udp reflector");
+                client.Send(sent, sent.Length, new IPEndPoint(IPAddress.Loopback, port));
+
+                var from = new IPEndPoint(IPAddress.Any, 0);
+                Assert.Equal(sent, client.Receive(ref from));
+            }
+        }
     }
 }

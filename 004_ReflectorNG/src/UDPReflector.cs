@@ -63,9 +63,8 @@ namespace Reflector_NG
                 // port.
                 var iep = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 666);
                 data = udpClient.EndReceive(ar, ref iep);
-                // Replies to the sender's address but on the listening port, not on the sender's
-                // source port.
-                udpClient.Send(data, data.Length, iep.Address.ToString(), port);
+                // Replies to the sender's address and source port.
+                udpClient.Send(data, data.Length, iep);
 
                 Receive();
             }
