@@ -453,7 +453,7 @@ namespace welranix.s_center
       buttonBasicGattRole.Text = "Get Low Energy";
       toolTipToolbox.SetToolTip(buttonBasicGattRole, "Activate LE Central to be able to connect peer");
       buttonBasicGattRole.UseVisualStyleBackColor = true;
-      buttonBasicGattRole.Click += new System.EventHandler(button22_Click_1);
+      buttonBasicGattRole.Click += new System.EventHandler(buttonBasicGattRole_Click);
       point = new System.Drawing.Point(507, 125);
       textBoxiBeaconTx.Location = point;
       textBoxiBeaconTx.Name = "textBoxiBeaconTx";
@@ -664,7 +664,7 @@ namespace welranix.s_center
       buttonDisableFlowStore.Text = "EVK-ODIN-W2 via ST-LINK";
       toolTipToolbox.SetToolTip(buttonDisableFlowStore, "This will disable flowcontrol, store and reboot the EVK-ODIN-W2" + "\r\n" + "NOTE: Flowcontrol in s-center will also be disabled" + "\r\n" + "Right click to install drivers.");
       buttonDisableFlowStore.UseVisualStyleBackColor = true;
-      buttonDisableFlowStore.Click += new System.EventHandler(button21_Click);
+      buttonDisableFlowStore.Click += new System.EventHandler(buttonDisableFlowStore_Click);
       buttonDisableFlowStore.MouseUp += new System.Windows.Forms.MouseEventHandler(buttonDisableFlowStore_MouseClick);
       point = new System.Drawing.Point(97, 125);
       textBoxEthernetPhyAddress.Location = point;
@@ -1073,7 +1073,7 @@ namespace welranix.s_center
       textBoxLEAdvertiseData.Size = size;
       textBoxLEAdvertiseData.TabIndex = 5;
       textBoxLEAdvertiseData.Text = "020A04051218002800110701D7E9014FF344E7838FE226B9E15624";
-      textBoxLEAdvertiseData.TextChanged += new System.EventHandler(textBoxLEAdvertiseData_TextChanged_1);
+      textBoxLEAdvertiseData.TextChanged += new System.EventHandler(textBoxLEAdvertiseData_TextChanged);
       point = new System.Drawing.Point(354, 21);
       buttonBluetoothLowEnergyAdvertiseData.Location = point;
       buttonBluetoothLowEnergyAdvertiseData.Name = "buttonBluetoothLowEnergyAdvertiseData";

@@ -12,7 +12,7 @@ namespace welranix.s_center
     /// </summary>
     public partial class FormMain
     {
-        private void button22_Click_1(object sender, EventArgs e)
+        private void buttonBasicGattRole_Click(object sender, EventArgs e)
         {
             /// Transaction start 
             ConsoleDeactivate();
@@ -890,7 +890,7 @@ namespace welranix.s_center
             ConsoleActivate();
         }
 
-        private void buttonGattServerSendValue_Click(object sender, EventArgs e)
+        private void buttonGattServerSendNotification_Click(object sender, EventArgs e)
         {
             if (listBoxGattActiveCharacteristic.SelectedIndex < 0)
             {
@@ -953,7 +953,7 @@ namespace welranix.s_center
             // Notify and indicate are checked independently, so one tick can send both.
             if (checkBoxGattServerCharacteristicNotify.Checked)
             {
-                buttonGattServerSendValue_Click(this, null);
+                buttonGattServerSendNotification_Click(this, null);
             }
             if (checkBoxGattServerCharacteristicIndication.Checked)
             {

@@ -385,7 +385,7 @@ namespace welranix.s_center
         /// <summary>
         /// Disconnects the peer whose handle is chosen (AT+UDCPC).
         /// </summary>
-        private void buttonSimpleNoSSID_Click(object sender, EventArgs e)
+        private void buttonSimpleDisconnectPeer_Click(object sender, EventArgs e)
         {
             errorProvider.SetError(comboBoxSimplePeerHandle, "");
             var peer = comboBoxSimplePeerHandle.SelectedItem as DevicePeer;
@@ -435,7 +435,7 @@ namespace welranix.s_center
                 AwaitStartup();
             });
             Cursor = Cursors.Default;
-            button22_Click_1(sender, e);
+            buttonBasicGattRole_Click(sender, e);
         }
 
         /// <summary>

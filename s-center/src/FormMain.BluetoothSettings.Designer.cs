@@ -1173,7 +1173,7 @@ namespace welranix.s_center
       this.textBoxLEScanData.Size = new System.Drawing.Size(343, 22);
       this.textBoxLEScanData.TabIndex = 0;
       this.textBoxLEScanData.Text = "1109426C7565746F6F746820446576696365";
-      this.textBoxLEScanData.TextChanged += new System.EventHandler(this.textBoxLEAdvertiseData_TextChanged);
+      this.textBoxLEScanData.TextChanged += new System.EventHandler(this.textBoxLEScanData_TextChanged);
       // 
       // buttonBluetoothLowEnergyScanData
       // 

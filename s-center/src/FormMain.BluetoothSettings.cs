@@ -656,7 +656,7 @@ namespace welranix.s_center
         /// <summary>
         /// A changed scan data text is not checked yet.
         /// </summary>
-        private void textBoxLEAdvertiseData_TextChanged(object sender, EventArgs e)
+        private void textBoxLEScanData_TextChanged(object sender, EventArgs e)
         {
             errorProvider.SetError(textBoxLEScanData, "");
         }
@@ -664,7 +664,7 @@ namespace welranix.s_center
         /// <summary>
         /// A changed advertise data text is not checked yet.
         /// </summary>
-        private void textBoxLEAdvertiseData_TextChanged_1(object sender, EventArgs e)
+        private void textBoxLEAdvertiseData_TextChanged(object sender, EventArgs e)
         {
             errorProvider.SetError(textBoxLEAdvertiseData, "");
         }

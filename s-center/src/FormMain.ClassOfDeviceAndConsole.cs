@@ -904,7 +904,7 @@ namespace welranix.s_center
         /// <summary>
         /// Save current settings (UART)
         /// </summary>
-        private void button21_Click(object sender, EventArgs e)
+        private void buttonDisableFlowStore_Click(object sender, EventArgs e)
         {
             if (this.serialPort == null)
                 return;
@@ -999,7 +999,7 @@ namespace welranix.s_center
         /// <summary>
         /// Disconnect to cancel the gatt operation
         /// </summary>
-        private void button22_Click(object sender, EventArgs e)
+        private void buttonBasicGattDisconnect_Click(object sender, EventArgs e)
         {
             buttonGattDisconnect_Click(this, null);
         }

@@ -698,7 +698,7 @@ namespace welranix
                 this.buttonBasicGattDisconnect.Text = "Disconnect ACL";
                 this.buttonBasicGattDisconnect.UseVisualStyleBackColor = true;
                 this.buttonBasicGattDisconnect.Visible = false;
-                this.buttonBasicGattDisconnect.Click += new System.EventHandler(this.button22_Click);
+                this.buttonBasicGattDisconnect.Click += new System.EventHandler(this.buttonBasicGattDisconnect_Click);
                 // 
                 // buttonGattConnect
                 // 
@@ -1090,7 +1090,7 @@ namespace welranix
                 this.buttonSimpleDisconnectPeer.TabIndex = 7;
                 this.buttonSimpleDisconnectPeer.Text = "Disconnect Peer";
                 this.buttonSimpleDisconnectPeer.UseVisualStyleBackColor = true;
-                this.buttonSimpleDisconnectPeer.Click += new System.EventHandler(this.buttonSimpleNoSSID_Click);
+                this.buttonSimpleDisconnectPeer.Click += new System.EventHandler(this.buttonSimpleDisconnectPeer_Click);
                 // 
                 // groupBoxBasicFind
                 // 

@@ -451,7 +451,7 @@ namespace welranix.s_center
             this.buttonGattServerSendNotification.TabIndex = 28;
             this.buttonGattServerSendNotification.Text = "Send Notification";
             this.buttonGattServerSendNotification.UseVisualStyleBackColor = true;
-            this.buttonGattServerSendNotification.Click += new global::System.EventHandler(this.buttonGattServerSendValue_Click);
+            this.buttonGattServerSendNotification.Click += new global::System.EventHandler(this.buttonGattServerSendNotification_Click);
             this.textBoxGattServerValue.Location = new global::System.Drawing.Point(610, 22);
             this.textBoxGattServerValue.Name = "textBoxGattServerValue";
             this.textBoxGattServerValue.Size = new global::System.Drawing.Size(92, 22);

@@ -541,7 +541,7 @@ namespace welranix.s_center
             // 
             this.menuItem3.Index = 0;
             this.menuItem3.Text = "About";
-            this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
+            this.menuItem3.Click += new System.EventHandler(this.menuItemAbout_Click);
             // 
             // buttonAtMode
             // 
@@ -581,7 +581,7 @@ namespace welranix.s_center
             this.dtrMenuItem.Name = "dtrMenuItem";
             this.dtrMenuItem.Size = new System.Drawing.Size(199, 22);
             this.dtrMenuItem.Text = "Toggle DTR  (UART pin)";
-            this.dtrMenuItem.Click += new System.EventHandler(this.dsrMenuItem_Click);
+            this.dtrMenuItem.Click += new System.EventHandler(this.dtrMenuItem_Click);
             // 
             // toolStripMenuItem1
             // 

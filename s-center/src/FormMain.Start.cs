@@ -93,7 +93,7 @@ namespace welranix.s_center
             Process.Start(Application.ExecutablePath);
         }
 
-        private void menuItem3_Click(object sender, EventArgs e)
+        private void menuItemAbout_Click(object sender, EventArgs e)
         {
             ShowAboutBox();
         }
@@ -392,7 +392,7 @@ namespace welranix.s_center
             dtrMenuItem.Checked = false;
         }
 
-        private void dsrMenuItem_Click(object sender, EventArgs e)
+        private void dtrMenuItem_Click(object sender, EventArgs e)
         {
             dtrMenuItem.Checked = true;
             escapeMenuItem.Checked = false;
