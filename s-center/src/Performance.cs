@@ -1217,15 +1217,15 @@ namespace welranix.s_center
             if(count == 0)
                 count = 1;
        
-            int debug1 = 0;
+            int lossPercent = 0;
 
             int packetsSent = 0;
             int packetsReceived = 0;
             int timeRoundtrip = 0;
             int roundTrip = 0;
 
-            int minRoundTrip = 0;
             int maxRoundTrip = 0;
+            int minRoundTrip = 0;
 
             //Send and Increment PING Request/PACKET LOSS Calculation
             ConsoleOutput(String.Format("Pinging " + PingTarget + " with " + packetBuffer.Length.ToString() + " bytes of data:"));
@@ -1245,19 +1245,18 @@ namespace welranix.s_center
                     ConsoleOutput(String.Format("Reply from " + reply.Address + ": bytes=" + reply.Buffer.Length.ToString() + " time=" + reply.RoundtripTime.ToString() + " TTL=" + packetOptions.Ttl.ToString()));
                     packetsReceived = packetsReceived + 1;
 
-                    // minRoundTrip ends up holding the largest time and maxRoundTrip the smallest,
-                    // and the summary prints them in that crossed way. For example, 5, 3, 9 gives
-                    // min=9 and max=3, printed as Minimum 3 and Maximum 9.
-                    if (minRoundTrip < (int)reply.RoundtripTime)
-                    {
-                        minRoundTrip = (int)reply.RoundtripTime;
-                        if (maxRoundTrip == 0)
-                            maxRoundTrip = minRoundTrip;
-                    }
-
-                    if (maxRoundTrip > (int)reply.RoundtripTime)
+                    // maxRoundTrip ends up holding the largest time and minRoundTrip the smallest.
+                    // For example, 5, 3, 9 gives Minimum 3 and Maximum 9.
+                    if (maxRoundTrip < (int)reply.RoundtripTime)
                     {
                         maxRoundTrip = (int)reply.RoundtripTime;
+                        if (minRoundTrip == 0)
+                            minRoundTrip = maxRoundTrip;
+                    }
+
+                    if (minRoundTrip > (int)reply.RoundtripTime)
+                    {
+                        minRoundTrip = (int)reply.RoundtripTime;
                     }
 
                     timeRoundtrip = timeRoundtrip + (int)reply.RoundtripTime;
@@ -1297,26 +1296,26 @@ namespace welranix.s_center
             }
 
             //Calculations
-            double DOUBLE_roundTrip = timeRoundtrip;
-            double DOUBLE_count = packetsReceived;
-            double DOUBLE_result = DOUBLE_roundTrip / DOUBLE_count;
+            double totalRoundTrip = timeRoundtrip;
+            double replyCount = packetsReceived;
+            double averageRoundTrip = totalRoundTrip / replyCount;
 
             // Round-to-nearest with .5 going up. For example, 17 ms over 3 replies is 5.67, which
             // gives 6.
-            roundTrip = (int)(Math.Round(DOUBLE_result, MidpointRounding.AwayFromZero));
+            roundTrip = (int)(Math.Round(averageRoundTrip, MidpointRounding.AwayFromZero));
 
-            double DOUBLE_debug1 = packetsSent - packetsReceived;
-            double DOUBLE_debug2 = packetsSent;
-            double DOUBLE_debug3 = DOUBLE_debug1 / DOUBLE_debug2;
+            double lostCount = packetsSent - packetsReceived;
+            double sentCount = packetsSent;
+            double lossRatio = lostCount / sentCount;
 
-            DOUBLE_debug3 = DOUBLE_debug3 * 100;
-            debug1 = Convert.ToInt16(DOUBLE_debug3);
+            lossRatio = lossRatio * 100;
+            lossPercent = Convert.ToInt16(lossRatio);
 
             ConsoleOutput("");
             ConsoleOutput(String.Format("Ping statistics for " + PingTarget));
-            ConsoleOutput(String.Format("Packets: Sent = " + packetsSent.ToString() + ", Received = " + packetsReceived.ToString() + ", Lost = " + Convert.ToString(packetsSent - packetsReceived) + " (" + debug1.ToString() + "%)"));
+            ConsoleOutput(String.Format("Packets: Sent = " + packetsSent.ToString() + ", Received = " + packetsReceived.ToString() + ", Lost = " + Convert.ToString(packetsSent - packetsReceived) + " (" + lossPercent.ToString() + "%)"));
             ConsoleOutput("Approximate round trip times in milli-seconds:");
-            ConsoleOutput(String.Format("Minimum = " + maxRoundTrip.ToString() + "ms, Maximum = " + minRoundTrip.ToString() + "ms, Average = " + roundTrip.ToString() + "ms"));
+            ConsoleOutput(String.Format("Minimum = " + minRoundTrip.ToString() + "ms, Maximum = " + maxRoundTrip.ToString() + "ms, Average = " + roundTrip.ToString() + "ms"));
 
             // This resets the run state so that buttonTx starts a new run.
             buttonTx.Text = "Start";
