@@ -12,13 +12,13 @@ namespace Reflector_NG
     internal class Program
     {
         private int cleanup = 1;
-        private readonly ArrayList listnerList;
+        private readonly ArrayList connections;
         private int port = 5003;
         private Arguments CommandLine;
         private readonly TimeSpan timeoutSpan;
         private int timeout = 1;
         private readonly System.Timers.Timer timer;
-        private TcpListener tl;
+        private TcpListener listener;
         private bool verbose = false;
 
         public Program(string[] args)
@@ -32,7 +32,7 @@ namespace Reflector_NG
             timer.Elapsed += OnTimedEvent;
             timer.Enabled = true;
 
-            listnerList = new ArrayList();
+            connections = new ArrayList();
             // Whole minutes only; -t 5 makes idle connections eligible for closing after 5 minutes
             // without received data.
             timeoutSpan = new TimeSpan(0, timeout, 0);
@@ -98,12 +98,12 @@ namespace Reflector_NG
             Printer.WriteLine("Listening on UDP-port: " + port);
 
             var udpReflector = new UDPReflector(port);
-            udpReflector.ReflectorClosed += udpReflector_ReflectorClosed;//recreate the upd listener in case of close
+            udpReflector.ReflectorClosed += udpReflector_ReflectorClosed;//recreate the UDP receiver in case of close
 
             try
             {
-                tl = new TcpListener(IPAddress.Any, port);
-                tl.Start();
+                listener = new TcpListener(IPAddress.Any, port);
+                listener.Start();
             }
 
             catch (SocketException e)
@@ -123,10 +123,10 @@ namespace Reflector_NG
             {
                 // The reflector starts receiving inside its constructor, before it is added to the
                 // list or its close handler is attached.
-                var tq = new TCPReflector(tl.AcceptSocket());
-                lock (listnerList)
-                    listnerList.Add(tq);
-                tq.ReflectorClosed += TCPReflectorClosedHandler;
+                var reflector = new TCPReflector(listener.AcceptSocket());
+                lock (connections)
+                    connections.Add(reflector);
+                reflector.ReflectorClosed += TCPReflectorClosedHandler;
             }
         }
 
@@ -138,7 +138,7 @@ namespace Reflector_NG
         {
             ((UDPReflector)sender).ReflectorClosed -= udpReflector_ReflectorClosed;
             var udpReflector = new UDPReflector(port);
-            udpReflector.ReflectorClosed += udpReflector_ReflectorClosed;//recreate the upd listener in case of close
+            udpReflector.ReflectorClosed += udpReflector_ReflectorClosed;//recreate the UDP receiver in case of close
         }
 
         /// <summary>
@@ -148,8 +148,8 @@ namespace Reflector_NG
         private void OnTimedEvent(object source, ElapsedEventArgs e)
         {
             object[] snapshot;
-            lock (listnerList)
-                snapshot = listnerList.ToArray();
+            lock (connections)
+                snapshot = connections.ToArray();
             if (snapshot.Length > 0)
             {
                 Printer.WriteLine("Running cleanup...({0})", snapshot.Length);
@@ -182,11 +182,11 @@ namespace Reflector_NG
             // The close event and the cleanup can both report the same connection, so removal
             // happens at most once.
             bool removed;
-            lock (listnerList)
+            lock (connections)
             {
-                removed = listnerList.Contains(tcp);
+                removed = connections.Contains(tcp);
                 if (removed)
-                    listnerList.Remove(tcp);
+                    connections.Remove(tcp);
             }
             if (removed)
             {
