@@ -13,7 +13,6 @@ namespace welranix.s_center
     public partial class FormMain : Form, ICommandable
     {
         private readonly byte[] buf = new byte[512];
-        private Handshake hand = Handshake.RequestToSend;
 
         #region Constructor
 
@@ -250,7 +249,7 @@ namespace welranix.s_center
             }
         }
 
-        //v5.12.2 Use Reflection for setting conhtrol propertyies in thread safe (required when updating label.text field in DSR event)
+        //Use Reflection for setting conhtrol propertyies in thread safe (required when updating label.text field in DSR event)
         private void SetControlPropertyValue(Control oControl, string propName, object propValue)
         {
             if (oControl.InvokeRequired)
@@ -373,7 +372,7 @@ namespace welranix.s_center
                 }
 
                 var readableFileStream = new byte[size];
-                var bscontent = bs.Read(readableFileStream, 0, (int)size);
+                bs.Read(readableFileStream, 0, (int)size);
 
                 string atresponse1;
                 if (!Spa.Write(serial, readableFileStream, out atresponse1))

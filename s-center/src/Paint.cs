@@ -529,7 +529,6 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
                 return;
             }
 
-            var convertor = new StringConverter();
             var bytes = HexToBytes(textBoxBinary.Text);
             // An empty hex box sends nothing.
             if (bytes.Length > 0)
@@ -597,20 +596,20 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
                     return;
                 }
 
-                var gg = Graphics.FromImage(drawingTx);
-                var cc = 14;
-                var pp = new Pen(richTextBoxDebug.ForeColor, cc);
-                pp.EndCap = LineCap.Round;
-                pp.StartCap = LineCap.Round;
+                var graphics = Graphics.FromImage(drawingTx);
+                var penWidth = 14;
+                var pen = new Pen(richTextBoxDebug.ForeColor, penWidth);
+                pen.EndCap = LineCap.Round;
+                pen.StartCap = LineCap.Round;
                 // A press without movement gives a zero-length line. Shifting one end by a pixel
                 // lets the round caps still leave a dot.
                 if (pX == e.X && pY == e.Y)
                 {
-                    gg.DrawLine(pp, pX + 1, pY + 1, e.X, e.Y);
+                    graphics.DrawLine(pen, pX + 1, pY + 1, e.X, e.Y);
                 }
                 else
                 {
-                    gg.DrawLine(pp, pX, pY, e.X, e.Y);
+                    graphics.DrawLine(pen, pX, pY, e.X, e.Y);
                 }
 
                 panelPaintTx.CreateGraphics().DrawImageUnscaled(drawingTx, new Point(0, 0));
@@ -626,7 +625,7 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
                     + pY.ToString() + ":" //Y1
                     + e.X.ToString() + ":" //X2
                     + e.Y.ToString() + ":" // Y2
-                    + cc.ToString() + ":" //Size
+                    + penWidth.ToString() + ":" //Size
                     + richTextBoxDebug.ForeColor.A.ToString() + ":"
                     + richTextBoxDebug.ForeColor.R.ToString() + ":"
                     + richTextBoxDebug.ForeColor.G.ToString() + ":"
@@ -653,18 +652,18 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
                     return;
                 }
 
-                var gg = Graphics.FromImage(drawingTx);
-                var cc = 28;
-                var pp = new Pen(richTextBoxDebug.BackColor, cc);
-                pp.EndCap = LineCap.Round;
-                pp.StartCap = LineCap.Round;
+                var graphics = Graphics.FromImage(drawingTx);
+                var penWidth = 28;
+                var pen = new Pen(richTextBoxDebug.BackColor, penWidth);
+                pen.EndCap = LineCap.Round;
+                pen.StartCap = LineCap.Round;
                 if (pX == e.X && pY == e.Y)
                 {
-                    gg.DrawLine(pp, pX + 1, pY + 1, e.X, e.Y);
+                    graphics.DrawLine(pen, pX + 1, pY + 1, e.X, e.Y);
                 }
                 else
                 {
-                    gg.DrawLine(pp, pX, pY, e.X, e.Y);
+                    graphics.DrawLine(pen, pX, pY, e.X, e.Y);
                 }
 
                 panelPaintTx.CreateGraphics().DrawImageUnscaled(drawingTx, new Point(0, 0));
@@ -677,7 +676,7 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
                     + pY.ToString() + ":" //Y1
                     + e.X.ToString() + ":" //X2
                     + e.Y.ToString() + ":" // Y2
-                    + cc.ToString() + ":" //Size
+                    + penWidth.ToString() + ":" //Size
                     + richTextBoxDebug.BackColor.A.ToString() + ":"
                     + richTextBoxDebug.BackColor.R.ToString() + ":"
                     + richTextBoxDebug.BackColor.G.ToString() + ":"
@@ -745,7 +744,7 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
         /// </summary>
         private void drawPaint(string paintString)
         {
-            var gg = Graphics.FromImage(drawingRx);
+            var graphics = Graphics.FromImage(drawingRx);
 
             var d_X1 = -1;
             var d_Y1 = -1;
@@ -835,19 +834,19 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
                     penColor = Color.FromArgb(Convert.ToInt32(paint[6]), Convert.ToInt32(paint[7]),
                         Convert.ToInt32(paint[8]), Convert.ToInt32(paint[9]));
                     printLatency(paint[10]);
-                    var pp = new Pen(penColor, Size);
-                    pp.EndCap = LineCap.Round;
-                    pp.StartCap = LineCap.Round;
+                    var pen = new Pen(penColor, Size);
+                    pen.EndCap = LineCap.Round;
+                    pen.StartCap = LineCap.Round;
 
                     // Same one-pixel shift as the sender, so a single click also shows as a dot
                     // here.
                     if (d_X1 == d_X2 && d_Y1 == d_Y2)
                     {
-                        gg.DrawLine(pp, d_X1 + 1, d_Y1 + 1, d_X2, d_Y2);
+                        graphics.DrawLine(pen, d_X1 + 1, d_Y1 + 1, d_X2, d_Y2);
                     }
                     else
                     {
-                        gg.DrawLine(pp, d_X1, d_Y1, d_X2, d_Y2);
+                        graphics.DrawLine(pen, d_X1, d_Y1, d_X2, d_Y2);
                     }
 
                     panelPaintRx.CreateGraphics().DrawImageUnscaled(drawingRx, new Point(0, 0));
@@ -989,7 +988,6 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
             try
             {
                 tcpClient = new TcpClient(AddressFamily.InterNetwork); //InterNetwork indicates that an IPv4 address is expected when a Socket connects to the endpoint
-                var timeout = tcpClient.ReceiveTimeout;
 
                 tcpClient.BeginConnect(textBoxTCPAddress.Text, Convert.ToInt32(textBoxTCPPort.Text), ConnectCallback,
                     tcpClient);

@@ -268,9 +268,8 @@ namespace welranix.s_center
                         this.fs = new System.IO.FileStream(filePath + this.configFileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read, System.IO.FileShare.None);
                         break;
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
-                        string massage = e.Message;
                     }
                 }
 
@@ -940,9 +939,8 @@ namespace welranix.s_center
                 fileStream.Close();
 
 }
-            catch (Exception e)
+            catch (Exception)
             {
-                string massage = e.Message;
             }
         }
 
