@@ -114,7 +114,7 @@ namespace DataTxTest
                     // Rejects a header whose length would not fit in buf together with the header
                     // and stop byte. Corrupting buf[0] makes the next pass drop that byte and
                     // resync on a later start byte.
-                    if ((length + HEADER_SIZE + 1) <= buf.Length)
+                    if ((length + HEADER_SIZE + TAIL_SIZE) <= buf.Length)
                     {
                         bPass = true;
                     }
@@ -173,7 +173,7 @@ namespace DataTxTest
         {
             get
             {
-                return length + HEADER_SIZE + 1;
+                return length + HEADER_SIZE + TAIL_SIZE;
             }
         }
 
@@ -404,9 +404,8 @@ namespace DataTxTest
 
                 if (packetCheck == true)
                 {
-                    // Buffer index 6 is DATA_OFFSET, so this is the same byte set again two lines
-                    // down.
-                    buf[6] = packetCnt;
+                    // The same byte is set again two lines down.
+                    buf[DATA_OFFSET] = packetCnt;
 
                     for (int i = 1; i < dataLen; i++)
                     {
@@ -476,7 +475,7 @@ namespace DataTxTest
         {
             this.buf[0] = START_BYTE;
             // Length 2 covers only the type field; the packet has no payload.
-            this.length = 2;
+            this.length = TYPE_SIZE;
             this.type = SEND_CONNECT_EVTS_CMD;
 
             buf[length + HEADER_SIZE] = STOP_BYTE;

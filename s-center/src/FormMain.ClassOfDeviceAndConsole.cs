@@ -847,11 +847,11 @@ namespace welranix.s_center
         {
             try
             {
-                switch (e.KeyValue)
+                switch (e.KeyCode)
                 {
                     // Navigation needs at least two history entries. Up from index 0 moves to -1
                     // and clears the text, and up with nothing selected also clears it.
-                    case 38: //up arrow
+                    case Keys.Up: //up arrow
                         e.Handled = true;
 
                         if (this.comboBoxAtCommands.Items.Count > 1)
@@ -873,7 +873,7 @@ namespace welranix.s_center
                         }
                         break;
 
-                    case 40: //Down arrow
+                    case Keys.Down: //Down arrow
                         e.Handled = true;
 
                         if (this.comboBoxAtCommands.Items.Count > 1)

@@ -294,7 +294,7 @@ namespace welranix.s_center
             // For example slot 2 holding a UDP server shows "2 - UDP", and a disabled slot 4 shows
             // just "4".
             for (int i = 0; i < maximum; i++)
-                entries[i] = (int)configurations[i].ServerType == 0 ? // Is this server disabled?
+                entries[i] = configurations[i].ServerType == ServerConfiguration.Type.Disabled ? // Is this server disabled?
                     i.ToString() : // The disabled entry just needs to show it's id
                     $"{i} - {configurations[i].ServerType.ToString().ToUpper()}"; // The not-disable entries need to show both it's id and what it is.
             comboBoxServerId.ReplaceItems(entries);
