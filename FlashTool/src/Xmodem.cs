@@ -185,7 +185,7 @@ namespace FlashTool
                 }
             }
 
-            return (ushort)(crc & 0xFFFF);
+            return crc;
         }
     }
 }

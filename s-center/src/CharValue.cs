@@ -33,18 +33,18 @@ namespace welranix.s_center
                 switch (uuidAsUint16)
                 {
                     //Device Name
-                    case (UInt16)0x2a00:
+                    case 0x2a00:
                         {
                             return hexValue.GetString();
                         }
                     // Shown as ASCII text in the same way as Device Name.
-                    case (UInt16)0x2a3d:
+                    case 0x2a3d:
                         {
                             return hexValue.GetString();
                         }
 
                     //Peripheral Preferred Connection Parameters
-                    case (UInt16)0x2a04:
+                    case 0x2a04:
                         {
                             // Four 16-bit little-endian fields need 8 bytes. A shorter value
                             // throws and falls back to raw hex. The numbers are printed as
@@ -58,13 +58,13 @@ namespace welranix.s_center
                         }
 
                     //Apparenc
-                    case (UInt16)0x2a01:
+                    case 0x2a01:
                         {
                             return hexValue.GetUint16LittleEndian(0).ToString();
                         }
 
                     //Reconnection Address
-                    case (UInt16)0x2a03:
+                    case 0x2a03:
                         {
                             return hexValue.hexString;
                         }
@@ -101,26 +101,26 @@ namespace welranix.s_center
                         }
 
                     //System ID
-                    case (UInt16)10787:
+                    case 10787:
                         {
                             // Decimal 10787 is 0x2A23. System ID is binary, so it stays as hex.
                             return hexValue.hexString;
                         }
 
                     //Model Number String, Serial Number String, Firmware Revision String, Hardware Revision String, Software Revision String, Manufacturer Name String
-                    case (UInt16)10788:
+                    case 10788:
                     // The decimal labels 10788 to 10793 are 0x2A24 to 0x2A29.
-                    case (UInt16)10789:
-                    case (UInt16)10790:
-                    case (UInt16)10791:
-                    case (UInt16)10792:
-                    case (UInt16)10793:
+                    case 10789:
+                    case 10790:
+                    case 10791:
+                    case 10792:
+                    case 10793:
                         {
                             return hexValue.GetString();
                         }
 
                     //Temperature Measurement
-                    case (UInt16)10780:
+                    case 10780:
                         {
                             // 10780 is 0x2A1C. Byte 0 holds flags, bytes 1 to 3 hold a signed
                             // 24-bit little-endian mantissa and byte 4 a signed base-10 exponent.
@@ -154,7 +154,7 @@ namespace welranix.s_center
                         }
 
                     //Battery Level
-                    case (UInt16)10777:
+                    case 10777:
                         {
                             // 10777 is 0x2A19. Uses the same whole-string parse: "64" gives
                             // "100%".

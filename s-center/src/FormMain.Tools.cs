@@ -187,7 +187,7 @@ namespace welranix.s_center
                 performance.serialPort = serialPort;
                 performance.serialTcp = serialTcp;
                 performance.serialTcpListener = serialTcpListener;
-                performance.serialType = (Performance.SerialTypes)(int)serialType;
+                performance.serialType = (Performance.SerialTypes)serialType;
                 performance.name = serialType == SerialTypes.Com ? initFile.comPort : initFile.ipAddr + ":" + initFile.ipPort;
                 performance.PingTarget = pingTarget;
                 performance.ShowDialog(this);

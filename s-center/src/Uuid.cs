@@ -145,7 +145,7 @@ namespace welranix.s_center
                         return "Next DST Change Service";
 
                     // Codes without a Uuids member are matched by their literal hex value.
-                    case (UInt16)0x1808:
+                    case 0x1808:
                         return "Glucose";
 
                     case (UInt16)Uuids.SERVICE_HEALTH_THERMOMETER:
@@ -175,55 +175,55 @@ namespace welranix.s_center
                     case (UInt16)Uuids.SERVICE_SCAN_PARAMETER:
                         return "Scan Parameters";
 
-                    case (UInt16)0x1814:
+                    case 0x1814:
                         return "Running Speed and Cadence";
 
-                    case (UInt16)0x1815:
+                    case 0x1815:
                         return "Automation IO";
 
-                    case (UInt16)0x1816:
+                    case 0x1816:
                         return "Cycling Speed and Cadence";
 
-                    case (UInt16)0x1818:
+                    case 0x1818:
                         return "Cycling Power";
 
-                    case (UInt16)0x1819:
+                    case 0x1819:
                         return "Location and Navigation";
 
-                    case (UInt16)0x181A:
+                    case 0x181A:
                         return "Environmental Sensing";
 
-                    case (UInt16)0x181B:
+                    case 0x181B:
                         return "Body Composition";
 
-                    case (UInt16)0x181C:
+                    case 0x181C:
                         return "User Data";
 
-                    case (UInt16)0x181D:
+                    case 0x181D:
                         return "Weight Scale";
 
-                    case (UInt16)0x181E:
+                    case 0x181E:
                         return "Bond Management";
 
-                    case (UInt16)0x181F:
+                    case 0x181F:
                         return "Continuous Glucose Monitoring";
 
-                    case (UInt16)0x1820:
+                    case 0x1820:
                         return "Internet Protocol Support";
 
-                    case (UInt16)0x1821:
+                    case 0x1821:
                         return "Indoor Positioning";
 
-                    case (UInt16)0x1822:
+                    case 0x1822:
                         return "Pulse Oximeter";
 
-                    case (UInt16)0x1823:
+                    case 0x1823:
                         return "HTTP Proxy";
 
-                    case (UInt16)0x1824:
+                    case 0x1824:
                         return "Transport Discovery";
 
-                    case (UInt16)0x1825:
+                    case 0x1825:
                         return "Object Transfer";
 
                     // The 0xffxx labels are vendor-specific 16-bit values. They mix enum members
@@ -231,7 +231,7 @@ namespace welranix.s_center
                     case (UInt16)Uuids.SERVICE_CB_ACCELEROMETER:
                         return "welranix Accelerometer";
 
-                    case (UInt16)0xffb0:
+                    case 0xffb0:
                         return "welranix Gyro";
 
                     case (UInt16)Uuids.SERVICE_CB_LED:
@@ -794,19 +794,19 @@ namespace welranix.s_center
                     case (UInt16)Uuids.CHAR_CB_ACC_Z:
                         return "welranix Accelerometer Z";
 
-                    case (UInt16)0xffa6:
+                    case 0xffa6:
                         return "welranix Accelerometer XYZ";
 
-                    case (UInt16)0xffb3:
+                    case 0xffb3:
                         return "welranix Gyro X";
 
-                    case (UInt16)0xffb4:
+                    case 0xffb4:
                         return "welranix Gyro Y";
 
-                    case (UInt16)0xffb5:
+                    case 0xffb5:
                         return "welranix Gyro Z";
 
-                    case (UInt16)0xffb6:
+                    case 0xffb6:
                         return "welranix Gyro XYZ";
 
                     case (UInt16)Uuids.CHAR_CB_LED_RED:
