@@ -146,9 +146,9 @@ namespace DataTxTest
             {
                 if ((String.IsNullOrEmpty(data[i].bdAddress) == false) && (elapsedTime.TotalSeconds > 0))
                 {
-                    data[i].bitRateCurrentRx = GetBitSize((data[i].nBytesRx * 8)/ elapsedTime.TotalSeconds);
+                    data[i].bitRateCurrentRx = FormatBitRate((data[i].nBytesRx * 8)/ elapsedTime.TotalSeconds);
                     data[i].nBytesRx = 0;
-                    data[i].bitRateCurrentTx = GetBitSize((data[i].nBytesTx * 8) / elapsedTime.TotalSeconds);
+                    data[i].bitRateCurrentTx = FormatBitRate((data[i].nBytesTx * 8) / elapsedTime.TotalSeconds);
                     data[i].nBytesTx = 0;
                 }
             }
@@ -723,7 +723,7 @@ namespace DataTxTest
             dataSet.AcceptChanges();
         }
 
-        private String GetBitSize(double bitCount)
+        private String FormatBitRate(double bitCount)
         {
             String sReturnValue = "0 bps";
             if (bitCount >= 1000000000)

@@ -38,7 +38,7 @@ namespace FlashTool
             // The complement byte lets the receiver check the sequence number, e.g. block 3 gives
             // 0xFC.
             block[2] = (byte)(0xFF - blockCount);
-            ushort temp_crc;
+            ushort crc;
 
             int i;
             // A short payload leaves the rest of the block zero, so the receiver sees zero
@@ -49,9 +49,9 @@ namespace FlashTool
             }
 
             // The CRC always covers the full 128-byte payload area, padding included.
-            temp_crc = calCrc(block, 3, MAX_DATA_LEN);
-            block[131] = (byte)((temp_crc >> 8) & 0xFF);
-            block[132] = (byte)(temp_crc & 0xFF);
+            crc = calCrc(block, 3, MAX_DATA_LEN);
+            block[131] = (byte)((crc >> 8) & 0xFF);
+            block[132] = (byte)(crc & 0xFF);
             return block;
         }
 
@@ -114,7 +114,7 @@ namespace FlashTool
                     byte resp = (byte)stream.ReadByte();
                     // 0x43 bytes from the receiver's start request are skipped before reading the
                     // real reply.
-                    while (resp == 0x43) // ClearToSend
+                    while (resp == 0x43) // 'C'
                     {
                         resp = (byte)stream.ReadByte();
                     }

@@ -61,10 +61,10 @@ namespace Reflector_NG
                 byte[] data;
                 // Placeholder endpoint; EndReceive overwrites it with the sender's address and
                 // port.
-                var iep = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 666);
-                data = udpClient.EndReceive(ar, ref iep);
+                var sender = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 666);
+                data = udpClient.EndReceive(ar, ref sender);
                 // Replies to the sender's address and source port.
-                udpClient.Send(data, data.Length, iep);
+                udpClient.Send(data, data.Length, sender);
 
                 Receive();
             }

@@ -19,15 +19,15 @@ namespace welranix.s_center
 
         public void StreamBind(int firstStream, int secondStream, ICommandable commandable)
         {
-            var bind = AtCommand.Raw($"AT+UDBIND={firstStream},{secondStream}\r");
-            var result = commandable.Command(bind);
+            var command = AtCommand.Raw($"AT+UDBIND={firstStream},{secondStream}\r");
+            var result = commandable.Command(command);
             if(result == null || result.Contains("ERROR"))
             {
                 return;
             }
             // The command already ends in "\r", so the echo searched for ends in "\r\r\n". The
             // remaining text is read as "prefix:ch1,ch2".
-            result = FormMain.GetSubstring(result, bind + "\r\n", "\r\nOK\r\n");
+            result = FormMain.GetSubstring(result, command + "\r\n", "\r\nOK\r\n");
             var firstSep = result.IndexOf(":");
             var secSep = result.IndexOf(",");
             // A reply without ':' or ',' makes Substring or int.Parse throw, and nothing here

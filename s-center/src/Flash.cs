@@ -507,7 +507,7 @@ namespace welranix.s_center
         }
 
         /// <summary>
-        /// The path is resolved against Info.ExecutablePath. Output is not redirected, so the tool
+        /// The path is resolved against Info.ExecutableFolder. Output is not redirected, so the tool
         /// writes to its own console window, which the status message refers to. Exit code 0 counts
         /// as success.
         /// </summary>
@@ -515,7 +515,7 @@ namespace welranix.s_center
         {
             try
             {
-                var folder = Info.ExecutablePath;
+                var folder = Info.ExecutableFolder;
                 var path = Path.Combine(folder, relativePath);
                 if (!File.Exists(path))
                 {

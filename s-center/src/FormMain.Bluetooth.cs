@@ -26,27 +26,27 @@ namespace welranix.s_center
                 bool Done = Spa.Write(serial, cmd, out AT_Resp);
                 if (Done == true)
                 {
-                    string PowerState;
-                    PowerState = GetSubstring(AT_Resp, "\r\n+UBTLE:", "\r\nOK\r\n");
-                    PowerState = PowerState.Trim();
+                    string leRole;
+                    leRole = GetSubstring(AT_Resp, "\r\n+UBTLE:", "\r\nOK\r\n");
+                    leRole = leRole.Trim();
                     // States 0 to 3 map to combo indexes 0 to 3. Any other value leaves the text
                     // and combo unchanged.
-                    if (PowerState.Equals("0"))
+                    if (leRole.Equals("0"))
                     {
                         textBoxBtLeInfo.Text = "Bluetooth Low Energy is Disabled";
                         comboBoxSimpleLE.SelectedIndex = 0;
                     }
-                    else if (PowerState.Equals("1"))
+                    else if (leRole.Equals("1"))
                     {
                         textBoxBtLeInfo.Text = "Bluetooth Low Energy Central is Enabled";
                         comboBoxSimpleLE.SelectedIndex = 1;
                     }
-                    else if (PowerState.Equals("2"))
+                    else if (leRole.Equals("2"))
                     {
                         textBoxBtLeInfo.Text = "Bluetooth Low Energy Peripheral is Enabled";
                         comboBoxSimpleLE.SelectedIndex = 2;
                     }
-                    else if (PowerState.Equals("3"))
+                    else if (leRole.Equals("3"))
                     {
                         textBoxBtLeInfo.Text = "Low Energy Central + Peripheral is Enabled";
                         comboBoxSimpleLE.SelectedIndex = 3;
@@ -910,16 +910,16 @@ namespace welranix.s_center
                 ConsoleDeactivate();
                 try
                 {
-                    if (hearRateExample)
+                    if (heartRateExample)
                     {
                         // In the heart-rate example the value counts from 70 to 99 and then wraps.
                         // For example, 99 is sent and the next value is 70. The text box shows the
                         // value that is sent.
-                        textBoxGattServerValue.Text = heatRate.ToString();
-                        heatRate++;
-                        if (heatRate > 99)
+                        textBoxGattServerValue.Text = heartRate.ToString();
+                        heartRate++;
+                        if (heartRate > 99)
                         {
-                            heatRate = 70;
+                            heartRate = 70;
                         }
                     }
                     string Cmd = string.Format("AT+UBTGSN=" + textBoxGattServerConHandle.Text + "," + ValHandle + "," + textBoxGattServerValue.Text + "\r");
@@ -944,7 +944,7 @@ namespace welranix.s_center
                 timerGattServerTimer.Enabled = false;
                 // Turning the timer off also ends the heart-rate example, so later sends use the
                 // typed value.
-                hearRateExample = false;
+                heartRateExample = false;
             }
         }
 
@@ -1001,8 +1001,8 @@ namespace welranix.s_center
                 checkBoxGattServerTimer.Checked = false;
                 return;
             }
-            hearRateExample = true;
-            heatRate = 70;
+            heartRateExample = true;
+            heartRate = 70;
             // Positions 11 and 44 are fixed indexes into the service and characteristic lists.
             // Reordering those lists changes what gets registered, and SetSelected throws if a
             // list is shorter.

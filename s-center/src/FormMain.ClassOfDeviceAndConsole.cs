@@ -828,15 +828,15 @@ namespace welranix.s_center
             // ATZ
             // AT+GMI
             // ATO
-            char[] invalidFourthValidStrings = {'e', 'i', 'o', 's', 'z', '+', '&'};
+            char[] commandLetters = {'e', 'i', 'o', 's', 'z', '+', '&'};
             // Index 2 is the character right after "at". Example: "ATE0" and "AT+GMI" count as
             // commands, while "atlas" is sent as data. Shorter input has already returned above,
             // so this index is always in range.
-            char fourthChar = possibleCommand[2];
+            char thirdChar = possibleCommand[2];
 
-            foreach (char invalidFourthValidString in invalidFourthValidStrings)
+            foreach (char letter in commandLetters)
             {
-                if (fourthChar == invalidFourthValidString)
+                if (thirdChar == letter)
                     return true;
             }
 
@@ -958,7 +958,7 @@ namespace welranix.s_center
 
             try
             {
-                string driversOverridePath = Path.Combine(Info.ExecutablePath, "en.stsw-link009.zip");
+                string driversOverridePath = Path.Combine(Info.ExecutableFolder, "en.stsw-link009.zip");
                 string driverFolder = Path.Combine(Path.GetTempPath(), "welranix", "s-center", "en.stsw-link009");
                 string stLinkInstall = Path.Combine(driverFolder, "stlink_winusb_install.bat");
 

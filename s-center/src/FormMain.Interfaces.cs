@@ -20,10 +20,10 @@ namespace welranix.s_center
 {
     public partial class FormMain : Form, ICommandable
     {
-        private void FinalizeHttpTransfer(bool atVersion)
+        private void FinalizeHttpTransfer(bool overAt)
         {
-            // No escape is sent in extended data mode or when atVersion is set.
-            if (Spa.ExtendedDataMode || atVersion) { return; }
+            // No escape is sent in extended data mode or when overAt is set.
+            if (Spa.ExtendedDataMode || overAt) { return; }
             try
             {
                 // The one-second pauses on each side give the silent guard time that the "+++"
@@ -60,10 +60,10 @@ namespace welranix.s_center
                     ? string.Format("AT+UDHTTPE={0},{1},{2},{3},{4}\r",
                         peer, method, uri, request["Content-Type"], request.Content.Length)
                     : string.Format("AT+UDHTTPE={0},{1},{2}\r", peer, method, uri);
-                string errthudResponse = Command(AtCommand.Raw(command));
+                string extendedResponse = Command(AtCommand.Raw(command));
                 // The module must answer the extended command with a ">" prompt before the raw
                 // body may be written. Without the prompt nothing is sent.
-                if (!errthudResponse.Contains(">"))
+                if (!extendedResponse.Contains(">"))
                 { return new HttpResponse("-1 UDHTTPE Error"); }
 
                 bool success;
@@ -102,7 +102,7 @@ namespace welranix.s_center
         {
             byte terminator = (byte)Spa.CommandTerminator;
             byte formatter = (byte)Spa.ResponseFormatter;
-            byte responseId = (byte)':';
+            byte colon = (byte)':';
             byte comma = (byte)',';
             HttpResponse httpResponse = new HttpResponse("-1 No Response");
 
@@ -129,7 +129,7 @@ namespace welranix.s_center
                 // These reads assume the layout
                 // "<prefix>:<field>,<status>,<length>,<name>,<body>". Each read consumes exactly
                 // one field, so changing their order or count shifts every later field.
-                response.AddRange(Spa.ReadUntil(serial, new byte[] { responseId }));
+                response.AddRange(Spa.ReadUntil(serial, new byte[] { colon }));
                 response.AddRange(Spa.ReadUntil(serial, new byte[] { comma }));
                 byte[] rspCode = Spa.ReadUntil(serial, new byte[] { comma });
                 response.AddRange(rspCode);
@@ -143,20 +143,20 @@ namespace welranix.s_center
                     string fileName = "";
                     byte[] fileContent = new byte[0];
 
-                    byte[] numParamsBytes = Spa.ReadUntil(serial, new byte[] { comma }); //Get content length
-                    response.AddRange(numParamsBytes);
+                    byte[] contentLengthBytes = Spa.ReadUntil(serial, new byte[] { comma }); //Get content length
+                    response.AddRange(contentLengthBytes);
                     // The length field arrives with its trailing comma, so a field of one byte is
                     // empty and means no body. For example "12," gives 12 bytes to read, while ","
                     // alone gives 0. A non-numeric field makes int.Parse throw; the outer catch
                     // then returns "-1 No Response".
-                    int numParams = numParamsBytes.Length > 1 ? int.Parse(Encoding.UTF8.GetString(numParamsBytes).Replace(",", "")) : 0;
-                    if (numParams > 0)
+                    int contentLength = contentLengthBytes.Length > 1 ? int.Parse(Encoding.UTF8.GetString(contentLengthBytes).Replace(",", "")) : 0;
+                    if (contentLength > 0)
                     {
                         byte[] fileNameBytes = Spa.ReadUntil(serial, new byte[] { comma }); //Get file name
                         fileName = Encoding.UTF8.GetString(fileNameBytes).Replace(",", "");
                         // The body is read by byte count, not up to a delimiter, because it may
                         // contain commas or line ends. It waits at most 5000 ms for those bytes.
-                        fileContent = Spa.Read(serial, numParams, 5000); //Get file content
+                        fileContent = Spa.Read(serial, contentLength, 5000); //Get file content
                         response.AddRange(fileNameBytes);
                         response.AddRange(fileContent);
                     }

@@ -827,9 +827,9 @@ namespace welranix.s_center
                 
                 UpdateModuleGui();
             }
-            catch (Exception i)
+            catch (Exception ex)
             {
-                MessageBox.Show(i.Message, "ERROR");
+                MessageBox.Show(ex.Message, "ERROR");
             }
             finally
             {
@@ -895,7 +895,7 @@ namespace welranix.s_center
 
             if(module.SupportsFeature(DeviceFeature.WiFiVsie))
             {
-                ReadAccesPointAddress();
+                ReadAccessPointAddress();
             }
         }
 
@@ -934,15 +934,15 @@ namespace welranix.s_center
             AddLocalAddress(new LocalAddress(ethermac, LocalAddress.AddressType.Ethernet), "Ethernet");
         }
 
-        public void ReadAccesPointAddress()
+        public void ReadAccessPointAddress()
         {
-            string vsieMac = ReadAddress(0x4);
-            if (string.IsNullOrEmpty(vsieMac))
+            string accessPointMac = ReadAddress(0x4);
+            if (string.IsNullOrEmpty(accessPointMac))
             {
                 return;
             }
 
-            AddLocalAddress(new LocalAddress(vsieMac, LocalAddress.AddressType.WiFiAccessPoint), "Access Point");
+            AddLocalAddress(new LocalAddress(accessPointMac, LocalAddress.AddressType.WiFiAccessPoint), "Access Point");
         }
 
         private void ReadDeviceModel()

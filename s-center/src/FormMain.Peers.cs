@@ -1116,12 +1116,12 @@ namespace welranix.s_center
             // Only a peer opened by this call is disconnected afterwards. A matching peer that was
             // already registered stays open.
             var needToDisconnect = true;
-            var portAndHost = url.Host+":"+url.Port;
+            var hostAndPort = url.Host+":"+url.Port;
             DevicePeer activePeer = null;
             // A peer is reused only when both its stored "host:port" address and its scheme match.
             // This relies on ConnectPeer writing RemoteAddress in the same "host:port" form.
             foreach (var peer in currentPeers) {
-                if (!portAndHost.Equals(peer.RemoteAddress) || !url.Scheme.Equals(peer.Scheme)) {
+                if (!hostAndPort.Equals(peer.RemoteAddress) || !url.Scheme.Equals(peer.Scheme)) {
                     continue;
                 }
 
@@ -1193,11 +1193,11 @@ namespace welranix.s_center
             return filename;
         }
 
-        private int GetHttpEdmChannel(ICollection<byte> oldChannels, bool atVersion) 
+        private int GetHttpEdmChannel(ICollection<byte> oldChannels, bool overAt) 
         {
             // Outside EDM, or when the request goes over AT commands, channel 0 is used and no
             // snapshot comparison is made.
-            if (!Spa.ExtendedDataMode || atVersion) 
+            if (!Spa.ExtendedDataMode || overAt) 
             {
                 return 0;
             }
@@ -1213,9 +1213,9 @@ namespace welranix.s_center
             return -1; // indication of error
         }
 
-        private bool PrepareHttpTransfer(bool atVersion)
+        private bool PrepareHttpTransfer(bool overAt)
         {
-            if (Spa.ExtendedDataMode || atVersion) 
+            if (Spa.ExtendedDataMode || overAt) 
             {
                 return true;
             }

@@ -75,8 +75,8 @@ namespace welranix.s_center
         private List<GpioPin> gpioPins;
         private List<ServerConfiguration> serverConfigurations;
         private bool productionEnabled;
-        private bool hearRateExample;
-        private int heatRate;
+        private bool heartRateExample;
+        private int heartRate;
 
         /// <summary>
         /// Write a command to the device and return the response

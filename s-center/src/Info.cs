@@ -65,7 +65,7 @@ namespace welranix.s_center
             }
         }
 
-        public static String ExecutablePath
+        public static String ExecutableFolder
         {
             get
             {

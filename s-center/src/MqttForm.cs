@@ -114,13 +114,13 @@ namespace welranix.s_center
             // (411-12)/3 = 133, so the columns start at x 0, 139 and 278. Max keeps the width at
             // least 1 on very narrow controls.
             int groupWidth = Math.Max(1, (Width - 4 * UseMargin) / 3);
-            int margin = groupWidth + 2 * UseMargin;
+            int columnStep = groupWidth + 2 * UseMargin;
 
             groupBoxMqtt.Width = groupWidth;
             groupBoxCertificates.Width = groupWidth;
             groupBoxLinkQuality.Width = groupWidth;
-            groupBoxCertificates.Location = new System.Drawing.Point(margin, groupBoxCertificates.Location.Y);
-            groupBoxLinkQuality.Location = new System.Drawing.Point(2 * margin, groupBoxLinkQuality.Location.Y);
+            groupBoxCertificates.Location = new System.Drawing.Point(columnStep, groupBoxCertificates.Location.Y);
+            groupBoxLinkQuality.Location = new System.Drawing.Point(2 * columnStep, groupBoxLinkQuality.Location.Y);
         }
     }
 }

@@ -751,7 +751,7 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
             var d_X2 = -1;
             var d_Y2 = -1;
             var penColor = Color.White;
-            var Size = 0;
+            var penWidth = 0;
             var type = 0;
 
             try
@@ -830,11 +830,11 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
                     d_Y1 = Convert.ToInt32(paint[2]);
                     d_X2 = Convert.ToInt32(paint[3]);
                     d_Y2 = Convert.ToInt32(paint[4]);
-                    Size = Convert.ToInt32(paint[5]);
+                    penWidth = Convert.ToInt32(paint[5]);
                     penColor = Color.FromArgb(Convert.ToInt32(paint[6]), Convert.ToInt32(paint[7]),
                         Convert.ToInt32(paint[8]), Convert.ToInt32(paint[9]));
                     printLatency(paint[10]);
-                    var pen = new Pen(penColor, Size);
+                    var pen = new Pen(penColor, penWidth);
                     pen.EndCap = LineCap.Round;
                     pen.StartCap = LineCap.Round;
 
@@ -857,14 +857,14 @@ Event: Up Arrow & Down Arrow Press Event in richTextBoxDebug
             }
         }
 
-        private void printLatency(string packetlatency)
+        private void printLatency(string sentTicks)
         {
             // The timestamp is the sender's DateTime.Now.Ticks, so the figure is only meaningful
             // when both ends read the same clock. One tick is 100 ns. For example, 12,345,678
             // ticks gives Second 1 and Millisecond 234, shown as "1.234". Whole minutes are not
             // shown. A negative difference makes the DateTime constructor throw, and drawPaint's
             // catch absorbs it.
-            var oldTicks = (long) Convert.ToUInt64(packetlatency);
+            var oldTicks = (long) Convert.ToUInt64(sentTicks);
             var tempDate = DateTime.Now;
             var latencyTicks = tempDate.Ticks - oldTicks;
             var latencyDate = new DateTime(latencyTicks);

@@ -373,7 +373,7 @@ namespace welranix.s_center
         /// <summary>
         /// The second argument reaches DelayWrite as the delay in milliseconds.
         /// </summary>
-        private delegate void DelayWriteDelegate(byte channel, int notUsed);
+        private delegate void DelayWriteDelegate(byte channel, int timeout);
 
         private void DelayWrite(byte channel, int timeout)
         {

@@ -42,7 +42,7 @@ namespace welranix.s_center
         public string FlashPathHistory4;
         /// <summary>
         /// Read leaves this open with FileShare.None, so no other process or instance can open the
-        /// same file. It stays held until Write closes r, which owns this stream.
+        /// same file. It stays held until Write closes reader, which owns this stream.
         /// </summary>
         private System.IO.FileStream fs;
         public string ipAddr = "192.168.0.99";
@@ -52,7 +52,7 @@ namespace welranix.s_center
         public string lF = "10";
         public string parity = "None";
         public string product = "BT SPA";
-        private System.IO.StreamReader r;
+        private System.IO.StreamReader reader;
         public string resultCode = "Enabled";
         public string serial = "COM";
         public string showComport = "true";
@@ -273,14 +273,14 @@ namespace welranix.s_center
                     }
                 }
 
-                this.r = new System.IO.StreamReader(this.fs);
+                this.reader = new System.IO.StreamReader(this.fs);
                 // Section headers and blank lines contain no '=', so they split into one element
                 // and are skipped. Splitting into at most two parts keeps any later '=' in the
                 // value: "AT Cmd 1 = AT+X=1" gives key "AT Cmd 1" and value "AT+X=1". Keys are
                 // matched case-sensitively after Trim. Unknown keys are ignored, and a repeated
                 // key keeps its last value. Section names are not checked, so a key works under
                 // any header.
-                while ((s = this.r.ReadLine()) != null)
+                while ((s = this.reader.ReadLine()) != null)
                 {
                     words = null;
                     words = s.Split(delimiter, 2);
@@ -614,12 +614,12 @@ namespace welranix.s_center
             string filePath = LocalAppDataFolder;
             try
             {
-                // Closing r also closes fs and drops the exclusive hold taken in Read. Without
+                // Closing reader also closes fs and drops the exclusive hold taken in Read. Without
                 // this, the open below would fail on the same file. Afterwards the file is no
                 // longer held, so another running copy can claim this number.
-                if (r != null)
+                if (reader != null)
                 {
-                    r.Close();
+                    reader.Close();
                 }
 
                 if ( fileStream != null)

@@ -27,19 +27,19 @@ namespace welranix.s_center
         /// </summary>
         public static UnsolicitedResponse From(string raw, char commandTerminator, char responseFormatter)
         {
-            string removeFromBeginning = commandTerminator.ToString() + responseFormatter.ToString();
+            string lineTerminator = commandTerminator.ToString() + responseFormatter.ToString();
 
             // Only one terminator+formatter pair is removed at each end.
-            if (raw.StartsWith(removeFromBeginning))
+            if (raw.StartsWith(lineTerminator))
             {
                 // Remove <CR><LF>
-                raw = raw.Substring(removeFromBeginning.Length);
+                raw = raw.Substring(lineTerminator.Length);
             }
 
-            if (raw.EndsWith(removeFromBeginning))
+            if (raw.EndsWith(lineTerminator))
             {
                 // Remove <CR><LF>
-                raw = raw.Remove(raw.Length - removeFromBeginning.Length);
+                raw = raw.Remove(raw.Length - lineTerminator.Length);
             }
 
             if (!raw.StartsWith("+"))

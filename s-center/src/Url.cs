@@ -146,9 +146,9 @@ namespace welranix.s_center
                 // A query directly after the host implies the root path.
                 afterScheme = afterScheme.Insert(queryIndex, "/");
             }
-            string[] portQuerySplit = Split(afterScheme, "/");
-            string[] hostPortSplit = Split(portQuerySplit[0], ":");
-            string[] pathQuerySplit = Split(portQuerySplit[1], "?");
+            string[] hostPathSplit = Split(afterScheme, "/");
+            string[] hostPortSplit = Split(hostPathSplit[0], ":");
+            string[] pathQuerySplit = Split(hostPathSplit[1], "?");
 
             Url url = new Url(schemeHostSplit[0], hostPortSplit[0]);
             url.Port = hostPortSplit[1];

@@ -288,15 +288,15 @@ namespace ModuleStandIn
             Handle("+UBTGDCD", (s, c) =>
             {
                 int link = Number(c, 0);
-                int value = Number(c, 1);
+                int valueHandle = Number(c, 1);
                 int end = Number(c, 2);
                 if (!IsAclLink(link))
                 {
                     return false;
                 }
-                foreach (GattAttribute descriptor in gatt.Where(a => a.Kind == "descriptor" && a.Handle > value && a.Handle <= end))
+                foreach (GattAttribute descriptor in gatt.Where(a => a.Kind == "descriptor" && a.Handle > valueHandle && a.Handle <= end))
                 {
-                    s.Info(string.Format("+UBTGDCD:{0},{1},{2},{3}", link, value, descriptor.Handle, descriptor.Uuid));
+                    s.Info(string.Format("+UBTGDCD:{0},{1},{2},{3}", link, valueHandle, descriptor.Handle, descriptor.Uuid));
                 }
                 return true;
             });

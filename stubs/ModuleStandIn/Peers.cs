@@ -16,9 +16,9 @@ namespace ModuleStandIn
         {
             Handle = handle;
             Url = url;
-            int scheme = url.IndexOf("://", StringComparison.Ordinal);
-            Scheme = scheme < 0 ? "" : url.Substring(0, scheme).ToLowerInvariant();
-            string rest = scheme < 0 ? url : url.Substring(scheme + 3);
+            int schemeEnd = url.IndexOf("://", StringComparison.Ordinal);
+            Scheme = schemeEnd < 0 ? "" : url.Substring(0, schemeEnd).ToLowerInvariant();
+            string rest = schemeEnd < 0 ? url : url.Substring(schemeEnd + 3);
             int end = rest.IndexOfAny(new[] { '/', '?' });
             Address = end < 0 ? rest : rest.Substring(0, end);
         }

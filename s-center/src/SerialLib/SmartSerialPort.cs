@@ -219,7 +219,7 @@ namespace SerialLib
 
             foreach (int i in baudrates)
             {
-                bool f = true;
+                bool opened = true;
 
                 try
                 {
@@ -228,9 +228,9 @@ namespace SerialLib
                 }
                 catch (Exception)
                 {
-                    f = false;
+                    opened = false;
                 }
-                if (f == true)
+                if (opened == true)
                 {
                     this.Close();
                     baudrate = i;
