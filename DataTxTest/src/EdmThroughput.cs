@@ -680,25 +680,25 @@ namespace DataTxTest
         public Object configureDataSet(DataSet ds)
         {
             dataSet = ds;
-            Object dataTable = ds.Tables.Add("Runtime");
+            DataTable dataTable = ds.Tables.Add("Runtime");
             
-            ((DataTable)dataTable).Columns.Add("Connected", typeof(Boolean));
-            ((DataTable)dataTable).Columns.Add("BD Addr", typeof(String));
-            ((DataTable)dataTable).Columns.Add("Channel", typeof(int));
-            ((DataTable)dataTable).Columns.Add("Rx Bits/s", typeof(String));
-            ((DataTable)dataTable).Columns.Add("Rx Bytes", typeof(int));
-            ((DataTable)dataTable).Columns.Add("Byte Errs", typeof(int));
-            ((DataTable)dataTable).Columns.Add("Pkts", typeof(int));
-            ((DataTable)dataTable).Columns.Add("Pkt Errs", typeof(int));
-            ((DataTable)dataTable).Columns.Add("Tx Bits/s", typeof(String));
-            ((DataTable)dataTable).Columns.Add("Tx Bytes", typeof(int));
-            ((DataTable)dataTable).Columns.Add("Frame Size", typeof(int));
-            ((DataTable)dataTable).Columns.Add("Profile", typeof(int));
+            dataTable.Columns.Add("Connected", typeof(Boolean));
+            dataTable.Columns.Add("BD Addr", typeof(String));
+            dataTable.Columns.Add("Channel", typeof(int));
+            dataTable.Columns.Add("Rx Bits/s", typeof(String));
+            dataTable.Columns.Add("Rx Bytes", typeof(int));
+            dataTable.Columns.Add("Byte Errs", typeof(int));
+            dataTable.Columns.Add("Pkts", typeof(int));
+            dataTable.Columns.Add("Pkt Errs", typeof(int));
+            dataTable.Columns.Add("Tx Bits/s", typeof(String));
+            dataTable.Columns.Add("Tx Bytes", typeof(int));
+            dataTable.Columns.Add("Frame Size", typeof(int));
+            dataTable.Columns.Add("Profile", typeof(int));
 
             // BD Addr is the key, so LoadDataRow updates a peer's existing row instead of adding a
             // duplicate.
-            DataColumn[] key = new DataColumn[1] { ((DataTable)dataTable).Columns["BD Addr"] };
-            ((DataTable)dataTable).PrimaryKey = key;
+            DataColumn[] key = new DataColumn[1] { dataTable.Columns["BD Addr"] };
+            dataTable.PrimaryKey = key;
 
             ds.AcceptChanges();
             return dataTable;

@@ -47,8 +47,7 @@ namespace welranix.s_center
         /// </summary>
         public ErrorCode Get()
         {
-            ErrorCode code = (ErrorCode)UInt16.Parse(this.error);
-            return code;
+            return (ErrorCode)UInt16.Parse(this.error);
         }
 
         public string GetDesc()

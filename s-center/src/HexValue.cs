@@ -40,11 +40,10 @@ namespace welranix.s_center
         /// </summary>
         public UInt16 GetUint16LittleEndian(int pos)
         {
-            UInt16 val =  (UInt16)(
+            return (UInt16)(
                 (System.Convert.ToUInt16(GetByte(pos)))
                 + (System.Convert.ToUInt16(GetByte(pos + 1)) * 256)
                 );
-            return val;
         }
 
         public string GetString()

@@ -28,8 +28,7 @@ namespace welranix.s_center
         {
             // Each call builds a fresh instance, so no state carries over between requests.
             var protocol = new SimpleHttpProtocol(spa, stream, channel);
-            var response = protocol.Perform(request);
-            return response;
+            return protocol.Perform(request);
         }
 
         public static Url CleanUrl(string urlString)

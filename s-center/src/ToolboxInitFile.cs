@@ -143,8 +143,7 @@ namespace welranix.s_center
             get
             {
                 char escapeCharacter = (char)int.Parse(escapeChar);
-                string retVal = escapeCharacter.ToString() + escapeCharacter.ToString() + escapeCharacter.ToString();
-                return retVal;
+                return escapeCharacter.ToString() + escapeCharacter.ToString() + escapeCharacter.ToString();
             }
         }
 

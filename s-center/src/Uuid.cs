@@ -96,8 +96,7 @@ namespace welranix.s_center
         /// </summary>
         public Uuids GetUuidAsUint16()
         {
-            Uuids uuids = (Uuids)UInt16.Parse(this.uuid);
-            return uuids;
+            return (Uuids)UInt16.Parse(this.uuid);
         }
 
         /// <summary>

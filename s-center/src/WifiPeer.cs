@@ -62,7 +62,7 @@ namespace welranix.s_center
             var peerUrl = Url.ParseFrom(url);
             // Initializer values replace the constructor defaults. A URL without a port leaves
             // Port as whatever peerUrl.Port returns, not "5003".
-            var peer = new WifiPeer
+            return new WifiPeer
             {
                 Protocol = peerUrl.Scheme,
                 Address = peerUrl.Host,
@@ -71,8 +71,6 @@ namespace welranix.s_center
                 Keepalive = peerUrl["keepalive"],
                 Unicast = string.IsNullOrEmpty(peerUrl["flags"]) == false,
             };
-
-            return peer;
         }
     }
 }
