@@ -764,8 +764,6 @@ namespace welranix.s_center
             if (rspLines.Length <= 1)
                 return true;
 
-            rspLines[rspLines.Length - 1] = rspLines[rspLines.Length - 1].Replace(OkResponse, "");
-
             rsp = new string[rspLines.Length - 1];
 
             for (var i = 0; i < rsp.Length; i++)
