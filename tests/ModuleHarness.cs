@@ -35,7 +35,10 @@ namespace welranix.Tests
             Form = new FormMain(InitFile, false);
             InitFile.showProduct = "false";
             Form.Show();
-            Connect(link);
+            if (link != null)
+            {
+                Connect(link);
+            }
         }
 
         public int Port { get; private set; }

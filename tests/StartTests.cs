@@ -88,6 +88,62 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void OpenPortCancelledShowsNoErrorAndARetriedConnectWatchesTheChannelsOnce()
+        {
+            using (var harness = new ModuleHarness("NINA-W15", null))
+            {
+                // Only a retry after an error would take the second answer.
+                Assert.Equal(0, AnswerDialogs(() => harness.Click("buttonConnect"),
+                    dialog => dialog.Close(), dialog => Link(dialog, "TCP", harness.Port)));
+
+                Assert.Equal(1, AnswerDialogs(() => harness.Click("buttonConnect"),
+                    dialog => Link(dialog, "TCP", "port"), dialog => Link(dialog, "TCP", harness.Port)));
+                var handlers = ModuleHarness.Field<Delegate>(harness.Form.Spa, "DataChannelChanged");
+                Assert.Single(handlers.GetInvocationList());
+            }
+        }
+
+        /// <summary>
+        /// Runs the press, answers each start-up dialog that it shows with the next answer, and
+        /// closes and counts the error messages.
+        /// </summary>
+        private static int AnswerDialogs(Action press, params Action<SerialSettings>[] answers)
+        {
+            int dialogs = 0, errors = 0;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<SerialSettings>().FirstOrDefault(f => f.Visible);
+                var message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "ERROR");
+                if (message != null)
+                {
+                    errors++;
+                    message.Close();
+                }
+                else if (dialog != null && dialogs < answers.Length)
+                {
+                    answers[dialogs++](dialog);
+                }
+                else if (dialog != null)
+                {
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            press();
+            timer.Dispose();
+            return errors;
+        }
+
+        private static void Link(SerialSettings dialog, string link, object port)
+        {
+            ModuleHarness.Field<ComboBox>(dialog, "comboBoxLinkType").SelectedItem = link;
+            ModuleHarness.Field<TextBox>(dialog, "textBoxIpAddress").Text = "127.0.0.1";
+            ModuleHarness.Field<TextBox>(dialog, "textBoxIpPort").Text = port.ToString();
+            ModuleHarness.Field<Button>(dialog, "buttonOk").PerformClick();
+        }
+
+        [Fact]
         public void LogWindowShowsWhatArrivesOnTheDebugPort()
         {
             string debugPort = Path.Combine(Path.GetTempPath(), "tty" + Guid.NewGuid().ToString("N"));

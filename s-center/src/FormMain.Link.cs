@@ -454,9 +454,13 @@ namespace welranix.s_center
                 }
             }
 
-            // A handler is added each time execution reaches this point, including when SettingsOk
-            // is not 1.
-            this.Spa.DataChannelChanged += new Spa.DataChannelChangedHandler(UpdateDataChannels);
+            // A cancelled dialog may leave no Spa yet, and a retried connect comes here twice for
+            // the same Spa, which keeps one handler.
+            if (this.Spa != null)
+            {
+                this.Spa.DataChannelChanged -= new Spa.DataChannelChangedHandler(UpdateDataChannels);
+                this.Spa.DataChannelChanged += new Spa.DataChannelChangedHandler(UpdateDataChannels);
+            }
         }
 
         /// <summary>
