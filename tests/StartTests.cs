@@ -88,6 +88,26 @@ namespace welranix.Tests
         }
 
         [Fact]
+        public void UdpServerLinkSendsFromItsPortToTheModuleAddress()
+        {
+            using (var harness = new ModuleHarness())
+            {
+                harness.Click("buttonConnect");
+                int port = Programs.FreePort();
+                // The module address is the server's own port here, so what goes out comes back.
+                Assert.Equal(0, AnswerDialogs(() => harness.Click("buttonConnect"), dialog => Link(dialog, "UDP SERVER", port)));
+
+                var console = harness.Control<TextBox>("textBoxConsole");
+                console.Clear();
+                foreach (char c in "AT\r")
+                {
+                    harness.Call("textBoxConsole_KeyPress", console, new KeyPressEventArgs(c));
+                }
+                Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains("AT")), console.Text);
+            }
+        }
+
+        [Fact]
         public void OpenPortCancelledShowsNoErrorAndARetriedConnectWatchesTheChannelsOnce()
         {
             using (var harness = new ModuleHarness("NINA-W15", null))

@@ -232,8 +232,14 @@ namespace welranix.s_center
                         
                         IPEndPoint groupSender = new IPEndPoint(IPAddress.Any, 0);
 
-                        this.serialTcp.BeginConnect(IPAddress.Parse(initFile.ipAddr), Int32.Parse(initFile.ipPort), new AsyncCallback(ConnectCallback), this.serialTcp);
-                        SetStatus("UCP Connecting...", 0);
+                        // The socket on the server port is the Spa's UDP link, with the module's
+                        // address as its remote end, as the UDP client's is.
+                        this.Spa = new Spa(true);
+                        this.Spa.OnRead += new Spa.OnReadHandler(this.OnRead);
+                        this.Spa.UdpClient = listener;
+                        this.Spa.UdpSender = groupSender;
+                        listener.Connect(initFile.ipAddr, int.Parse(initFile.ipPort));
+                        SetStatus("UDP Connected", 0);
                         SetStatus("Address", 2);
                         SetStatus("", 1);
 

@@ -74,7 +74,7 @@ namespace welranix.s_center
             // comboBoxLinkType
             // 
             this.comboBoxLinkType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxLinkType.Items.AddRange(new object[] { "COM", "TCP", "TCP SERVER", "UDP CLIENT" });
+            this.comboBoxLinkType.Items.AddRange(new object[] { "COM", "TCP", "TCP SERVER", "UDP CLIENT", "UDP SERVER" });
             this.comboBoxLinkType.Location = new System.Drawing.Point(110, 19);
             this.comboBoxLinkType.Name = "comboBoxLinkType";
             this.comboBoxLinkType.Size = new System.Drawing.Size(150, 21);

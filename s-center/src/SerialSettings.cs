@@ -72,7 +72,7 @@ namespace welranix.s_center
         {
             string link = comboBoxLinkType.Text;
             groupBoxComPort.Enabled = link == "COM";
-            groupBoxClient.Enabled = link == "TCP" || link == "UDP CLIENT";
+            groupBoxClient.Enabled = link == "TCP" || link.StartsWith("UDP");
             groupBoxServer.Enabled = link == "TCP SERVER";
         }
 
