@@ -185,6 +185,22 @@ namespace welranix.Tests
 
                 h.Click("buttonRemovePeer");
                 Assert.Equal("", h.Control<ErrorProvider>("errorProvider").GetError(peerId));
+
+                // Ids outside the peers, and a reply without a scheme, change no slot.
+                h.Call("CommandAndResponse", AtCommand.Raw("AT+UDDRP=9,\"spp://0012F3000009\",0\r"));
+                h.Call("CommandAndResponse", AtCommand.Raw("AT+UDDRP=3,\"spp://0012F3000003\"\r"));
+                foreach (string id in new[] { "9", "-1", "x", "3" })
+                {
+                    peerId.Text = id;
+                    h.Click("buttonGetPeer");
+                    Assert.Equal(id == "3" ? "3" : "0", peerId.Text);
+                    Assert.Equal("", address.Text);
+                    peerId.Text = id;
+                    h.Click("buttonUpdatePeer");
+                    peerId.Text = id;
+                    h.Click("buttonRemovePeer");
+                }
+                Assert.True(ModuleHarness.Field<bool>(h.Form, "consoleActive"));
             }
         }
 

@@ -500,8 +500,8 @@ namespace welranix.s_center
                 remotePeer[peerId].BdAddress = "\"" + textBoxClientBdAddr.Text + "\"";
                 remotePeer[peerId].ConnectScheme = scheme.ToString();
             }
-            // set BT address
-            if ((remotePeer[peerId].BdAddress != null) && (remotePeer[peerId].BdAddress.Trim() != "") && (remotePeer[peerId].BdAddress.Trim() != " ") && (!string.IsNullOrEmpty(remotePeer[peerId].ConnectScheme)))
+            // set BT address; an id outside the peers sends nothing
+            if (peerId >= 0 && peerId < remotePeer.Length && (remotePeer[peerId].BdAddress != null) && (remotePeer[peerId].BdAddress.Trim() != "") && (remotePeer[peerId].BdAddress.Trim() != " ") && (!string.IsNullOrEmpty(remotePeer[peerId].ConnectScheme)))
             {
                 // The address is already wrapped in quotes. An empty address sent as "" still
                 // passes the check, and that is how a peer slot is cleared.
@@ -556,7 +556,8 @@ namespace welranix.s_center
                     {
                         DefaultRemoteReturn = null;
                     }
-                    if (!string.IsNullOrWhiteSpace(DefaultRemoteReturn))
+                    // A reply for an id outside the peers, or without a scheme, is not taken.
+                    if (!string.IsNullOrWhiteSpace(DefaultRemoteReturn) && DefaultRemoteReturn.Contains(",") && peerId >= 0 && peerId < remotePeer.Length)
                     {
                         // The reply is "address,scheme". The address is stored as returned, and
                         // quotes are stripped only for display.
@@ -664,7 +665,13 @@ namespace welranix.s_center
             {
                 id = "0";
             }
-            int peerId = Convert.ToInt32(id);
+            // An id that is not a number, or is outside the peers, removes nothing.
+            int peerId = ParseIntOr(id, -1);
+            if (peerId < 0 || peerId >= remotePeer.Length)
+            {
+                ConsoleActivate();                                         // Transaction end
+                return;
+            }
             //remote bluetooth address cannot be empty
             if (textBoxClientBdAddr.Text == null)
             {
