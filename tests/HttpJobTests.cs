@@ -38,20 +38,35 @@ namespace welranix.Tests
                 string file = Path.GetTempFileName();
                 File.WriteAllText(file, new string('f', 500));
 
+                // Each reply that the server gave opens in a viewer.
                 Send(page, 0, server.Url("/moved"), "", null, false);
-                Assert.Equal("OK", page.Message);
+                Assert.Contains("200 OK: 4 bytes received", page.Message);
+                Assert.EndsWith("200 OK", CloseViewer());
                 Send(page, 1, server.Url("/echo"), "hi", null, false);
+                CloseViewer();
                 Send(page, 1, server.Url("/echo"), "", file, false);
+                CloseViewer();
                 Send(page, 4, server.Url("/echo"), "", null, false);
-                Assert.Equal("OK", page.Message);
+                Assert.EndsWith("200 OK", page.Message);
+                CloseViewer();
                 Send(page, 0, server.Url("/moved?longer=than-thirty-characters"), "", null, true);
                 File.Delete(file);
 
                 Assert.Equal(new[] { "GET /moved ", "GET /echo ", "POST /echo hi", "POST /echo " + new string('f', 500), "HEAD /echo ", "GET /moved?longer=than-thirty-characters " }, server.Requests);
                 Assert.Contains("302", page.Message);
-                var viewer = Application.OpenForms.OfType<HttpResponseViewer>().Single();
-                viewer.Close();
+                Assert.Contains("302", CloseViewer());
             }
+        }
+
+        /// <summary>
+        /// Closes the one open response viewer and gives its response line.
+        /// </summary>
+        private static string CloseViewer()
+        {
+            var viewer = Application.OpenForms.OfType<HttpResponseViewer>().Single();
+            string responseLine = ModuleHarness.Field<TextBox>(viewer, "textBoxResponseLine").Text;
+            viewer.Close();
+            return responseLine;
         }
 
         private static void Send(HttpForm page, int method, string url, string content, string file, bool ignoreRedirects)

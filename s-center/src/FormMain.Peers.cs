@@ -1054,8 +1054,9 @@ namespace welranix.s_center
 
             ConsoleActivate();
 
-            // Below 300 only the reason phrase is shown and no viewer is opened.
-            if (response.StatusCode < 300)
+            // Below 200, a server that was not reached (-1) or no final reply, only the reason
+            // phrase is shown and no viewer is opened.
+            if (response.StatusCode < 200)
             {
                 httpForm.Message = response.ReasonPhrase;
                 return;
