@@ -1,8 +1,10 @@
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using Xunit;
@@ -22,6 +24,27 @@ namespace welranix.Tests
                 byte[] sent = Encoding.ASCII.GetBytes("hello reflector\r\n");
                 stream.Write(sent, 0, sent.Length);
 
+                Assert.Equal(sent, Programs.ReadExactly(stream, sent.Length));
+            }
+        }
+
+        [Fact]
+        public void CleanupKeepsATcpClientThatHasNotSentYet()
+        {
+            int port = Programs.FreePort();
+            Type type = typeof(Reflector_NG.TCPReflector).Assembly.GetType("Reflector_NG.Program");
+            object program = Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { new[] { "-p", port.ToString() } }, null);
+            new Thread(() => type.GetMethod("Start").Invoke(program, null)) { IsBackground = true }.Start();
+            using (var client = Programs.ConnectTcp(port))
+            {
+                var connections = (ArrayList)type.GetField("connections", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(program);
+                Assert.True(ModuleHarness.WaitFor(() => { lock (connections) return connections.Count == 1; }));
+                // A cleanup tick right after the connect, as the timer gives it.
+                type.GetMethod("OnTimedEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, new object[] { null, null });
+
+                var stream = client.GetStream();
+                byte[] sent = Encoding.ASCII.GetBytes("still open");
+                stream.Write(sent, 0, sent.Length);
                 Assert.Equal(sent, Programs.ReadExactly(stream, sent.Length));
             }
         }

@@ -158,8 +158,7 @@ namespace Reflector_NG
                 // through the handler.
                 foreach (TCPReflector conn in snapshot)
                 {
-                    // A connection that has never received data still has the default
-                    // LastReceiveTime, so it counts as timed out at its first cleanup.
+                    // A connection that has never received data counts from its connect.
                     if (conn.LastReceiveTime + timeoutSpan < DateTime.Now)
                         conn.Close();
 

@@ -21,7 +21,10 @@ namespace Reflector_NG
 
         private readonly IPEndPoint remoteEndPoint;
         private readonly Socket socket;
-        private DateTime lastReceiveTime;
+        /// <summary>
+        /// Starts at the connect, so a connection that has sent nothing yet gets the whole timeout.
+        /// </summary>
+        private DateTime lastReceiveTime = DateTime.Now;
 
         private readonly byte[] receiveData = new byte[buffersize];
 
