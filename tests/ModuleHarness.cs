@@ -54,18 +54,25 @@ namespace welranix.Tests
         /// </summary>
         public void Connect(string link)
         {
-            WhenShown(() => Application.OpenForms.OfType<SerialSettings>().FirstOrDefault(f => f.Visible), dialog =>
-            {
-                Field<ComboBox>(dialog, "comboBoxLinkType").SelectedItem = link;
-                Field<TextBox>(dialog, "textBoxIpAddress").Text = "127.0.0.1";
-                Field<TextBox>(dialog, "textBoxIpPort").Text = Port.ToString();
-                if (ComPort != null)
-                {
-                    Field<ComboBox>(dialog, "comboBoxComPort").Text = ComPort;
-                }
-                Field<Button>(dialog, "buttonOk").PerformClick();
-            }, () => Click("buttonConnect"));
+            WhenShown(() => Application.OpenForms.OfType<SerialSettings>().FirstOrDefault(f => f.Visible),
+                dialog => Answer(dialog, link, Port, ComPort), () => Click("buttonConnect"));
             WaitFor(() => Field<object>(Form, "serial") != null || link == "UDP CLIENT");
+        }
+
+        /// <summary>
+        /// Answers the start-up dialog with the link type, 127.0.0.1 and the port (and the COM port
+        /// where one is given), and presses OK.
+        /// </summary>
+        public static void Answer(SerialSettings dialog, string link, object port, string comPort = null)
+        {
+            Field<ComboBox>(dialog, "comboBoxLinkType").SelectedItem = link;
+            Field<TextBox>(dialog, "textBoxIpAddress").Text = "127.0.0.1";
+            Field<TextBox>(dialog, "textBoxIpPort").Text = port.ToString();
+            if (comPort != null)
+            {
+                Field<ComboBox>(dialog, "comboBoxComPort").Text = comPort;
+            }
+            Field<Button>(dialog, "buttonOk").PerformClick();
         }
 
         /// <summary>
@@ -120,6 +127,20 @@ namespace welranix.Tests
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Control<Button>(button), new object[] { EventArgs.Empty });
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Clears the console and types the text into it as a user's keys do; gives the console.
+        /// </summary>
+        public TextBox Type(string text)
+        {
+            var console = Control<TextBox>("textBoxConsole");
+            console.Clear();
+            foreach (char c in text)
+            {
+                Call("textBoxConsole_KeyPress", console, new KeyPressEventArgs(c));
+            }
+            return console;
         }
 
         public object Call(string method, params object[] arguments)

@@ -26,12 +26,7 @@ namespace welranix.Tests
                 Assert.Equal("NINA-W15", statusBar.Panels[4].Text);
                 Assert.Contains("3.1.0-017", statusBar.Panels[6].Text);
 
-                var console = harness.Control<TextBox>("textBoxConsole");
-                console.Clear();
-                foreach (char c in "AT\r")
-                {
-                    harness.Call("textBoxConsole_KeyPress", console, new KeyPressEventArgs(c));
-                }
+                var console = harness.Type("AT\r");
                 Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains("OK")), console.Text);
             }
         }
@@ -95,14 +90,9 @@ namespace welranix.Tests
                 harness.Click("buttonConnect");
                 int port = Programs.FreePort();
                 // The module address is the server's own port here, so what goes out comes back.
-                Assert.Equal(0, AnswerDialogs(() => harness.Click("buttonConnect"), dialog => Link(dialog, "UDP SERVER", port)));
+                Assert.Equal(0, AnswerDialogs(() => harness.Click("buttonConnect"), dialog => ModuleHarness.Answer(dialog, "UDP SERVER", port)));
 
-                var console = harness.Control<TextBox>("textBoxConsole");
-                console.Clear();
-                foreach (char c in "AT\r")
-                {
-                    harness.Call("textBoxConsole_KeyPress", console, new KeyPressEventArgs(c));
-                }
+                var console = harness.Type("AT\r");
                 Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains("AT")), console.Text);
             }
         }
@@ -114,10 +104,10 @@ namespace welranix.Tests
             {
                 // Only a retry after an error would take the second answer.
                 Assert.Equal(0, AnswerDialogs(() => harness.Click("buttonConnect"),
-                    dialog => dialog.Close(), dialog => Link(dialog, "TCP", harness.Port)));
+                    dialog => dialog.Close(), dialog => ModuleHarness.Answer(dialog, "TCP", harness.Port)));
 
                 Assert.Equal(1, AnswerDialogs(() => harness.Click("buttonConnect"),
-                    dialog => Link(dialog, "TCP", "port"), dialog => Link(dialog, "TCP", harness.Port)));
+                    dialog => ModuleHarness.Answer(dialog, "TCP", "port"), dialog => ModuleHarness.Answer(dialog, "TCP", harness.Port)));
                 var handlers = ModuleHarness.Field<Delegate>(harness.Form.Spa, "DataChannelChanged");
                 Assert.Single(handlers.GetInvocationList());
             }
@@ -153,14 +143,6 @@ namespace welranix.Tests
             press();
             timer.Dispose();
             return errors;
-        }
-
-        private static void Link(SerialSettings dialog, string link, object port)
-        {
-            ModuleHarness.Field<ComboBox>(dialog, "comboBoxLinkType").SelectedItem = link;
-            ModuleHarness.Field<TextBox>(dialog, "textBoxIpAddress").Text = "127.0.0.1";
-            ModuleHarness.Field<TextBox>(dialog, "textBoxIpPort").Text = port.ToString();
-            ModuleHarness.Field<Button>(dialog, "buttonOk").PerformClick();
         }
 
         [Fact]
@@ -269,12 +251,7 @@ namespace welranix.Tests
                 timer.Dispose();
 
                 Assert.Equal(1000000, harness.Control<System.IO.Ports.SerialPort>("serialPort").BaudRate);
-                var console = harness.Control<TextBox>("textBoxConsole");
-                console.Clear();
-                foreach (char c in "AT+UMRS?\r")
-                {
-                    harness.Call("textBoxConsole_KeyPress", console, new KeyPressEventArgs(c));
-                }
+                var console = harness.Type("AT+UMRS?\r");
                 Assert.True(ModuleHarness.WaitFor(() => console.Text.Contains("+UMRS:1000000,")), console.Text);
             }
         }
